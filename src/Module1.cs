@@ -12,7 +12,7 @@ using std;
 
 internal partial class Module1
 {
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
+	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "free")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe void delete(void* p0);

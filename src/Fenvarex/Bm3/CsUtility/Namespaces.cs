@@ -1,0 +1,7 @@
+namespace Fenvarex.Bm3.CsUtility
+{
+}
+
+namespace Fenvarex.Bm3.CsUtility.Runtime.Serialization
+{
+}

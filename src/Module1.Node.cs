@@ -1,0 +1,89 @@
+/// <summary>
+/// The native node's life: CreateEditorNode allocates a zeroed node and constructs every object
+/// embedded in it; ResetEditorNode, the destructor body DestroyEditorNode runs, destroys them.
+/// </summary>
+internal unsafe partial class Module1
+{
+	internal static Engine.Resources.IdeNode* CreateEditorNode()
+	{
+		Engine.Resources.IdeNode* node = (Engine.Resources.IdeNode*)OperatorNew((uint)sizeof(Engine.Resources.IdeNode));
+		foreach (nint text in NodeTexts(node))
+		{
+			ReleaseItemBuffer((Engine.ItemBuffer*)text);
+		}
+		foreach (nint curve in NodeFloatCurves(node))
+		{
+			InitTrackMapTree((std.TrackMapTree*)curve);
+		}
+		foreach (nint curve in NodeVectorCurves(node))
+		{
+			InitCurveMapTree((std.CurveMapTree*)curve);
+		}
+		foreach (nint curve in NodeColorCurves(node))
+		{
+			InitChannelMapTree((std.ChannelMapTree*)curve);
+		}
+		InitTextureBase((std.TextureBase*)GetTextureHandle(node));
+		InitResourceRecord(GetResourceRecord(node));
+		return node;
+	}
+
+	internal static void ResetEditorNode(Engine.Resources.IdeNode* node)
+	{
+		ReleaseResourceRecord(GetResourceRecord(node));
+		ResetTextureHandle(GetTextureHandle(node));
+		foreach (nint curve in NodeColorCurves(node))
+		{
+			ResetLinkList((Engine.Editor.ChannelMap*)curve);
+		}
+		foreach (nint curve in NodeVectorCurves(node))
+		{
+			ResetStateRecord((Engine.Editor.CurveMap*)curve);
+		}
+		foreach (nint curve in NodeFloatCurves(node))
+		{
+			ResetParamBlock((Engine.Editor.FloatCurveNative*)curve);
+		}
+		foreach (nint text in NodeTexts(node))
+		{
+			ClearItemBuffer((Engine.ItemBuffer*)text);
+		}
+	}
+
+	/// <summary>
+	/// The native strings at +0, +1660, +1688 and +1772.
+	/// </summary>
+	private static nint[] NodeTexts(Engine.Resources.IdeNode* node)
+	{
+		return new nint[] { (nint)AsGqNode(node), (nint)GetItemBufferA(node), (nint)GetItemBufferB(node), (nint)GetItemBufferC(node) };
+	}
+
+	/// <summary>
+	/// The float curves at +140, +1004, +1056 and +1604.
+	/// </summary>
+	private static nint[] NodeFloatCurves(Engine.Resources.IdeNode* node)
+	{
+		return new nint[] { (nint)GetNodeSubA(node), (nint)GetPrimaryParams(node), (nint)GetSecondaryParams(node), (nint)GetParamBlockC(node) };
+	}
+
+	/// <summary>
+	/// The vector curves from +276 to +1852.
+	/// </summary>
+	private static nint[] NodeVectorCurves(Engine.Resources.IdeNode* node)
+	{
+		return new nint[]
+		{
+			(nint)GetNodeRangeA(node), (nint)GetNodeRangeB(node), (nint)GetNodeRangeC(node), (nint)GetNodeRangeD(node),
+			(nint)GetNodeRangeE(node), (nint)GetNodeRangeF(node), (nint)GetNodeRangeG(node), (nint)GetPrimaryState(node),
+			(nint)GetSecondaryState(node), (nint)GetTertiaryState(node), (nint)GetQuaternaryState(node), (nint)GetQuinaryState(node)
+		};
+	}
+
+	/// <summary>
+	/// The colour curves at +1264, +1336, +1408, +1480 and +1552.
+	/// </summary>
+	private static nint[] NodeColorCurves(Engine.Resources.IdeNode* node)
+	{
+		return new nint[] { (nint)GetLinkListA(node), (nint)GetLinkListB(node), (nint)GetLinkListC(node), (nint)GetLinkListD(node), (nint)GetLinkListE(node) };
+	}
+}

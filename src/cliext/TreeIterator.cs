@@ -80,6 +80,21 @@ namespace cliext
 			_Mynode = _Mynode.prev_node();
 		}
 
+		public GenericPair<string, object> @ref()
+		{	// return designated value
+			return _Mynode._Myval;
+		}
+
+		public static GenericPair<string, object> op_MemberSelection(ref TreeIterator _Left)
+		{	// return designated value, as it-> does
+			return _Left._Mynode._Myval;
+		}
+
+		public bool op_Inequality(ref TreeIterator _Right)
+		{	// test for iterator inequality
+			return !equal_to(ref _Right);
+		}
+
 		/// <summary>
 		/// The struct is passed by value, so the caller's copy advances only through the returned
 		/// value.
@@ -129,6 +144,11 @@ namespace cliext
 		bool IInputIterator<GenericPair<string, object>>.equal_to(IInputIterator<GenericPair<string, object>> _Right)
 		{
 			return equal_to(_Right);
+		}
+
+		ref GenericPair<string, object> IOutputIterator<GenericPair<string, object>>.get_ref()
+		{
+			return ref _Mynode._Myval;
 		}
 
 		void IBidirectionalIterator<GenericPair<string, object>>.prev()

@@ -138,5 +138,10 @@ namespace cliext.impl
 		{
 			return prev_node();
 		}
+
+		ref GenericPair<string, object> INode<GenericPair<string, object>>.get__Value()
+		{
+			return ref _Myval;
+		}
 	}
 }

@@ -19,6 +19,15 @@ namespace Fenvarex.Bm3.SdkAdapter
         [NonSerialized()]
         [XmlIgnore()]
         public unsafe Engine.Editor.ChannelMap.KeyframeWithFrame* impl_;
+
+        /// <summary>
+        /// Allocates and resets the keyframe this wrapper owns (frame 0, id -1).
+        /// </summary>
+        public unsafe KeyframeColorRgb()
+        {
+            impl_ = (Engine.Editor.ChannelMap.KeyframeWithFrame*)Module1.OperatorNew((uint)sizeof(Engine.Editor.ChannelMap.KeyframeWithFrame));
+            Module1.ResetChannelKeyframe(impl_);
+        }
         
         /// <summary>
         /// Both branches delete the native record; the flag only picks the path taken.

@@ -16,6 +16,15 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         [NonSerialized] [XmlIgnore] public unsafe Engine.Editor.FloatCurveNative.KeyframeWithFrame* impl_;
 
+        /// <summary>
+        /// Allocates and resets the keyframe this wrapper owns (frame 0, id -1).
+        /// </summary>
+        public unsafe KeyframeFloat()
+        {
+            impl_ = (Engine.Editor.FloatCurveNative.KeyframeWithFrame*)Module1.OperatorNew((uint)sizeof(Engine.Editor.FloatCurveNative.KeyframeWithFrame));
+            Module1.ResetKeyframe(impl_);
+        }
+
         ~KeyframeFloat()
         {
             Dispose(false);
@@ -212,6 +221,15 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// the properties are invalid after that.
         /// </summary>
         [NonSerialized] [XmlIgnore] public unsafe Engine.Editor.CurveMap.KeyframeWithFrame* impl_;
+
+        /// <summary>
+        /// Allocates and resets the keyframe this wrapper owns (frame 0, id -1).
+        /// </summary>
+        public unsafe KeyframeVector3d()
+        {
+            impl_ = (Engine.Editor.CurveMap.KeyframeWithFrame*)Module1.OperatorNew((uint)sizeof(Engine.Editor.CurveMap.KeyframeWithFrame));
+            Module1.ResetCurveKeyframe(impl_);
+        }
 
         ~KeyframeVector3d()
         {

@@ -20,6 +20,15 @@ namespace Fenvarex.Bm3.SdkAdapter
         [NonSerialized()]
         [XmlIgnore()]
         public unsafe Engine.Editor.CurveMap.KeyframeWithFrame* impl_;
+
+        /// <summary>
+        /// Allocates and resets the keyframe this wrapper owns (frame 0, id -1).
+        /// </summary>
+        public unsafe KeyframeVector2d()
+        {
+            impl_ = (Engine.Editor.CurveMap.KeyframeWithFrame*)Module1.OperatorNew((uint)sizeof(Engine.Editor.CurveMap.KeyframeWithFrame));
+            Module1.ResetCurveKeyframe(impl_);
+        }
         
         /// <summary>
         /// Both the explicit path and the finalizer path end by deleting the native record; the

@@ -89,52 +89,29 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		}
 
 		/// <summary>
-		/// The node values (key, then keyframe bytes) in iteration order, walked with the first
-		/// commit's begin / end / ++ / != helpers.
+		/// The node values (key, then keyframe bytes) in iteration order, walked by the wrappers'
+		/// Get*Keyframes, which give the address of each keyframe, 4 bytes after its key.
 		/// </summary>
 		private static List<byte[]> Entries(int kind, void* curve)
 		{
-			var result = new List<byte[]>();
+			nint[] keyframes;
+			int size;
 			switch (kind)
 			{
 				case 0:
-				{
-					var c = (Engine.Editor.FloatCurveNative*)curve;
-					global::std.TrackMapTree.iterator it, end;
-					Module1.GetTrackMapBegin(c, &it);
-					Module1.GetTrackMapEnd(c, &end);
-					for (; Module1.IsTrackIteratorNotEqual((global::std.TrackMapTree.const_iterator*)&it, (global::std.TrackMapTree.const_iterator*)&end); Module1.IncrementTrackIterator(&it))
-					{
-						result.Add(Bytes(Module1.GetTrackNode(&it), sizeof(global::std.TrackNode)));
-					}
+					keyframes = Module1.GetTrackKeyframes((Engine.Editor.FloatCurveNative*)curve);
+					size = sizeof(global::std.TrackNode);
 					break;
-				}
 				case 1:
-				{
-					var c = (Engine.Editor.CurveMap*)curve;
-					global::std.CurveMapTree.iterator it, end;
-					Module1.GetCurveMapBegin(c, &it);
-					Module1.GetCurveMapEnd(c, &end);
-					for (; Module1.IsCurveIteratorNotEqual((global::std.CurveMapTree.const_iterator*)&it, (global::std.CurveMapTree.const_iterator*)&end); Module1.IncrementCurveIterator(&it))
-					{
-						result.Add(Bytes(Module1.GetCurveElement(&it), sizeof(global::std.CurveNode)));
-					}
+					keyframes = Module1.GetCurveKeyframes((Engine.Editor.CurveMap*)curve);
+					size = sizeof(global::std.CurveNode);
 					break;
-				}
 				default:
-				{
-					var c = (Engine.Editor.ChannelMap*)curve;
-					global::std.ChannelMapTree.iterator it, end;
-					Module1.GetChannelMapBegin(c, &it);
-					Module1.GetChannelMapEnd(c, &end);
-					for (; Module1.IsChannelIteratorNotEqual((global::std.ChannelMapTree.const_iterator*)&it, (global::std.ChannelMapTree.const_iterator*)&end); Module1.IncrementChannelIterator(&it))
-					{
-						result.Add(Bytes(Module1.GetChannelElement(&it), sizeof(global::std.ChannelNode)));
-					}
+					keyframes = Module1.GetChannelKeyframes((Engine.Editor.ChannelMap*)curve);
+					size = sizeof(global::std.ChannelNode);
 					break;
-				}
 			}
-			return result;
+			return keyframes.Select(keyframe => Bytes((byte*)keyframe - 4, size)).ToList();
 		}
 
 		private static byte[] Bytes(void* p, int size)

@@ -31,21 +31,28 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
         [Fact]
         public void PreviewCountsTheEmitterUnderItsTypeAndReleasesEveryEffect()
         {
-            using (ResIdeNode node = Node(NodeTypeConst.EmitterStripe, EmitterTypeConst.Stripe, true))
+            using (ResIdeNode node = Node(NodeTypeConst.EmitterParticle, EmitterTypeConst.Particle, true))
+            using (ResIdeNode quad = Node(NodeTypeConst.EmitterQuad, EmitterTypeConst.Quad, true))
             using (EffectSystem system = new EffectSystem())
             {
+                node.Blend_Basic_BlendType = BlendTypeConst.SemiAdd;
+                quad.Blend_Basic_BlendType = BlendTypeConst.Non;
                 system.InitializeSystem();
                 EffectInterface drawn = system.CreateEffect(node);
                 int one_effect = system.Profile_Memory_AllocatedSize;
-                EffectInterface left_alive = system.CreateEffect(node);
+                EffectInterface left_alive = system.CreateEffect(quad);
 
+                UpdateAndDraw(drawn, 1);
+                UpdateAndDraw(left_alive, 1);
                 UpdateAndDraw(drawn, 2);
 
-                Assert.Equal(2, system.Profile_Draw_VertexArrayDrawCount);
-                Assert.Equal(new[] { 0, 0, 0, 2 }, system.Profile_Draw_PrimitiveProcessCount);
-                Assert.Equal(8, system.Profile_Draw_VertexProcessCount);
-                // The same picture both times: bound once.
+                Assert.Equal(4, system.Profile_Draw_VertexArrayDrawCount);
+                Assert.Equal(new[] { 1, 3, 0, 0 }, system.Profile_Draw_PrimitiveProcessCount);
+                Assert.Equal(16, system.Profile_Draw_VertexProcessCount);
+                // The same picture every time: bound once. The shader switches at the first draw
+                // and at each change of blend, not when the particle is drawn again.
                 Assert.Equal(1, system.Profile_Draw_TextureSwitchCount);
+                Assert.Equal(3, system.Profile_Draw_ShaderSwitchCount);
                 Assert.True(one_effect > 0);
                 Assert.Equal(2 * one_effect, system.Profile_Memory_AllocatedSize);
 
@@ -54,6 +61,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
                 Assert.Equal(new[] { 0, 0, 0, 0 }, system.Profile_Draw_PrimitiveProcessCount);
                 Assert.Equal(0, system.Profile_Draw_VertexProcessCount);
                 Assert.Equal(0, system.Profile_Draw_TextureSwitchCount);
+                Assert.Equal(0, system.Profile_Draw_ShaderSwitchCount);
 
                 system.ReleaseEffect(drawn);
                 Assert.Throws<ObjectDisposedException>(() => drawn.Update());

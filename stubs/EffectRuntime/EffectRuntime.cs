@@ -41,6 +41,7 @@ namespace Fenvarex.Bm3.SdkAdapter.StandInRuntime
 
         internal int VertexProcessCount { get; private set; }
         internal int TextureSwitchCount { get; private set; }
+        internal int ShaderSwitchCount { get; private set; }
         internal int VertexArrayDrawCount { get; private set; }
         /// <summary>
         /// One slot per emitter type, indexed by EmitterTypeConst.
@@ -59,6 +60,11 @@ namespace Fenvarex.Bm3.SdkAdapter.StandInRuntime
         /// ResetProfile, like a renderer's bound texture.
         /// </summary>
         private string last_texture_;
+        /// <summary>
+        /// Emitter type and blend type of the last primitive drawn, the shader it needed; kept
+        /// and dropped like last_texture_.
+        /// </summary>
+        private (EmitterTypeConst, BlendTypeConst)? last_shader_;
 
         internal void Start() {
             IsRunning = true;
@@ -73,11 +79,13 @@ namespace Fenvarex.Bm3.SdkAdapter.StandInRuntime
             TextureFiles = new string[0];
             ModelFiles = new string[0];
             last_texture_ = null;
+            last_shader_ = null;
         }
 
         internal void ResetProfile() {
             VertexProcessCount = 0;
             TextureSwitchCount = 0;
+            ShaderSwitchCount = 0;
             VertexArrayDrawCount = 0;
             Array.Clear(PrimitiveProcessCount, 0, PrimitiveProcessCount.Length);
         }
@@ -131,7 +139,8 @@ namespace Fenvarex.Bm3.SdkAdapter.StandInRuntime
         /// <summary>
         /// One vertex-array draw for the effect. Its node contributes one four-vertex primitive
         /// when it is a displayed emitter, and a texture switch when its picture differs from the
-        /// last one drawn.
+        /// last one drawn, and a shader switch when its emitter and blend types differ from the
+        /// last ones drawn.
         /// </summary>
         internal void Draw(EffectInstance instance, RendererInterface renderer, matrix44 model_pose_inverse_matrix, matrix44 view_matrix) {
             RequireRunning();
@@ -150,6 +159,11 @@ namespace Fenvarex.Bm3.SdkAdapter.StandInRuntime
                     target.BindTexture(picture);
                     last_texture_ = picture;
                     TextureSwitchCount += 1;
+                }
+                var shader = (node.Basic_Basic_EmitterType, node.Blend_Basic_BlendType);
+                if (shader != last_shader_) {
+                    last_shader_ = shader;
+                    ShaderSwitchCount += 1;
                 }
                 PrimitiveProcessCount[slot] += 1;
                 primitives = 1;

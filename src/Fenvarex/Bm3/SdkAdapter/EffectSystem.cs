@@ -88,11 +88,8 @@ namespace Fenvarex.Bm3.SdkAdapter
             get { return runtime_.TextureSwitchCount; }
         }
 
-        /// <summary>
-        /// Always 0: the stand-in runtime has no shaders to switch.
-        /// </summary>
         public int Profile_Draw_ShaderSwitchCount{
-            get { return 0; }
+            get { return runtime_.ShaderSwitchCount; }
         }
 
         public int Profile_Draw_VertexArrayDrawCount{

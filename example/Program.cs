@@ -35,7 +35,7 @@ internal static class Program
             emitter.Basic_Basic_Life = 60;
             emitter.Generate_Constant_GenerateCount = 8;
 
-            // Keyframe values are read-only here; the curve gets its frames and interpolation.
+            // The keys keep their value 0; the curve gets its frames and interpolation.
             KeyframeFloat[] keys = { Key(0f), Key(30f), Key(60f) };
             CurveFloat alpha = emitter.Blend_Basic_Curve;
             alpha.KeyFrameArray = keys;

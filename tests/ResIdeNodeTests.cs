@@ -84,6 +84,12 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				size.KeyFrameArray = new[] { v2, v2 };
 				node.Deformation_Size_Curve = size;
 				Assert.Equal(7f, node.Deformation_Size_Curve.KeyFrameArray.Single().Frame);
+				// A set after a read replaces what the next read shows.
+				KeyframeVector2d later = new KeyframeVector2d();
+				later.Frame = 3f;
+				size.KeyFrameArray = new[] { later };
+				node.Deformation_Size_Curve = size;
+				Assert.Equal(3f, node.Deformation_Size_Curve.KeyFrameArray.Single().Frame);
 
 				CurveColorRgb color = new CurveColorRgb();
 				KeyframeColorRgb rgb = new KeyframeColorRgb();
@@ -138,6 +144,10 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				Assert.Equal(new[] { 1, 2, 3 }, read.TexturePatternArray.Select(p => p.FrameCount));
 				Assert.Equal(0.5f, read.TexturePatternArray[1].Left);
 				Assert.Throws<InvalidOperationException>(() => read.RemovePattern(3));
+
+				texture.TexturePatternArray = new[] { new TexturePattern(9, 0f, 0f, 1f, 1f) };
+				node.Texture_Layer1_Pattern = texture;
+				Assert.Equal(new[] { 9 }, node.Texture_Layer1_Pattern.TexturePatternArray.Select(p => p.FrameCount));
 			}
 		}
 
@@ -147,8 +157,15 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			using (ResIdeNode node = new ResIdeNode())
 			{
 				CurveFloat curve = new CurveFloat();
-				curve.KeyFrameArray = new[] { FloatKey(12f, KeyframeTypeConst.Spline) };
+				KeyframeFloat key = FloatKey(12f, KeyframeTypeConst.Spline);
+				key.ValueImpl = 0.25f;
+				curve.KeyFrameArray = new[] { key };
 				node.Generate_Timing_Timing = curve;
+				CurveVector3d translate = new CurveVector3d();
+				KeyframeVector3d move = new KeyframeVector3d();
+				move.Value = new Fenvarex.Dnml.vector3d(1f, 2f, 3f, 1f);
+				translate.KeyFrameArray = new[] { move };
+				node.Translate_Value_Curve = translate;
 				Texture texture = new Texture();
 				texture.TexturePatternArray = new[] { new TexturePattern(4, 0f, 0f, 1f, 1f) };
 				node.Texture_Layer1_Pattern = texture;
@@ -167,6 +184,8 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				// The keyframes travel as XML inside the curve's entry.
 				Assert.Contains("KeyframeType=\"Spline\"", bytes);
 				Assert.Contains("Frame=\"12\"", bytes);
+				Assert.Contains("Value=\"0.25\"", bytes);
+				Assert.Contains("<Z>3</Z>", bytes);
 			}
 		}
 

@@ -5,10 +5,10 @@ namespace Fenvarex.Dnml
 	[Serializable]
 	public struct color_rgba
 	{
-		public readonly float R;
-		public readonly float G;
-		public readonly float B;
-		public readonly float A;
+		public float R;
+		public float G;
+		public float B;
+		public float A;
 
 		public color_rgba(float r, float g, float b, float a)
 		{

@@ -8,10 +8,10 @@ namespace Fenvarex.Dnml
 	[Serializable]
 	public struct vector3d
 	{
-		public readonly float X;
-		public readonly float Y;
-		public readonly float Z;
-		public readonly float W;
+		public float X;
+		public float Y;
+		public float Z;
+		public float W;
 
 		public vector3d(float x, float y, float z, float w)
 		{

@@ -90,6 +90,7 @@ namespace Fenvarex.Bm3.SdkAdapter
                 Fenvarex.Dnml.color_rgba returnValue_ = new Fenvarex.Dnml.color_rgba(*((float*)(Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 12))));
                 return returnValue_;
             }
+            set { Module1.SetColor4Rgba(Module1.GetChannelKeyframeColor((Engine.ChannelKeyframeBuffer*)(this.impl_)), value.R, value.G, value.B, value.A); }
         }
         
         [XmlAttribute("SlopeR")]

@@ -47,13 +47,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         public unsafe float Value
         {
-            // Value is read only. It reads the first float of the native keyframe buffer.
+            // Value is read only; ValueImpl below, which the XML serializer uses, also writes it.
+            // It reads the first float of the native keyframe buffer.
             get { return *Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)impl_); }
         }
         // for xml element access
-        [XmlIgnore] public unsafe float ValueImpl
+        [XmlAttribute("Value")] public unsafe float ValueImpl
         {
             get { return *Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)impl_); }
+            set { *Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)impl_) = value; }
         }
 
         // define of Keyframe<float> ///////////////////
@@ -257,6 +259,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             // Reads four floats from the native vector: x, y and z plus the fourth component. The
             // pointer is fetched again for each element.
             get { return new Fenvarex.Dnml.vector3d(((float*)Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)impl_))[0], ((float*)Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)impl_))[1], ((float*)Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)impl_))[2], ((float*)Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)impl_))[3]); }
+            set { Module1.InitVector3d(Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)impl_), value.X, value.Y, value.Z, value.W); }
         }
 
         // define of Keyframe<vector3D> //////////

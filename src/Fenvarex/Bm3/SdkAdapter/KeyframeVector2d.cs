@@ -95,6 +95,7 @@ namespace Fenvarex.Bm3.SdkAdapter
                 Fenvarex.Dnml.vector3d returnValue_ = new Fenvarex.Dnml.vector3d(*((float*)(Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 12))));
                 return returnValue_;
             }
+            set { Module1.InitVector3d(Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)(this.impl_)), value.X, value.Y, value.Z, value.W); }
         }
         
         [XmlAttribute("SlopeR")]

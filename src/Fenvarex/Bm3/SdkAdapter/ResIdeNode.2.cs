@@ -46,9 +46,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// The setter passes the native curve straight to the node and does not touch
-				// curve_holder_. An instance already cached by the getter stays cached.
+				// The setter passes the native curve straight to the node, then copies the node's
+				// curve into the instance cached in curve_holder_, so a later read shows it.
 				Module1.SetNodeSubA(impl_, (Engine.Editor.FloatCurveNative*)value.Impl());
+				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Generate_Timing_Timing.Impl(), Module1.GetNodeSubA(impl_));
 			}
 		}
 
@@ -323,9 +324,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// The setter writes only to the native node. curve_holder_ keeps whatever instance
-				// an earlier read put there.
+				// The setter writes to the native node and refreshes the instance in curve_holder_
+				// from it.
 				Module1.SetNodeRangeA(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Value_Curve.Impl(), Module1.GetNodeRangeA(impl_));
 			}
 		}
 
@@ -395,6 +397,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			set
 			{
 				Module1.SetNodeRangeB(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Speed_Curve.Impl(), Module1.GetNodeRangeB(impl_));
 			}
 		}
 
@@ -525,6 +528,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			set
 			{
 				Module1.SetNodeRangeC(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Value_Curve.Impl(), Module1.GetNodeRangeC(impl_));
 			}
 		}
 

@@ -63,8 +63,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// and the dictionary keeps growing.
 				TreeIterator it = this.curve_holder_.find("Rotate_Speed_Curve");
 				// A cached curve is returned as it is, so later reads give back the object made on
-				// the first read. Changes made to the native curve after that are not seen through
-				// this getter.
+				// the first read. The setter copies each new native curve into that object.
 				if( it != this.curve_holder_.end() ) return (CurveVector3d)it.@ref().second;
 				
 				// On the first read the native curve is copied into a new managed CurveVector3d.
@@ -80,10 +79,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			unsafe set
 			{
-				// Only the native node is written here; the curve_holder_ entry is left as it is.
-				// The getter's cache key and this setter must address the same native range, D
+				// The native node is written, then copied into the curve_holder_ entry. The
+				// getter's cache key and this setter must address the same native range, D
 				// here, as the getter reads.
 				Module1.SetNodeRangeD(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Speed_Curve.Impl(), Module1.GetNodeRangeD(impl_));
 			}
 		}
 		
@@ -233,6 +233,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			unsafe set
 			{
 				Module1.SetNodeRangeE(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Value_Curve.Impl(), Module1.GetNodeRangeE(impl_));
 			}
 		}
 		
@@ -299,6 +300,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			unsafe set
 			{
 				Module1.SetNodeRangeF(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Speed_Curve.Impl(), Module1.GetNodeRangeF(impl_));
 			}
 		}
 		
@@ -471,6 +473,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			unsafe set
 			{
 				Module1.SetNodeRangeG(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Size_Curve.Impl(), Module1.GetNodeRangeG(impl_));
 			}
 		}
 		
@@ -532,12 +535,13 @@ namespace Fenvarex.Bm3.SdkAdapter
 				Module1.CopyStateRecord( x, Module1.GetPrimaryState(impl_));
 				this.curve_holder_["Field_Position_Curve"] = result;
 				// After the first read the cached object is returned. A value assigned through the
-				// setter is written to the native state only.
+				// setter is written to the native state and copied into that object.
 				return result;
 			}
 			unsafe set
 			{
 				Module1.SetPrimaryState(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Position_Curve.Impl(), Module1.GetPrimaryState(impl_));
 			}
 		}
 		

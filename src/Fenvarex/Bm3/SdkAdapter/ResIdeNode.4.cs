@@ -63,10 +63,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 					}
 					return retval;
 				}
-				// The setter writes the curve's native data into the node and does not touch the
-				// cached entry in curve_holder_. A value assigned here is therefore not what a
-				// first-time getter call would have cached.
-				set { Module1.SetSecondaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); }
+				// The setter writes the curve's native data into the node, then copies the node's
+				// data into the cached entry in curve_holder_, so a later read shows it.
+				set { Module1.SetSecondaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Slope_Curve.Impl(), Module1.GetSecondaryState( impl_ ) ); }
 			}
 
 
@@ -144,7 +143,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					}
 					return retval;
 				}
-				set { Module1.SetPrimaryParams( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); }
+				set { Module1.SetPrimaryParams( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Magnitude_Curve.Impl(), Module1.GetPrimaryParams( impl_ ) ); }
 			}
 
 
@@ -216,7 +215,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					}
 					return retval;
 				}
-				set { Module1.SetSecondaryParams( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); }
+				set { Module1.SetSecondaryParams( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Area_Curve.Impl(), Module1.GetSecondaryParams( impl_ ) ); }
 			}
 
 
@@ -274,7 +273,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					}
 					return retval;
 				}
-				set { Module1.SetTertiaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); }
+				set { Module1.SetTertiaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Direction_Curve.Impl(), Module1.GetTertiaryState( impl_ ) ); }
 			}
 
 
@@ -331,7 +330,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					}
 					return retval;
 				}
-				set { Module1.SetQuaternaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); }
+				set { Module1.SetQuaternaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_CenterPosition_Curve.Impl(), Module1.GetQuaternaryState( impl_ ) ); }
 			}
 
 
@@ -455,7 +454,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					}
 					return retval;
 				}
-				set { Module1.SetLinkListA( impl_, (Engine.Editor.ChannelMap*)value.Impl() ); }
+				set { Module1.SetLinkListA( impl_, (Engine.Editor.ChannelMap*)value.Impl() ); Module1.CopyLinkList( (Engine.Editor.ChannelMap*)Color_Center_Curve.Impl(), Module1.GetLinkListA( impl_ ) ); }
 			}
 
 

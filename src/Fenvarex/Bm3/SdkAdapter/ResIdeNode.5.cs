@@ -46,9 +46,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// This hands the curve's native ChannelMap to LinkListB. It reads nothing from
-				// curve_holder_ and does not replace the cached entry.
+				// This hands the curve's native ChannelMap to LinkListB, then copies LinkListB into
+				// the cached entry in curve_holder_.
 				Module1.SetLinkListB(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftTop_Curve.Impl(), Module1.GetLinkListB(impl_));
 			}
 		}
 
@@ -135,8 +136,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// This writes LinkListC only. The cached curve in curve_holder_ stays as it was.
+				// This writes LinkListC, then copies it into the cached curve in curve_holder_.
 				Module1.SetLinkListC(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightTop_Curve.Impl(), Module1.GetLinkListC(impl_));
 			}
 		}
 
@@ -221,8 +223,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// This writes LinkListD only and leaves the cached entry untouched.
+				// This writes LinkListD and copies it into the cached entry.
 				Module1.SetLinkListD(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftBottom_Curve.Impl(), Module1.GetLinkListD(impl_));
 			}
 		}
 
@@ -304,8 +307,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// This writes LinkListE only.
+				// This writes LinkListE and copies it into the cached entry.
 				Module1.SetLinkListE(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightBottom_Curve.Impl(), Module1.GetLinkListE(impl_));
 			}
 		}
 
@@ -413,8 +417,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// This writes ParamBlockC only and does not refresh the cached curve.
+				// This writes ParamBlockC and refreshes the cached curve from it.
 				Module1.SetParamBlockC(impl_, (Engine.Editor.FloatCurveNative*) value.Impl());
+				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Blend_Basic_Curve.Impl(), Module1.GetParamBlockC(impl_));
 			}
 		}
 

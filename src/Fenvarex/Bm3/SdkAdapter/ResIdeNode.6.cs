@@ -106,7 +106,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The first read of this property builds a Texture wrapper, copies the node's
 				// current texture handle into it and caches it in texture_holder_ under this
-				// property's name. Later reads return that cached wrapper unchanged.
+				// property's name. Later reads return that cached wrapper, which the setter
+				// refreshes.
 				cliext.TreeIterator found = ((cliext.impl.CurveMapReader)texture_holder_).find("Texture_Layer1_Pattern");
 				cliext.TreeIterator end = ((cliext.impl.CurveMapReader)texture_holder_).end();
 				// The branch runs only when the key is absent, i.e. when found equals end. The
@@ -128,10 +129,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// The setter passes the new texture to the node but does not touch
-				// texture_holder_. A read after a set still returns the wrapper cached before the
-				// set, until the cache entry is replaced or removed.
+				// The setter passes the new texture to the node, then copies the node's texture
+				// into the wrapper cached in texture_holder_, so a read after a set shows it.
 				Module1.SetTextureHandle(impl_, (Engine.Editor.Texture*)value.Impl());
+				Module1.CopyTextureHandle((Engine.Editor.Texture*)Texture_Layer1_Pattern.Impl(), Module1.GetTextureHandle(impl_));
 			}
 		}
 		/// <summary>
@@ -316,10 +317,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			set
 			{
-				// The setter writes straight to the node and leaves curve_holder_ as it is. A
-				// cached wrapper from an earlier get can therefore disagree with the node after a
-				// set.
+				// The setter writes straight to the node, then copies the node's curve into the
+				// wrapper cached in curve_holder_, so it agrees with the node after a set.
 				Module1.SetQuinaryState(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Deformation_Size_Curve.Impl(), Module1.GetQuinaryState(impl_));
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]

@@ -94,7 +94,7 @@ namespace msclr.interop
         {
             if (_ptr != null)
             {
-                Module1.FreeMemory((void*)_ptr);
+                Module1.FreeMemory(_ptr);
             }
         }
 

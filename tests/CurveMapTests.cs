@@ -69,8 +69,8 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				{
 					ColorKey k;
 					Module1.ResetChannelKeyframe(&k);
-					*(float*)((byte*)&k + 64) = frame;
-					*(int*)((byte*)&k + 68) = (int)value;
+					k.m_frame = frame;
+					k.m_id = (int)value;
 					Module1.SetColor4Rgba(Module1.GetChannelKeyframeColor((Engine.ChannelKeyframeBuffer*)&k), value, 0.5f, 0.25f, 1f);
 					Module1.InsertChannelKey((Engine.Editor.ChannelMap*)curve, &k);
 					break;

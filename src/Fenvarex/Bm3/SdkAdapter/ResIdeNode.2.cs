@@ -70,8 +70,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The native and managed GenerateShapeTypeConst enums are converted by casting, so
 				// their numeric values must stay the same on both sides.
-				GenerateShapeTypeConst temp = (GenerateShapeTypeConst)Module1.GetGenerateShapeType(impl_);
-				return temp;
+				return (GenerateShapeTypeConst)Module1.GetGenerateShapeType(impl_);
 			}
 			set
 			{
@@ -91,8 +90,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool temp = Module1.IsNodeShapeVisible(impl_);
-				return temp;
+				return Module1.IsNodeShapeVisible(impl_);
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -111,8 +109,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				float temp = Module1.GetNodeShapeScale(impl_);
-				return temp;
+				return Module1.GetNodeShapeScale(impl_);
 			}
 			set
 			{
@@ -132,12 +129,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads three floats from the native pointer as x, y and z, with w set to 1.0f.
 				// The pointer must address at least three consecutive floats.
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodePositionA(impl_))[0],
 					((float*)Module1.GetNodePositionA(impl_))[1],
 					((float*)Module1.GetNodePositionA(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -150,12 +146,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodePositionB(impl_))[0],
 					((float*)Module1.GetNodePositionB(impl_))[1],
 					((float*)Module1.GetNodePositionB(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -169,8 +164,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				float temp = Module1.GetNodeWeightA(impl_);
-				return temp;
+				return Module1.GetNodeWeightA(impl_);
 			}
 			set
 			{
@@ -187,8 +181,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				float temp = Module1.GetNodeWeightB(impl_);
-				return temp;
+				return Module1.GetNodeWeightB(impl_);
 			}
 			set
 			{
@@ -206,8 +199,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				float temp = Module1.GetNodeWeightC(impl_);
-				return temp;
+				return Module1.GetNodeWeightC(impl_);
 			}
 			set
 			{
@@ -224,8 +216,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				float temp = Module1.GetNodeWeightD(impl_);
-				return temp;
+				return Module1.GetNodeWeightD(impl_);
 			}
 			set
 			{
@@ -247,8 +238,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Casts between the managed and Engine TranslateTypeConst enums, so their numeric
 				// values must match.
-				TranslateTypeConst temp = (TranslateTypeConst)Module1.GetTranslateType(impl_);
-				return temp;
+				return (TranslateTypeConst)Module1.GetTranslateType(impl_);
 			}
 			set
 			{
@@ -266,12 +256,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeOffsetA(impl_))[0],
 					((float*)Module1.GetNodeOffsetA(impl_))[1],
 					((float*)Module1.GetNodeOffsetA(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -284,12 +273,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeOffsetB(impl_))[0],
 					((float*)Module1.GetNodeOffsetB(impl_))[1],
 					((float*)Module1.GetNodeOffsetB(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -342,12 +330,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorC(impl_))[0],
 					((float*)Module1.GetNodeVectorC(impl_))[1],
 					((float*)Module1.GetNodeVectorC(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -360,12 +347,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorD(impl_))[0],
 					((float*)Module1.GetNodeVectorD(impl_))[1],
 					((float*)Module1.GetNodeVectorD(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -410,12 +396,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorE(impl_))[0],
 					((float*)Module1.GetNodeVectorE(impl_))[1],
 					((float*)Module1.GetNodeVectorE(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -428,12 +413,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorF(impl_))[0],
 					((float*)Module1.GetNodeVectorF(impl_))[1],
 					((float*)Module1.GetNodeVectorF(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -453,8 +437,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Casts between the managed and Engine RotateTypeConst enums, so their numeric
 				// values must match.
-				RotateTypeConst temp = (RotateTypeConst)Module1.GetRotateType(impl_);
-				return temp;
+				return (RotateTypeConst)Module1.GetRotateType(impl_);
 			}
 			set
 			{
@@ -472,12 +455,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorG(impl_))[0],
 					((float*)Module1.GetNodeVectorG(impl_))[1],
 					((float*)Module1.GetNodeVectorG(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -490,12 +472,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorH(impl_))[0],
 					((float*)Module1.GetNodeVectorH(impl_))[1],
 					((float*)Module1.GetNodeVectorH(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 
@@ -542,12 +523,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				vector3d temp = new vector3d(
+				return new vector3d(
 					((float*)Module1.GetNodeVectorI(impl_))[0],
 					((float*)Module1.GetNodeVectorI(impl_))[1],
 					((float*)Module1.GetNodeVectorI(impl_))[2],
 					1.0f);
-				return temp;
 			}
 		}
 		#endregion

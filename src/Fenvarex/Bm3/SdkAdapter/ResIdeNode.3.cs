@@ -41,8 +41,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				float* v = (float*)Module1.GetNodeVectorJ(impl_);
 				// The result is a fresh value built from the native floats. Changing it does not
 				// write back to the node, and this property has no setter.
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -102,8 +101,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// Reads native vector K. Each vector getter reads its own letter, J through T, and
 				// reusing a letter would show another parameter's values.
 				float* v = (float*)Module1.GetNodeVectorK(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -122,8 +120,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// Reads native vector L. The TypeFilter shows it only when the rotate type is
 				// Vector.
 				float* v = (float*)Module1.GetNodeVectorL(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		#endregion
@@ -183,8 +180,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// Reads native vector M. The filter allows Vector, SpeedCurve and None, so this
 				// value is shown in every scale mode except Curve.
 				float* v = (float*)Module1.GetNodeVectorM(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -202,8 +198,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector N, under the same filter as the initial value.
 				float* v = (float*)Module1.GetNodeVectorN(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -251,8 +246,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector O. It is shown only for the Vector scale type.
 				float* v = (float*)Module1.GetNodeVectorO(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -270,8 +264,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector P. It is shown only for the Vector scale type.
 				float* v = (float*)Module1.GetNodeVectorP(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -318,8 +311,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector Q. It is shown only for the Vector scale type.
 				float* v = (float*)Module1.GetNodeVectorQ(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -337,8 +329,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector R. It is shown only for the Vector scale type.
 				float* v = (float*)Module1.GetNodeVectorR(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		#endregion
@@ -443,8 +434,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector S. It is shown only while the size type is Vector.
 				float* v = (float*)Module1.GetNodeVectorS(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		
@@ -507,8 +497,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Reads native vector T. It is shown only while the position type is Vector.
 				float* v = (float*)Module1.GetNodeVectorT(impl_);
-				vector3d getter_return_variable = new vector3d( v[0], v[1], v[2], 1f );
-				return getter_return_variable;
+				return new vector3d( v[0], v[1], v[2], 1f );
 			}
 		}
 		

@@ -442,7 +442,7 @@ internal partial class Module1
 	internal unsafe static void SetNodeGq(IdeNode* _this, ItemBuffer* v)
 	{
 		// Copies the contents in place. The node never keeps the source pointer.
-		CopyItemBuffer((ItemBuffer*)_this, (ItemBuffer*)v);
+		CopyItemBuffer((ItemBuffer*)_this, v);
 	}
 
 	internal unsafe static Color4* GetNodeGc(IdeNode* _this)
@@ -719,7 +719,7 @@ internal partial class Module1
 	internal unsafe static void SetNodeSubA(IdeNode* _this, FloatCurveNative* P1)
 	{
 		// Copies into the embedded block, so the caller keeps ownership of P1.
-		CopyParamBlock((FloatCurveNative*)((nint)_this + 140), (FloatCurveNative*)P1);
+		CopyParamBlock((FloatCurveNative*)((nint)_this + 140), P1);
 	}
 
 	internal unsafe static GenerateShapeTypeConst GetGenerateShapeType(IdeNode* _this)
@@ -836,7 +836,7 @@ internal partial class Module1
 	internal unsafe static void SetNodeRangeA(IdeNode* _this, CurveMap* P1)
 	{
 		// Copies into the embedded record, so later changes to P1 do not reach the node.
-		CopyStateRecord((CurveMap*)((nint)_this + 276), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 276), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorC(IdeNode* _this)
@@ -856,7 +856,7 @@ internal partial class Module1
 
 	internal unsafe static void SetNodeRangeB(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 348), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 348), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorE(IdeNode* _this)
@@ -896,7 +896,7 @@ internal partial class Module1
 
 	internal unsafe static void SetNodeRangeC(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 456), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 456), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorI(IdeNode* _this)
@@ -917,7 +917,7 @@ internal partial class Module1
 
 	internal unsafe static void SetNodeRangeD(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 528), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 528), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorK(IdeNode* _this)
@@ -968,7 +968,7 @@ internal partial class Module1
 
 	internal unsafe static void SetNodeRangeE(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 640), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 640), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorO(IdeNode* _this)
@@ -988,7 +988,7 @@ internal partial class Module1
 
 	internal unsafe static void SetNodeRangeF(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 712), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 712), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorQ(IdeNode* _this)
@@ -1063,7 +1063,7 @@ internal partial class Module1
 
 	internal unsafe static void SetNodeRangeG(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 820), (CurveMap*)P1);
+		CopyStateRecord((CurveMap*)((nint)_this + 820), P1);
 	}
 
 	internal unsafe static FieldCollisionPositionTypeConst GetFieldCollisionPositionType(IdeNode* _this)

@@ -202,11 +202,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 				{
 					try
 					{
-						((IDisposable)texture_holder_).Dispose();
+						texture_holder_.Dispose();
 					}
 					finally
 					{
-						((IDisposable)curve_holder_).Dispose();
+						curve_holder_.Dispose();
 					}
 				}
 			}

@@ -453,24 +453,24 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsNodeEnabled(IdeNode* _this)
+	internal unsafe static bool IsNodeDisplayed(IdeNode* _this)
 	{
 		// Offsets 44 and 45 are single-byte flags. The next int field starts aligned at 48.
 		return *(byte*)((nint)_this + 44) != 0;
 	}
 
-	internal unsafe static void SetNodeEnabled(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
+	internal unsafe static void SetNodeDisplayed(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
 	{
 		*(bool*)((nint)_this + 44) = v;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsNodeHidden(IdeNode* _this)
+	internal unsafe static bool IsFieldEnabled(IdeNode* _this)
 	{
 		return *(byte*)((nint)_this + 45) != 0;
 	}
 
-	internal unsafe static void SetNodeHidden(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
+	internal unsafe static void SetFieldEnabled(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
 	{
 		*(bool*)((nint)_this + 45) = v;
 	}
@@ -507,42 +507,42 @@ internal partial class Module1
 		*(int*)((nint)_this + 56) = (int)v;
 	}
 
-	internal unsafe static int GetNodeCount(IdeNode* _this)
+	internal unsafe static int GetActiveStart(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 60);
 	}
 
-	internal unsafe static void SetNodeCount(IdeNode* _this, int v)
+	internal unsafe static void SetActiveStart(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 60) = v;
 	}
 
-	internal unsafe static int GetNodeIndex(IdeNode* _this)
+	internal unsafe static int GetActiveStartRange(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 64);
 	}
 
-	internal unsafe static void SetNodeIndex(IdeNode* _this, int v)
+	internal unsafe static void SetActiveStartRange(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 64) = v;
 	}
 
-	internal unsafe static int GetNodeOrder(IdeNode* _this)
+	internal unsafe static int GetLife(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 68);
 	}
 
-	internal unsafe static void SetNodeOrder(IdeNode* _this, int v)
+	internal unsafe static void SetLife(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 68) = v;
 	}
 
-	internal unsafe static int GetNodeGroup(IdeNode* _this)
+	internal unsafe static int GetLifeRange(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 72);
 	}
 
-	internal unsafe static void SetNodeGroup(IdeNode* _this, int v)
+	internal unsafe static void SetLifeRange(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 72) = v;
 	}
@@ -557,12 +557,12 @@ internal partial class Module1
 		*(int*)((nint)_this + 76) = (int)v;
 	}
 
-	internal unsafe static float GetNodeLifetime(IdeNode* _this)
+	internal unsafe static float GetSortPriority(IdeNode* _this)
 	{
 		return *(float*)((nint)_this + 80);
 	}
 
-	internal unsafe static void SetNodeLifetime(IdeNode* _this, float v)
+	internal unsafe static void SetSortPriority(IdeNode* _this, float v)
 	{
 		*(float*)((nint)_this + 80) = v;
 	}
@@ -689,22 +689,22 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsNodeAnimated(IdeNode* _this)
+	internal unsafe static bool IsTimingEndlessRepeat(IdeNode* _this)
 	{
 		return *(byte*)((nint)_this + 132) != 0;
 	}
 
-	internal unsafe static void SetNodeAnimated(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
+	internal unsafe static void SetTimingEndlessRepeat(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
 	{
 		*(bool*)((nint)_this + 132) = v;
 	}
 
-	internal unsafe static int GetNodeTimer(IdeNode* _this)
+	internal unsafe static int GetTimingRepeatCount(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 136);
 	}
 
-	internal unsafe static void SetNodeTimer(IdeNode* _this, int v)
+	internal unsafe static void SetTimingRepeatCount(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 136) = v;
 	}

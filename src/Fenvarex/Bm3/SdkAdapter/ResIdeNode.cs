@@ -86,8 +86,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 
 		public unsafe int ChildCount()
 		{
-			// The count is read from the resource record. Its name matches the getter for
-			// Basic_Basic_ActiveStart, but that property reads the node itself.
+			// The count is read from the resource record.
 			return Module1.GetNodeCount(Module1.GetResourceRecord(impl_));
 		}
 
@@ -132,8 +131,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Basic_Meta_Display")]
 		public virtual unsafe bool Basic_Meta_Display
 		{
-			get { return Module1.IsNodeEnabled(impl_); }
-			set { Module1.SetNodeEnabled(impl_, value); }
+			get { return Module1.IsNodeDisplayed(impl_); }
+			set { Module1.SetNodeDisplayed(impl_, value); }
 		}
 
 		[GroupUnitParameterAttribute("Basic", "Meta", "Enable", "基本設定", "Basic", "メタ", "Meta", "有効", "有効")]
@@ -144,8 +143,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		public virtual unsafe bool Basic_Meta_Enable
 		{
 			// Enable is listed only for force-field node kinds.
-			get { return Module1.IsNodeHidden(impl_); }
-			set { Module1.SetNodeHidden(impl_, value); }
+			get { return Module1.IsFieldEnabled(impl_); }
+			set { Module1.SetFieldEnabled(impl_, value); }
 		}
 
 		/// <summary>
@@ -199,8 +198,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Basic_Basic_ActiveStart")]
 		public virtual unsafe int Basic_Basic_ActiveStart
 		{
-			get { return Module1.GetNodeCount(impl_); }
-			set { Module1.SetNodeCount(impl_, value); }
+			get { return Module1.GetActiveStart(impl_); }
+			set { Module1.SetActiveStart(impl_, value); }
 		}
 
 		/// <summary>
@@ -214,8 +213,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Basic_Basic_ActiveStartRange")]
 		public virtual unsafe int Basic_Basic_ActiveStartRange
 		{
-			get { return Module1.GetNodeIndex(impl_); }
-			set { Module1.SetNodeIndex(impl_, value); }
+			get { return Module1.GetActiveStartRange(impl_); }
+			set { Module1.SetActiveStartRange(impl_, value); }
 		}
 
 		[GroupUnitParameterAttribute("Basic", "Basic", "Life", "基本設定", "Basic", "基本", "Basic", "寿命", "寿命")]
@@ -225,8 +224,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Basic_Basic_Life")]
 		public virtual unsafe int Basic_Basic_Life
 		{
-			get { return Module1.GetNodeOrder(impl_); }
-			set { Module1.SetNodeOrder(impl_, value); }
+			get { return Module1.GetLife(impl_); }
+			set { Module1.SetLife(impl_, value); }
 		}
 
 		[GroupUnitParameterAttribute("Basic", "Basic", "LifeRange", "基本設定", "Basic", "基本", "Basic", "寿命ランダム幅", "寿命ランダム幅")]
@@ -236,8 +235,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Basic_Basic_LifeRange")]
 		public virtual unsafe int Basic_Basic_LifeRange
 		{
-			get { return Module1.GetNodeGroup(impl_); }
-			set { Module1.SetNodeGroup(impl_, value); }
+			get { return Module1.GetLifeRange(impl_); }
+			set { Module1.SetLifeRange(impl_, value); }
 		}
 
 		/// <summary>
@@ -262,8 +261,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		public virtual unsafe float Basic_Basic_SortPriority
 		{
 			// Sort priority is a float, unlike the integer timing values around it.
-			get { return Module1.GetNodeLifetime(impl_); }
-			set { Module1.SetNodeLifetime(impl_, value); }
+			get { return Module1.GetSortPriority(impl_); }
+			set { Module1.SetSortPriority(impl_, value); }
 		}
 
 		/// <summary>
@@ -426,8 +425,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Timing_EndlessRepeat")]
 		public virtual unsafe bool Generate_Timing_EndlessRepeat
 		{
-			get { return Module1.IsNodeAnimated(impl_); }
-			set { Module1.SetNodeAnimated(impl_, value); }
+			get { return Module1.IsTimingEndlessRepeat(impl_); }
+			set { Module1.SetTimingEndlessRepeat(impl_, value); }
 		}
 
 		/// <summary>
@@ -441,8 +440,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Timing_RepeatCount")]
 		public virtual unsafe int Generate_Timing_RepeatCount
 		{
-			get { return Module1.GetNodeTimer(impl_); }
-			set { Module1.SetNodeTimer(impl_, value); }
+			get { return Module1.GetTimingRepeatCount(impl_); }
+			set { Module1.SetTimingRepeatCount(impl_, value); }
 		}
 	}
 }

@@ -733,74 +733,74 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsNodeShapeVisible(IdeNode* _this)
+	internal unsafe static bool GetGenerateShapeNormal(IdeNode* _this)
 	{
 		return *(byte*)((nint)_this + 184) != 0;
 	}
 
-	internal unsafe static void SetNodeShapeVisible(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
+	internal unsafe static void SetGenerateShapeNormal(IdeNode* _this, [MarshalAs(UnmanagedType.U1)] bool v)
 	{
 		*(bool*)((nint)_this + 184) = v;
 	}
 
-	internal unsafe static float GetNodeShapeScale(IdeNode* _this)
+	internal unsafe static float GetGenerateShapeInside(IdeNode* _this)
 	{
 		return *(float*)((nint)_this + 188);
 	}
 
-	internal unsafe static void SetNodeShapeScale(IdeNode* _this, float v)
+	internal unsafe static void SetGenerateShapeInside(IdeNode* _this, float v)
 	{
 		*(float*)((nint)_this + 188) = v;
 	}
 
-	internal unsafe static vector3d* GetNodePositionA(IdeNode* _this)
+	internal unsafe static vector3d* GetGenerateShapeOutside(IdeNode* _this)
 	{
 		// Paired vectors sit 16 bytes apart, at 192 and 208, which is the size of four floats. The
-		// weight fields resume at 224.
+		// angle fields resume at 224.
 		return (vector3d*)((nint)_this + 192);
 	}
 
-	internal unsafe static vector3d* GetNodePositionB(IdeNode* _this)
+	internal unsafe static vector3d* GetGenerateShapeSlope(IdeNode* _this)
 	{
 		return (vector3d*)((nint)_this + 208);
 	}
 
-	internal unsafe static float GetNodeWeightA(IdeNode* _this)
+	internal unsafe static float GetHorizontalStartAngle(IdeNode* _this)
 	{
 		return *(float*)((nint)_this + 224);
 	}
 
-	internal unsafe static void SetNodeWeightA(IdeNode* _this, float v)
+	internal unsafe static void SetHorizontalStartAngle(IdeNode* _this, float v)
 	{
 		*(float*)((nint)_this + 224) = v;
 	}
 
-	internal unsafe static float GetNodeWeightB(IdeNode* _this)
+	internal unsafe static float GetHorizontalEndAngle(IdeNode* _this)
 	{
 		return *(float*)((nint)_this + 228);
 	}
 
-	internal unsafe static void SetNodeWeightB(IdeNode* _this, float v)
+	internal unsafe static void SetHorizontalEndAngle(IdeNode* _this, float v)
 	{
 		*(float*)((nint)_this + 228) = v;
 	}
 
-	internal unsafe static float GetNodeWeightC(IdeNode* _this)
+	internal unsafe static float GetVerticalStartAngle(IdeNode* _this)
 	{
 		return *(float*)((nint)_this + 232);
 	}
 
-	internal unsafe static void SetNodeWeightC(IdeNode* _this, float v)
+	internal unsafe static void SetVerticalStartAngle(IdeNode* _this, float v)
 	{
 		*(float*)((nint)_this + 232) = v;
 	}
 
-	internal unsafe static float GetNodeWeightD(IdeNode* _this)
+	internal unsafe static float GetVerticalEndAngle(IdeNode* _this)
 	{
 		return *(float*)((nint)_this + 236);
 	}
 
-	internal unsafe static void SetNodeWeightD(IdeNode* _this, float v)
+	internal unsafe static void SetVerticalEndAngle(IdeNode* _this, float v)
 	{
 		*(float*)((nint)_this + 236) = v;
 	}

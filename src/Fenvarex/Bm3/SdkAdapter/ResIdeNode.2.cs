@@ -90,12 +90,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				return Module1.IsNodeShapeVisible(impl_);
+				return Module1.GetGenerateShapeNormal(impl_);
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.SetNodeShapeVisible(impl_, value);
+				Module1.SetGenerateShapeNormal(impl_, value);
 			}
 		}
 
@@ -109,11 +109,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				return Module1.GetNodeShapeScale(impl_);
+				return Module1.GetGenerateShapeInside(impl_);
 			}
 			set
 			{
-				Module1.SetNodeShapeScale(impl_, value);
+				Module1.SetGenerateShapeInside(impl_, value);
 			}
 
 		}
@@ -130,9 +130,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// Reads three floats from the native pointer as x, y and z, with w set to 1.0f.
 				// The pointer must address at least three consecutive floats.
 				return new vector3d(
-					((float*)Module1.GetNodePositionA(impl_))[0],
-					((float*)Module1.GetNodePositionA(impl_))[1],
-					((float*)Module1.GetNodePositionA(impl_))[2],
+					((float*)Module1.GetGenerateShapeOutside(impl_))[0],
+					((float*)Module1.GetGenerateShapeOutside(impl_))[1],
+					((float*)Module1.GetGenerateShapeOutside(impl_))[2],
 					1.0f);
 			}
 		}
@@ -147,9 +147,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				return new vector3d(
-					((float*)Module1.GetNodePositionB(impl_))[0],
-					((float*)Module1.GetNodePositionB(impl_))[1],
-					((float*)Module1.GetNodePositionB(impl_))[2],
+					((float*)Module1.GetGenerateShapeSlope(impl_))[0],
+					((float*)Module1.GetGenerateShapeSlope(impl_))[1],
+					((float*)Module1.GetGenerateShapeSlope(impl_))[2],
 					1.0f);
 			}
 		}
@@ -164,11 +164,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				return Module1.GetNodeWeightA(impl_);
+				return Module1.GetHorizontalStartAngle(impl_);
 			}
 			set
 			{
-				Module1.SetNodeWeightA(impl_, value);
+				Module1.SetHorizontalStartAngle(impl_, value);
 			}
 		}
 
@@ -181,11 +181,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				return Module1.GetNodeWeightB(impl_);
+				return Module1.GetHorizontalEndAngle(impl_);
 			}
 			set
 			{
-				Module1.SetNodeWeightB(impl_, value);
+				Module1.SetHorizontalEndAngle(impl_, value);
 			}
 
 		}
@@ -199,11 +199,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				return Module1.GetNodeWeightC(impl_);
+				return Module1.GetVerticalStartAngle(impl_);
 			}
 			set
 			{
-				Module1.SetNodeWeightC(impl_, value);
+				Module1.SetVerticalStartAngle(impl_, value);
 			}
 		}
 
@@ -216,11 +216,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				return Module1.GetNodeWeightD(impl_);
+				return Module1.GetVerticalEndAngle(impl_);
 			}
 			set
 			{
-				Module1.SetNodeWeightD(impl_, value);
+				Module1.SetVerticalEndAngle(impl_, value);
 			}
 		}
 		#endregion

@@ -55,7 +55,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static nint[] NodeTexts(Engine.Resources.IdeNode* node)
 	{
-		return new nint[] { (nint)AsGqNode(node), (nint)GetItemBufferA(node), (nint)GetItemBufferB(node), (nint)GetItemBufferC(node) };
+		return new nint[] { (nint)GetNodeName(node), (nint)GetItemBufferA(node), (nint)GetItemBufferB(node), (nint)GetItemBufferC(node) };
 	}
 
 	/// <summary>
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static nint[] NodeFloatCurves(Engine.Resources.IdeNode* node)
 	{
-		return new nint[] { (nint)GetNodeSubA(node), (nint)GetPrimaryParams(node), (nint)GetSecondaryParams(node), (nint)GetParamBlockC(node) };
+		return new nint[] { (nint)GetGenerateTiming(node), (nint)GetPrimaryParams(node), (nint)GetSecondaryParams(node), (nint)GetParamBlockC(node) };
 	}
 
 	/// <summary>

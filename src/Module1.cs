@@ -434,18 +434,18 @@ internal partial class Module1
 	/// <summary>
 	/// The ItemBuffer lies at offset 0 of the node, so the node pointer is reused unchanged.
 	/// </summary>
-	internal unsafe static ItemBuffer* AsGqNode(IdeNode* _this)
+	internal unsafe static ItemBuffer* GetNodeName(IdeNode* _this)
 	{
 		return (ItemBuffer*)_this;
 	}
 
-	internal unsafe static void SetNodeGq(IdeNode* _this, ItemBuffer* v)
+	internal unsafe static void SetNodeName(IdeNode* _this, ItemBuffer* v)
 	{
 		// Copies the contents in place. The node never keeps the source pointer.
 		CopyItemBuffer((ItemBuffer*)_this, v);
 	}
 
-	internal unsafe static Color4* GetNodeGc(IdeNode* _this)
+	internal unsafe static Color4* GetNodeColor(IdeNode* _this)
 	{
 		// The Color4 occupies offsets 28 to 43, which is 16 bytes, ending just before the enabled
 		// flag at 44.
@@ -627,22 +627,22 @@ internal partial class Module1
 		*(int*)((nint)_this + 104) = v;
 	}
 
-	internal unsafe static int GetNodeExtentA(IdeNode* _this)
+	internal unsafe static int GetGenerateCount(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 108);
 	}
 
-	internal unsafe static void SetNodeExtentA(IdeNode* _this, int v)
+	internal unsafe static void SetGenerateCount(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 108) = v;
 	}
 
-	internal unsafe static int GetNodeExtentB(IdeNode* _this)
+	internal unsafe static int GetGenerateTime(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 112);
 	}
 
-	internal unsafe static void SetNodeExtentB(IdeNode* _this, int v)
+	internal unsafe static void SetGenerateTime(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 112) = v;
 	}
@@ -709,14 +709,14 @@ internal partial class Module1
 		*(int*)((nint)_this + 136) = v;
 	}
 
-	internal unsafe static FloatCurveNative* GetNodeSubA(IdeNode* _this)
+	internal unsafe static FloatCurveNative* GetGenerateTiming(IdeNode* _this)
 	{
 		// Returns a pointer into the node, not a copy. Writes through it change the node directly.
 		// The block spans offsets 140 to 179.
 		return (FloatCurveNative*)((nint)_this + 140);
 	}
 
-	internal unsafe static void SetNodeSubA(IdeNode* _this, FloatCurveNative* P1)
+	internal unsafe static void SetGenerateTiming(IdeNode* _this, FloatCurveNative* P1)
 	{
 		// Copies into the embedded block, so the caller keeps ownership of P1.
 		CopyParamBlock((FloatCurveNative*)((nint)_this + 140), P1);
@@ -815,12 +815,12 @@ internal partial class Module1
 		*(int*)((nint)_this + 240) = (int)v;
 	}
 
-	internal unsafe static vector3d* GetNodeOffsetA(IdeNode* _this)
+	internal unsafe static vector3d* GetTranslateValueInitial(IdeNode* _this)
 	{
 		return (vector3d*)((nint)_this + 244);
 	}
 
-	internal unsafe static vector3d* GetNodeOffsetB(IdeNode* _this)
+	internal unsafe static vector3d* GetTranslateValueRange(IdeNode* _this)
 	{
 		return (vector3d*)((nint)_this + 260);
 	}

@@ -432,8 +432,8 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				void* inNode;
 				if (kind == 0)
 				{
-					Module1.SetNodeSubA(node, (Engine.Editor.FloatCurveNative*)source);
-					inNode = Module1.GetNodeSubA(node);
+					Module1.SetGenerateTiming(node, (Engine.Editor.FloatCurveNative*)source);
+					inNode = Module1.GetGenerateTiming(node);
 					Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)back, (Engine.Editor.FloatCurveNative*)inNode);
 				}
 				else if (kind == 1)

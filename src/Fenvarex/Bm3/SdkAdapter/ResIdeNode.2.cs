@@ -39,7 +39,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// CopyParamBlock fills it from the node's data. The pointer is only used
 					// within this call.
 					Engine.Editor.FloatCurveNative* tmp = (Engine.Editor.FloatCurveNative*)temp.Impl();
-					Module1.CopyParamBlock(tmp, Module1.GetNodeSubA(impl_));
+					Module1.CopyParamBlock(tmp, Module1.GetGenerateTiming(impl_));
 					curve_holder_["Generate_Timing_Timing"] = temp;
 					return temp;
 				}
@@ -48,8 +48,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The setter passes the native curve straight to the node, then copies the node's
 				// curve into the instance cached in curve_holder_, so a later read shows it.
-				Module1.SetNodeSubA(impl_, (Engine.Editor.FloatCurveNative*)value.Impl());
-				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Generate_Timing_Timing.Impl(), Module1.GetNodeSubA(impl_));
+				Module1.SetGenerateTiming(impl_, (Engine.Editor.FloatCurveNative*)value.Impl());
+				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Generate_Timing_Timing.Impl(), Module1.GetGenerateTiming(impl_));
 			}
 		}
 
@@ -257,9 +257,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				return new vector3d(
-					((float*)Module1.GetNodeOffsetA(impl_))[0],
-					((float*)Module1.GetNodeOffsetA(impl_))[1],
-					((float*)Module1.GetNodeOffsetA(impl_))[2],
+					((float*)Module1.GetTranslateValueInitial(impl_))[0],
+					((float*)Module1.GetTranslateValueInitial(impl_))[1],
+					((float*)Module1.GetTranslateValueInitial(impl_))[2],
 					1.0f);
 			}
 		}
@@ -274,9 +274,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				return new vector3d(
-					((float*)Module1.GetNodeOffsetB(impl_))[0],
-					((float*)Module1.GetNodeOffsetB(impl_))[1],
-					((float*)Module1.GetNodeOffsetB(impl_))[2],
+					((float*)Module1.GetTranslateValueRange(impl_))[0],
+					((float*)Module1.GetTranslateValueRange(impl_))[1],
+					((float*)Module1.GetTranslateValueRange(impl_))[2],
 					1.0f);
 			}
 		}

@@ -98,7 +98,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		public virtual unsafe string Basic_Meta_Name
 		{
 			// The name is converted to a managed string on every read and is read-only here.
-			get { return Module1.ToManagedString(Module1.GetText(Module1.AsGqNode(impl_))); }
+			get { return Module1.ToManagedString(Module1.GetText(Module1.GetNodeName(impl_))); }
 		}
 
 		[GroupUnitParameterAttribute("Basic", "Meta", "NodeColor", "基本設定", "Basic", "メタ", "Meta", "ノードカラー", "ノードカラー")]
@@ -112,7 +112,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The node colour is read as four consecutive floats in red, green, blue, alpha
 				// order.
-				float* color = (float*)Module1.GetNodeGc(impl_);
+				float* color = (float*)Module1.GetNodeColor(impl_);
 				// The floats are copied into a new value on each read, so the result does not
 				// follow later native changes. There is no setter, so the colour cannot be edited
 				// through this property.
@@ -346,8 +346,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Constant_GenerateCount")]
 		public virtual unsafe int Generate_Constant_GenerateCount
 		{
-			get { return Module1.GetNodeExtentA(impl_); }
-			set { Module1.SetNodeExtentA(impl_, value); }
+			get { return Module1.GetGenerateCount(impl_); }
+			set { Module1.SetGenerateCount(impl_, value); }
 		}
 
 		[GroupUnitParameterAttribute("Generate", "Constant", "GenerateTime", "生成", "Generate", "固定", "Constant", "生成時間", "生成時間")]
@@ -357,8 +357,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Constant_GenerateTime")]
 		public virtual unsafe int Generate_Constant_GenerateTime
 		{
-			get { return Module1.GetNodeExtentB(impl_); }
-			set { Module1.SetNodeExtentB(impl_, value); }
+			get { return Module1.GetGenerateTime(impl_); }
+			set { Module1.SetGenerateTime(impl_, value); }
 		}
 
 		/// <summary>

@@ -359,12 +359,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool GetIsDepthWrite(Engine.Resources.IdeNode* instance)
+    internal static unsafe bool GetEnableLight(Engine.Resources.IdeNode* instance)
     {
         return *(byte*)((byte*)instance + 1644) != 0;
     }
 
-    internal static unsafe void SetIsDepthWrite(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static unsafe void SetEnableLight(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         *(bool*)((byte*)instance + 1644) = value;
     }
@@ -380,23 +380,23 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool GetIsLit(Engine.Resources.IdeNode* instance)
+    internal static unsafe bool GetCulling(Engine.Resources.IdeNode* instance)
     {
         return *(byte*)((byte*)instance + 1652) != 0;
     }
 
-    internal static unsafe void SetIsLit(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static unsafe void SetCulling(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         *(bool*)((byte*)instance + 1652) = value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool GetIsTwoSided(Engine.Resources.IdeNode* instance)
+    internal static unsafe bool GetDepthWrite(Engine.Resources.IdeNode* instance)
     {
         return *(byte*)((byte*)instance + 1653) != 0;
     }
 
-    internal static unsafe void SetIsTwoSided(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static unsafe void SetDepthWrite(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         *(bool*)((byte*)instance + 1653) = value;
     }

@@ -436,12 +436,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				System.Boolean value = Module1.GetIsDepthWrite(impl_);
+				System.Boolean value = Module1.GetEnableLight(impl_);
 				return value;
 			}
 			set
 			{
-				Module1.SetIsDepthWrite(impl_, value);
+				Module1.SetEnableLight(impl_, value);
 			}
 		}
 
@@ -481,12 +481,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				System.Boolean value = Module1.GetIsLit(impl_);
+				System.Boolean value = Module1.GetCulling(impl_);
 				return value;
 			}
 			set
 			{
-				Module1.SetIsLit(impl_, value);
+				Module1.SetCulling(impl_, value);
 			}
 		}
 
@@ -503,12 +503,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				System.Boolean value = Module1.GetIsTwoSided(impl_);
+				System.Boolean value = Module1.GetDepthWrite(impl_);
 				return value;
 			}
 			set
 			{
-				Module1.SetIsTwoSided(impl_, value);
+				Module1.SetDepthWrite(impl_, value);
 			}
 		}
 

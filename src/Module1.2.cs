@@ -34,7 +34,7 @@ internal partial class Module1
         *(int*)((byte*)instance + 920) = (int)value;
     }
 
-    internal static unsafe MathLib.vector3d* GetCollisionOffset(Engine.Resources.IdeNode* instance)
+    internal static unsafe MathLib.vector3d* GetCollisionSlopeVector(Engine.Resources.IdeNode* instance)
     {
         // Returns a pointer into the node, so writes through it change the node directly. The
         // pointer is only valid while the node is alive.
@@ -51,7 +51,7 @@ internal partial class Module1
         CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 940), value);
     }
 
-    internal static unsafe MathLib.vector3d* GetPivotVector(Engine.Resources.IdeNode* instance)
+    internal static unsafe MathLib.vector3d* GetReflectionVector(Engine.Resources.IdeNode* instance)
     {
         return (MathLib.vector3d*)((byte*)instance + 980);
     }
@@ -86,12 +86,12 @@ internal partial class Module1
         CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1004), value);
     }
 
-    internal static unsafe float GetRadius(Engine.Resources.IdeNode* instance)
+    internal static unsafe float GetMagnitudeDamp(Engine.Resources.IdeNode* instance)
     {
         return *(float*)((byte*)instance + 1044);
     }
 
-    internal static unsafe void SetRadius(Engine.Resources.IdeNode* instance, float value)
+    internal static unsafe void SetMagnitudeDamp(Engine.Resources.IdeNode* instance, float value)
     {
         *(float*)((byte*)instance + 1044) = value;
     }
@@ -186,12 +186,12 @@ internal partial class Module1
         *(int*)((byte*)instance + 1216) = (int)value;
     }
 
-    internal static unsafe float GetInfluenceValue(Engine.Resources.IdeNode* instance)
+    internal static unsafe float GetNoise(Engine.Resources.IdeNode* instance)
     {
         return *(float*)((byte*)instance + 1220);
     }
 
-    internal static unsafe void SetInfluenceValue(Engine.Resources.IdeNode* instance, float value)
+    internal static unsafe void SetNoise(Engine.Resources.IdeNode* instance, float value)
     {
         *(float*)((byte*)instance + 1220) = value;
     }
@@ -207,23 +207,23 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool GetIsVisible(Engine.Resources.IdeNode* instance)
+    internal static unsafe bool GetColorFlat(Engine.Resources.IdeNode* instance)
     {
         // Any nonzero byte reads as true, matching native bool semantics.
         return *(byte*)((byte*)instance + 1228) != 0;
     }
 
-    internal static unsafe void SetIsVisible(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
+    internal static unsafe void SetColorFlat(Engine.Resources.IdeNode* instance, [MarshalAs(UnmanagedType.U1)] bool value)
     {
         *(bool*)((byte*)instance + 1228) = value;
     }
 
-    internal static unsafe MathLib.Color4* GetTint(Engine.Resources.IdeNode* instance)
+    internal static unsafe MathLib.Color4* GetCenterColorValue(Engine.Resources.IdeNode* instance)
     {
         return (MathLib.Color4*)((byte*)instance + 1232);
     }
 
-    internal static unsafe MathLib.Color4* GetTintSecondary(Engine.Resources.IdeNode* instance)
+    internal static unsafe MathLib.Color4* GetCenterColorRange(Engine.Resources.IdeNode* instance)
     {
         return (MathLib.Color4*)((byte*)instance + 1248);
     }
@@ -461,12 +461,12 @@ internal partial class Module1
         *(int*)((byte*)instance + 1724) = (int)value;
     }
 
-    internal static unsafe int GetTextureFrame(Engine.Resources.IdeNode* instance)
+    internal static unsafe int GetTextureAnimationSpeed(Engine.Resources.IdeNode* instance)
     {
         return *(int*)((byte*)instance + 1728);
     }
 
-    internal static unsafe void SetTextureFrame(Engine.Resources.IdeNode* instance, int value)
+    internal static unsafe void SetTextureAnimationSpeed(Engine.Resources.IdeNode* instance, int value)
     {
         *(int*)((byte*)instance + 1728) = value;
     }
@@ -521,22 +521,22 @@ internal partial class Module1
         CopyItemBuffer((Engine.ItemBuffer*)((byte*)instance + 1772), value);
     }
 
-    internal static unsafe float GetTextureScaleU(Engine.Resources.IdeNode* instance)
+    internal static unsafe float GetModelTextureScrollU(Engine.Resources.IdeNode* instance)
     {
         return *(float*)((byte*)instance + 1800);
     }
 
-    internal static unsafe void SetTextureScaleU(Engine.Resources.IdeNode* instance, float value)
+    internal static unsafe void SetModelTextureScrollU(Engine.Resources.IdeNode* instance, float value)
     {
         *(float*)((byte*)instance + 1800) = value;
     }
 
-    internal static unsafe float GetTextureScaleV(Engine.Resources.IdeNode* instance)
+    internal static unsafe float GetModelTextureScrollV(Engine.Resources.IdeNode* instance)
     {
         return *(float*)((byte*)instance + 1804);
     }
 
-    internal static unsafe void SetTextureScaleV(Engine.Resources.IdeNode* instance, float value)
+    internal static unsafe void SetModelTextureScrollV(Engine.Resources.IdeNode* instance, float value)
     {
         *(float*)((byte*)instance + 1804) = value;
     }
@@ -571,12 +571,12 @@ internal partial class Module1
         *(int*)((byte*)instance + 1816) = (int)value;
     }
 
-    internal static unsafe MathLib.vector3d* GetTranslation(Engine.Resources.IdeNode* instance)
+    internal static unsafe MathLib.vector3d* GetDeformationCenterPosition(Engine.Resources.IdeNode* instance)
     {
         return (MathLib.vector3d*)((byte*)instance + 1820);
     }
 
-    internal static unsafe MathLib.vector3d* GetRotation(Engine.Resources.IdeNode* instance)
+    internal static unsafe MathLib.vector3d* GetDeformationSize(Engine.Resources.IdeNode* instance)
     {
         return (MathLib.vector3d*)((byte*)instance + 1836);
     }

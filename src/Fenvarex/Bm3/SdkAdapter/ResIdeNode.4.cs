@@ -27,7 +27,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				get {
 					// The native accessor must return at least three contiguous floats. Only x, y
 					// and z are read, and w is always set to 1.0f.
-					float* v = (float*)Module1.GetCollisionOffset( impl_ );
+					float* v = (float*)Module1.GetCollisionSlopeVector( impl_ );
 					vector3d retval = new vector3d( v[0], v[1], v[2], 1.0f );
 					return retval;
 				}
@@ -77,9 +77,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			public virtual unsafe vector3d
 			        Field_Judge_Reflection {
 				get {
-					// Three floats are read from the pivot vector, with w fixed at 1.0f. There is
+					// Three floats are read from the reflection vector, with w fixed at 1.0f. There is
 					// no setter.
-					float* v = (float*)Module1.GetPivotVector( impl_ );
+					float* v = (float*)Module1.GetReflectionVector( impl_ );
 					vector3d retval = new vector3d( v[0], v[1], v[2], 1.0f );
 					return retval;
 				}
@@ -154,10 +154,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			[ParameterAddition()]
 			public virtual unsafe float
 			        Field_Magnitude_Damp {
-				// Damp is stored through the node's radius accessors, so any other user of that
-				// radius sees the same value.
-				get { return Module1.GetRadius( impl_ ); }
-				set { Module1.SetRadius( impl_, value ); }
+				get { return Module1.GetMagnitudeDamp( impl_ ); }
+				set { Module1.SetMagnitudeDamp( impl_, value ); }
 			}
 
 
@@ -354,9 +352,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			[TypeFilter(null, 0)]
 			public virtual unsafe float
 			        Field_Option_Noise {
-				// Noise is stored through the influence value accessors.
-				get { return Module1.GetInfluenceValue( impl_ ); }
-				set { Module1.SetInfluenceValue( impl_, value ); }
+				get { return Module1.GetNoise( impl_ ); }
+				set { Module1.SetNoise( impl_, value ); }
 			}
 
 
@@ -381,9 +378,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			[TypeFilter(null, 0)]
 			public virtual unsafe bool
 				Color_Basic_Flat {
-				// Flat is stored through the visibility accessors of the node.
-				get { return Module1.GetIsVisible( impl_ ); }
-				set { Module1.SetIsVisible( impl_, value ); }
+				get { return Module1.GetColorFlat( impl_ ); }
+				set { Module1.SetColorFlat( impl_, value ); }
 			}
 
 
@@ -399,9 +395,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 			public virtual unsafe color_rgba
 			        Color_Center_Value {
 				get {
-					// The native tint must supply four floats in r, g, b, a order. All four,
+					// The native colour must supply four floats in r, g, b, a order. All four,
 					// including alpha, are taken as stored.
-					float* v = (float*)Module1.GetTint( impl_ );
+					float* v = (float*)Module1.GetCenterColorValue( impl_ );
 					color_rgba retval = new color_rgba( v[0], v[1], v[2], v[3] );
 					return retval;
 				}
@@ -419,7 +415,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				get {
 					// Four floats are read in r, g, b, a order. This value applies only when
 					// Color_Basic_ColorType is 0, the same condition as the centre value.
-					float* v = (float*)Module1.GetTintSecondary( impl_ );
+					float* v = (float*)Module1.GetCenterColorRange( impl_ );
 					color_rgba retval = new color_rgba( v[0], v[1], v[2], v[3] );
 					return retval;
 				}

@@ -16,14 +16,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				// The getter and setter go through the node's texture frame value, so the speed
-				// and the frame count are one stored int.
-				int retval__ = Module1.GetTextureFrame(impl_);
+				int retval__ = Module1.GetTextureAnimationSpeed(impl_);
 				return retval__;
 			}
 			set
 			{
-				Module1.SetTextureFrame(impl_, value);
+				Module1.SetTextureAnimationSpeed(impl_, value);
 			}
 		}
 		/// <summary>
@@ -162,17 +160,17 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[System.Xml.Serialization.XmlElement("Model_TextureLayer1_HScrollSpeed")]
 		public virtual unsafe float Model_TextureLayer1_HScrollSpeed
 		{
-			// The model layer's HScrollSpeed is stored through the texture scale U accessor, not
+			// The model layer's HScrollSpeed has a field of its own, not the texture
 			// scroll U. The Quad, Particle and Stripe scroll properties use the separate
 			// ScrollU/ScrollV accessors.
 			get
 			{
-				float retval__ = Module1.GetTextureScaleU(impl_);
+				float retval__ = Module1.GetModelTextureScrollU(impl_);
 				return retval__;
 			}
 			set
 			{
-				Module1.SetTextureScaleU(impl_, value);
+				Module1.SetModelTextureScrollU(impl_, value);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute((string)null, new int[] { 0 })]
@@ -184,13 +182,13 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				// VScrollSpeed maps to texture scale V in the same way.
-				float retval__ = Module1.GetTextureScaleV(impl_);
+				// VScrollSpeed has a field of its own in the same way.
+				float retval__ = Module1.GetModelTextureScrollV(impl_);
 				return retval__;
 			}
 			set
 			{
-				Module1.SetTextureScaleV(impl_, value);
+				Module1.SetModelTextureScrollV(impl_, value);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute((string)null, new int[] { 0 })]
@@ -262,10 +260,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				// The three floats are read from native memory at get time and copied into a new
-				// vector3d with w = 1. For example, a translation of (1, 2, 3) is returned as (1,
+				// vector3d with w = 1. For example, a position of (1, 2, 3) is returned as (1,
 				// 2, 3, 1). The returned vector is a snapshot; changing it does not reach the
 				// node.
-				float* source = (float*)Module1.GetTranslation(impl_);
+				float* source = (float*)Module1.GetDeformationCenterPosition(impl_);
 				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 				return retval__;
 			}
@@ -279,9 +277,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				// Size.Value is read from the node's rotation storage. Its shape matches
+				// Size.Value is read from the node's size vector. Its shape matches
 				// CenterPosition: three floats, with w set to 1.
-				float* source = (float*)Module1.GetRotation(impl_);
+				float* source = (float*)Module1.GetDeformationSize(impl_);
 				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 				return retval__;
 			}

@@ -28,8 +28,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// The native accessor must return at least three contiguous floats. Only x, y
 					// and z are read, and w is always set to 1.0f.
 					float* v = (float*)Module1.GetCollisionSlopeVector( impl_ );
-					vector3d retval = new vector3d( v[0], v[1], v[2], 1.0f );
-					return retval;
+					return new vector3d( v[0], v[1], v[2], 1.0f );
 				}
 			}
 
@@ -80,8 +79,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// Three floats are read from the reflection vector, with w fixed at 1.0f. There is
 					// no setter.
 					float* v = (float*)Module1.GetReflectionVector( impl_ );
-					vector3d retval = new vector3d( v[0], v[1], v[2], 1.0f );
-					return retval;
+					return new vector3d( v[0], v[1], v[2], 1.0f );
 				}
 			}
 
@@ -241,8 +239,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// Three floats are read from the direction vector, with w fixed at 1.0f. There
 					// is no setter.
 					float* v = (float*)Module1.GetDirectionVector( impl_ );
-					vector3d retval = new vector3d( v[0], v[1], v[2], 1.0f );
-					return retval;
+					return new vector3d( v[0], v[1], v[2], 1.0f );
 				}
 			}
 
@@ -299,8 +296,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// Three floats are read from the position vector, with w fixed at 1.0f. There
 					// is no setter.
 					float* v = (float*)Module1.GetPositionVector( impl_ );
-					vector3d retval = new vector3d( v[0], v[1], v[2], 1.0f );
-					return retval;
+					return new vector3d( v[0], v[1], v[2], 1.0f );
 				}
 			}
 
@@ -398,8 +394,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// The native colour must supply four floats in r, g, b, a order. All four,
 					// including alpha, are taken as stored.
 					float* v = (float*)Module1.GetCenterColorValue( impl_ );
-					color_rgba retval = new color_rgba( v[0], v[1], v[2], v[3] );
-					return retval;
+					return new color_rgba( v[0], v[1], v[2], v[3] );
 				}
 			}
 
@@ -416,8 +411,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// Four floats are read in r, g, b, a order. This value applies only when
 					// Color_Basic_ColorType is 0, the same condition as the centre value.
 					float* v = (float*)Module1.GetCenterColorRange( impl_ );
-					color_rgba retval = new color_rgba( v[0], v[1], v[2], v[3] );
-					return retval;
+					return new color_rgba( v[0], v[1], v[2], v[3] );
 				}
 			}
 
@@ -464,8 +458,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				get {
 					// Four floats are read in r, g, b, a order for the left-top vertex value.
 					float* v = (float*)Module1.GetColorA( impl_ );
-					color_rgba retval = new color_rgba( v[0], v[1], v[2], v[3] );
-					return retval;
+					return new color_rgba( v[0], v[1], v[2], v[3] );
 				}
 			}
 
@@ -480,8 +473,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				get {
 					// Four floats are read in r, g, b, a order for the left-top vertex range.
 					float* v = (float*)Module1.GetColorB( impl_ );
-					color_rgba retval = new color_rgba( v[0], v[1], v[2], v[3] );
-					return retval;
+					return new color_rgba( v[0], v[1], v[2], v[3] );
 				}
 			}
 		}//end class ResIdeNode

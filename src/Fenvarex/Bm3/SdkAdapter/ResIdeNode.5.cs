@@ -69,12 +69,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The pointer from GetColorC is read as four consecutive floats in r, g, b, a
 				// order. The pointer is fetched once per component, so all four reads must see the
 				// same native buffer.
-				Fenvarex.Dnml.color_rgba value = new Fenvarex.Dnml.color_rgba(
+				return new Fenvarex.Dnml.color_rgba(
 					((float*) Module1.GetColorC(impl_))[0],
 					((float*) Module1.GetColorC(impl_))[1],
 					((float*) Module1.GetColorC(impl_))[2],
 					((float*) Module1.GetColorC(impl_))[3]);
-				return value;
 			}
 		}
 
@@ -93,12 +92,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Four floats are read from GetColorD in r, g, b, a order. This range is shown
 				// only when Color_Basic_ColorType is 0, the same as the value.
-				Fenvarex.Dnml.color_rgba value = new Fenvarex.Dnml.color_rgba(
+				return new Fenvarex.Dnml.color_rgba(
 					((float*) Module1.GetColorD(impl_))[0],
 					((float*) Module1.GetColorD(impl_))[1],
 					((float*) Module1.GetColorD(impl_))[2],
 					((float*) Module1.GetColorD(impl_))[3]);
-				return value;
 			}
 		}
 
@@ -157,12 +155,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Four floats are read from GetColorE in r, g, b, a order. This corner is offered
 				// for Quad nodes only.
-				Fenvarex.Dnml.color_rgba value = new Fenvarex.Dnml.color_rgba(
+				return new Fenvarex.Dnml.color_rgba(
 					((float*) Module1.GetColorE(impl_))[0],
 					((float*) Module1.GetColorE(impl_))[1],
 					((float*) Module1.GetColorE(impl_))[2],
 					((float*) Module1.GetColorE(impl_))[3]);
-				return value;
 			}
 		}
 
@@ -181,12 +178,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Four floats are read from GetColorF in r, g, b, a order. This corner is offered
 				// for Quad nodes only.
-				Fenvarex.Dnml.color_rgba value = new Fenvarex.Dnml.color_rgba(
+				return new Fenvarex.Dnml.color_rgba(
 					((float*) Module1.GetColorF(impl_))[0],
 					((float*) Module1.GetColorF(impl_))[1],
 					((float*) Module1.GetColorF(impl_))[2],
 					((float*) Module1.GetColorF(impl_))[3]);
-				return value;
 			}
 		}
 
@@ -243,12 +239,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				// Four floats are read from GetColorG in r, g, b, a order.
-				Fenvarex.Dnml.color_rgba value = new Fenvarex.Dnml.color_rgba(
+				return new Fenvarex.Dnml.color_rgba(
 					((float*) Module1.GetColorG(impl_))[0],
 					((float*) Module1.GetColorG(impl_))[1],
 					((float*) Module1.GetColorG(impl_))[2],
 					((float*) Module1.GetColorG(impl_))[3]);
-				return value;
 			}
 		}
 
@@ -266,12 +261,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				// Four floats are read from GetColorH in r, g, b, a order.
-				Fenvarex.Dnml.color_rgba value = new Fenvarex.Dnml.color_rgba(
+				return new Fenvarex.Dnml.color_rgba(
 					((float*) Module1.GetColorH(impl_))[0],
 					((float*) Module1.GetColorH(impl_))[1],
 					((float*) Module1.GetColorH(impl_))[2],
 					((float*) Module1.GetColorH(impl_))[3]);
-				return value;
 			}
 		}
 
@@ -374,8 +368,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				// This fixed strength is shown only when Blend_Basic_BlendAlphaType is 0.
-				System.Single value = Module1.GetBlendAmount(impl_);
-				return value;
+				return Module1.GetBlendAmount(impl_);
 			}
 			set
 			{
@@ -436,8 +429,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				System.Boolean value = Module1.GetEnableLight(impl_);
-				return value;
+				return Module1.GetEnableLight(impl_);
 			}
 			set
 			{
@@ -481,8 +473,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				System.Boolean value = Module1.GetCulling(impl_);
-				return value;
+				return Module1.GetCulling(impl_);
 			}
 			set
 			{
@@ -503,8 +494,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				System.Boolean value = Module1.GetDepthWrite(impl_);
-				return value;
+				return Module1.GetDepthWrite(impl_);
 			}
 			set
 			{
@@ -550,8 +540,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// This property is read-only. The string is converted from the native text in
 				// ItemBufferA on every read.
-				System.String value = Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferA(impl_)));
-				return value;
+				return Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferA(impl_)));
 			}
 		}
 
@@ -570,8 +559,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// This property is read-only. It is converted from ItemBufferB on each read, so
 				// the editor cannot set the picture name through this property.
-				System.String value = Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferB(impl_)));
-				return value;
+				return Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferB(impl_)));
 			}
 		}
 

@@ -16,8 +16,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				int retval__ = Module1.GetTextureAnimationSpeed(impl_);
-				return retval__;
+				return Module1.GetTextureAnimationSpeed(impl_);
 			}
 			set
 			{
@@ -40,8 +39,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The native enum is cast to the managed TextureCropAnimationTypeConst by value.
 				// The two enums must keep the same numeric members, because no mapping table
 				// exists between them.
-				Fenvarex.Bm3.SdkAdapter.TextureCropAnimationTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.TextureCropAnimationTypeConst)Module1.GetTextureCropAnimationType(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.TextureCropAnimationTypeConst)Module1.GetTextureCropAnimationType(impl_);
 			}
 			set
 			{
@@ -64,8 +62,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The horizontal speed is stored as the node's texture scroll U and the vertical
 				// speed as scroll V.
-				float retval__ = Module1.GetTextureScrollU(impl_);
-				return retval__;
+				return Module1.GetTextureScrollU(impl_);
 			}
 			set
 			{
@@ -81,8 +78,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				float retval__ = Module1.GetTextureScrollV(impl_);
-				return retval__;
+				return Module1.GetTextureScrollV(impl_);
 			}
 			set
 			{
@@ -149,8 +145,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The name is read from the node's item buffer and converted to a managed string
 				// on every get. With no setter this property is read-only, so XmlSerializer writes
 				// it but does not read it back.
-				System.String retval__ = Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferC(impl_)));
-				return retval__;
+				return Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferC(impl_)));
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute((string)null, new int[] { 0 })]
@@ -165,8 +160,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			// ScrollU/ScrollV accessors.
 			get
 			{
-				float retval__ = Module1.GetModelTextureScrollU(impl_);
-				return retval__;
+				return Module1.GetModelTextureScrollU(impl_);
 			}
 			set
 			{
@@ -183,8 +177,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				// VScrollSpeed has a field of its own in the same way.
-				float retval__ = Module1.GetModelTextureScrollV(impl_);
-				return retval__;
+				return Module1.GetModelTextureScrollV(impl_);
 			}
 			set
 			{
@@ -202,8 +195,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// Model layer addressing and filtering use the B variants of the native accessors.
 				// The managed and native enums are cast by number.
-				Fenvarex.Bm3.SdkAdapter.TextureAddressTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.TextureAddressTypeConst)Module1.GetTextureAddressTypeB(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.TextureAddressTypeConst)Module1.GetTextureAddressTypeB(impl_);
 			}
 			set
 			{
@@ -219,8 +211,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				Fenvarex.Bm3.SdkAdapter.TextureFilterTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.TextureFilterTypeConst)Module1.GetTextureFilterTypeB(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.TextureFilterTypeConst)Module1.GetTextureFilterTypeB(impl_);
 			}
 			set
 			{
@@ -240,8 +231,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				Fenvarex.Bm3.SdkAdapter.TransformTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.TransformTypeConst)Module1.GetTransformType(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.TransformTypeConst)Module1.GetTransformType(impl_);
 			}
 			set
 			{
@@ -264,8 +254,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// 2, 3, 1). The returned vector is a snapshot; changing it does not reach the
 				// node.
 				float* source = (float*)Module1.GetDeformationCenterPosition(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 0 })]
@@ -280,8 +269,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// Size.Value is read from the node's size vector. Its shape matches
 				// CenterPosition: three floats, with w set to 1.
 				float* source = (float*)Module1.GetDeformationSize(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 1 })]
@@ -335,8 +323,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorA(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -349,8 +336,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorB(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -363,8 +349,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorC(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -377,8 +362,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorD(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -391,8 +375,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorE(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -405,8 +388,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorF(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -419,8 +401,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorG(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]
@@ -433,8 +414,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				float* source = (float*)Module1.GetVectorH(impl_);
-				Fenvarex.Dnml.vector3d retval__ = new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
-				return retval__;
+				return new Fenvarex.Dnml.vector3d(source[0], source[1], source[2], 1f);
 			}
 		}
 		/// <summary>
@@ -450,8 +430,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				Fenvarex.Bm3.SdkAdapter.QuadTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.QuadTypeConst)Module1.GetQuadType(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.QuadTypeConst)Module1.GetQuadType(impl_);
 			}
 			set
 			{
@@ -467,8 +446,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				Fenvarex.Bm3.SdkAdapter.ModelTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.ModelTypeConst)Module1.GetModelType(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.ModelTypeConst)Module1.GetModelType(impl_);
 			}
 			set
 			{
@@ -484,8 +462,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				Fenvarex.Bm3.SdkAdapter.StripeTypeConst retval__ = (Fenvarex.Bm3.SdkAdapter.StripeTypeConst)Module1.GetStripeType(impl_);
-				return retval__;
+				return (Fenvarex.Bm3.SdkAdapter.StripeTypeConst)Module1.GetStripeType(impl_);
 			}
 			set
 			{

@@ -41,12 +41,12 @@ internal partial class Module1
         return (MathLib.vector3d*)((byte*)instance + 924);
     }
 
-    internal static unsafe Engine.Editor.CurveMap* GetSecondaryState(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.CurveMap* GetCollisionSlopeCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.CurveMap*)((byte*)instance + 940);
     }
 
-    internal static unsafe void SetSecondaryState(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
+    internal static unsafe void SetCollisionSlopeCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
         CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 940), value);
     }
@@ -76,12 +76,12 @@ internal partial class Module1
         *(float*)((byte*)instance + 1000) = value;
     }
 
-    internal static unsafe Engine.Editor.FloatCurveNative* GetPrimaryParams(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.FloatCurveNative* GetMagnitudeCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.FloatCurveNative*)((byte*)instance + 1004);
     }
 
-    internal static unsafe void SetPrimaryParams(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
+    internal static unsafe void SetMagnitudeCurve(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
     {
         CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1004), value);
     }
@@ -116,12 +116,12 @@ internal partial class Module1
         *(float*)((byte*)instance + 1052) = value;
     }
 
-    internal static unsafe Engine.Editor.FloatCurveNative* GetSecondaryParams(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.FloatCurveNative* GetAreaCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.FloatCurveNative*)((byte*)instance + 1056);
     }
 
-    internal static unsafe void SetSecondaryParams(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
+    internal static unsafe void SetAreaCurve(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
     {
         CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1056), value);
     }
@@ -141,12 +141,12 @@ internal partial class Module1
         return (MathLib.vector3d*)((byte*)instance + 1100);
     }
 
-    internal static unsafe Engine.Editor.CurveMap* GetTertiaryState(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.CurveMap* GetDirectionCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.CurveMap*)((byte*)instance + 1116);
     }
 
-    internal static unsafe void SetTertiaryState(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
+    internal static unsafe void SetDirectionCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
         CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 1116), value);
     }
@@ -166,12 +166,12 @@ internal partial class Module1
         return (MathLib.vector3d*)((byte*)instance + 1160);
     }
 
-    internal static unsafe Engine.Editor.CurveMap* GetQuaternaryState(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.CurveMap* GetCenterPositionCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.CurveMap*)((byte*)instance + 1176);
     }
 
-    internal static unsafe void SetQuaternaryState(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
+    internal static unsafe void SetCenterPositionCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
         CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 1176), value);
     }
@@ -581,12 +581,12 @@ internal partial class Module1
         return (MathLib.vector3d*)((byte*)instance + 1836);
     }
 
-    internal static unsafe Engine.Editor.CurveMap* GetQuinaryState(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.CurveMap* GetDeformationSizeCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.CurveMap*)((byte*)instance + 1852);
     }
 
-    internal static unsafe void SetQuinaryState(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
+    internal static unsafe void SetDeformationSizeCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
         CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 1852), value);
     }

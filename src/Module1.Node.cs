@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static nint[] NodeFloatCurves(Engine.Resources.IdeNode* node)
 	{
-		return new nint[] { (nint)GetGenerateTiming(node), (nint)GetPrimaryParams(node), (nint)GetSecondaryParams(node), (nint)GetParamBlockC(node) };
+		return new nint[] { (nint)GetGenerateTiming(node), (nint)GetMagnitudeCurve(node), (nint)GetAreaCurve(node), (nint)GetParamBlockC(node) };
 	}
 
 	/// <summary>
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 		{
 			(nint)GetNodeRangeA(node), (nint)GetNodeRangeB(node), (nint)GetNodeRangeC(node), (nint)GetNodeRangeD(node),
 			(nint)GetNodeRangeE(node), (nint)GetNodeRangeF(node), (nint)GetNodeRangeG(node), (nint)GetPrimaryState(node),
-			(nint)GetSecondaryState(node), (nint)GetTertiaryState(node), (nint)GetQuaternaryState(node), (nint)GetQuinaryState(node)
+			(nint)GetCollisionSlopeCurve(node), (nint)GetDirectionCurve(node), (nint)GetCenterPositionCurve(node), (nint)GetDeformationSizeCurve(node)
 		};
 	}
 

@@ -57,14 +57,14 @@ namespace Fenvarex.Bm3.SdkAdapter
 						// object even if the native state changes afterwards through another path.
 						retval = new CurveVector3d();
 						Engine.Editor.CurveMap* vec = (Engine.Editor.CurveMap*)retval.Impl();
-						Module1.CopyStateRecord( vec, Module1.GetSecondaryState( impl_ ) );
+						Module1.CopyStateRecord( vec, Module1.GetCollisionSlopeCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Slope_Curve"] = retval;
 					}
 					return retval;
 				}
 				// The setter writes the curve's native data into the node, then copies the node's
 				// data into the cached entry in curve_holder_, so a later read shows it.
-				set { Module1.SetSecondaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Slope_Curve.Impl(), Module1.GetSecondaryState( impl_ ) ); }
+				set { Module1.SetCollisionSlopeCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Slope_Curve.Impl(), Module1.GetCollisionSlopeCurve( impl_ ) ); }
 			}
 
 
@@ -127,7 +127,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				get {
 					CurveFloat retval = null;
 					// This uses the same cache-or-seed pattern as the slope curve, with a float
-					// curve seeded from the primary parameter block.
+					// curve seeded from the node's magnitude curve.
 					cliext.TreeIterator it = ((cliext.impl.CurveMapReader)curve_holder_).find( "Field_Magnitude_Curve" );
 					cliext.TreeIterator end = ((cliext.impl.CurveMapReader)curve_holder_).end();
 					if ( it.op_Inequality( ref end ) )
@@ -136,12 +136,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveFloat();
 						Engine.Editor.FloatCurveNative* vec = (Engine.Editor.FloatCurveNative*)retval.Impl();
-						Module1.CopyParamBlock( vec, Module1.GetPrimaryParams( impl_ ) );
+						Module1.CopyParamBlock( vec, Module1.GetMagnitudeCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Magnitude_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetPrimaryParams( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Magnitude_Curve.Impl(), Module1.GetPrimaryParams( impl_ ) ); }
+				set { Module1.SetMagnitudeCurve( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Magnitude_Curve.Impl(), Module1.GetMagnitudeCurve( impl_ ) ); }
 			}
 
 
@@ -196,8 +196,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			        Field_Area_Curve {
 				get {
 					CurveFloat retval = null;
-					// The area curve is seeded from the secondary parameter block, which is
-					// separate from the magnitude curve's primary block.
+					// The area curve is seeded from the node's area curve, which is
+					// separate from the magnitude curve.
 					cliext.TreeIterator it = ((cliext.impl.CurveMapReader)curve_holder_).find( "Field_Area_Curve" );
 					cliext.TreeIterator end = ((cliext.impl.CurveMapReader)curve_holder_).end();
 					if ( it.op_Inequality( ref end ) )
@@ -206,12 +206,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveFloat();
 						Engine.Editor.FloatCurveNative* vec = (Engine.Editor.FloatCurveNative*)retval.Impl();
-						Module1.CopyParamBlock( vec, Module1.GetSecondaryParams( impl_ ) );
+						Module1.CopyParamBlock( vec, Module1.GetAreaCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Area_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetSecondaryParams( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Area_Curve.Impl(), Module1.GetSecondaryParams( impl_ ) ); }
+				set { Module1.SetAreaCurve( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Area_Curve.Impl(), Module1.GetAreaCurve( impl_ ) ); }
 			}
 
 
@@ -253,8 +253,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			        Field_Direction_Curve {
 				get {
 					CurveVector3d retval = null;
-					// The direction curve is seeded from the tertiary state record, which is
-					// separate from the slope curve's secondary record.
+					// The direction curve is seeded from the node's direction curve, which is
+					// separate from the slope curve.
 					cliext.TreeIterator it = ((cliext.impl.CurveMapReader)curve_holder_).find( "Field_Direction_Curve" );
 					cliext.TreeIterator end = ((cliext.impl.CurveMapReader)curve_holder_).end();
 					if ( it.op_Inequality( ref end ) )
@@ -263,12 +263,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveVector3d();
 						Engine.Editor.CurveMap* vec = (Engine.Editor.CurveMap*)retval.Impl();
-						Module1.CopyStateRecord( vec, Module1.GetTertiaryState( impl_ ) );
+						Module1.CopyStateRecord( vec, Module1.GetDirectionCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Direction_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetTertiaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Direction_Curve.Impl(), Module1.GetTertiaryState( impl_ ) ); }
+				set { Module1.SetDirectionCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Direction_Curve.Impl(), Module1.GetDirectionCurve( impl_ ) ); }
 			}
 
 
@@ -310,7 +310,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			        Field_CenterPosition_Curve {
 				get {
 					CurveVector3d retval = null;
-					// The centre-position curve is seeded from the quaternary state record.
+					// The centre-position curve is seeded from the node's centre-position curve.
 					cliext.TreeIterator it = ((cliext.impl.CurveMapReader)curve_holder_).find( "Field_CenterPosition_Curve" );
 					cliext.TreeIterator end = ((cliext.impl.CurveMapReader)curve_holder_).end();
 					if ( it.op_Inequality( ref end ) )
@@ -319,12 +319,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveVector3d();
 						Engine.Editor.CurveMap* vec = (Engine.Editor.CurveMap*)retval.Impl();
-						Module1.CopyStateRecord( vec, Module1.GetQuaternaryState( impl_ ) );
+						Module1.CopyStateRecord( vec, Module1.GetCenterPositionCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_CenterPosition_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetQuaternaryState( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_CenterPosition_Curve.Impl(), Module1.GetQuaternaryState( impl_ ) ); }
+				set { Module1.SetCenterPositionCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_CenterPosition_Curve.Impl(), Module1.GetCenterPositionCurve( impl_ ) ); }
 			}
 
 

@@ -295,7 +295,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					Engine.Editor.CurveMap* target = (Engine.Editor.CurveMap*)retval.Impl();
 					// The state record is copied into the wrapper's own CurveMap storage, so the
 					// cached curve is detached from the node.
-					Module1.CopyStateRecord(target, Module1.GetQuinaryState(impl_));
+					Module1.CopyStateRecord(target, Module1.GetDeformationSizeCurve(impl_));
 					((cliext.impl.CurveMapWriter)curve_holder_)["Deformation_Size_Curve"] = retval;
 					return retval;
 				}
@@ -305,8 +305,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The setter writes straight to the node, then copies the node's curve into the
 				// wrapper cached in curve_holder_, so it agrees with the node after a set.
-				Module1.SetQuinaryState(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Deformation_Size_Curve.Impl(), Module1.GetQuinaryState(impl_));
+				Module1.SetDeformationSizeCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Deformation_Size_Curve.Impl(), Module1.GetDeformationSizeCurve(impl_));
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]

@@ -511,12 +511,12 @@ internal partial class Module1
         CopyTextureHandle((Engine.Editor.Texture*)((byte*)instance + 1744), value);
     }
 
-    internal static unsafe Engine.ItemBuffer* GetItemBufferC(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.ItemBuffer* GetModelName(Engine.Resources.IdeNode* instance)
     {
         return (Engine.ItemBuffer*)((byte*)instance + 1772);
     }
 
-    internal static unsafe void SetItemBufferC(Engine.Resources.IdeNode* instance, Engine.ItemBuffer* value)
+    internal static unsafe void SetModelName(Engine.Resources.IdeNode* instance, Engine.ItemBuffer* value)
     {
         CopyItemBuffer((Engine.ItemBuffer*)((byte*)instance + 1772), value);
     }

@@ -145,7 +145,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The name is read from the node's item buffer and converted to a managed string
 				// on every get. With no setter this property is read-only, so XmlSerializer writes
 				// it but does not read it back.
-				return Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferC(impl_)));
+				return Module1.ToManagedString(Module1.GetText(Module1.GetModelName(impl_)));
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute((string)null, new int[] { 0 })]

@@ -930,7 +930,7 @@ internal partial class Module1
             DestroyTexturePatternRange(target, copiedEnd, *targetLast);
             *targetLast = *targetFirst + sourceCount;
         }
-        else if (sourceCount <= GetTexturePatternCount(target))
+        else if (sourceCount <= GetTexturePatternCapacity(target))
         {
             // The source fits in the reserved storage but not in the live elements. The first
             // target-count source elements are assigned over the live ones, and the rest are

@@ -663,7 +663,7 @@ internal unsafe partial class Module1
 	/// Texture patterns are 20 bytes each. The count is (end - first) / 20, so this is capacity,
 	/// not used size. A null first pointer gives 0. Example: a 100-byte span gives 5.
 	/// </summary>
-	internal static uint GetTexturePatternCount(std.TextureBase* self)
+	internal static uint GetTexturePatternCapacity(std.TextureBase* self)
 	{
 		uint result;
 		result = (*(int*)((byte*)self + 12) == 0) ? 0u : (uint)((*(int*)((byte*)self + 20) - *(int*)((byte*)self + 12)) / 20);

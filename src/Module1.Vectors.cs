@@ -274,7 +274,7 @@ internal unsafe partial class Module1
 	{
 		Engine.TexturePattern* oldFirst = *(Engine.TexturePattern**)((byte*)self + 12);
 		Engine.TexturePattern* oldLast = *(Engine.TexturePattern**)((byte*)self + 16);
-		uint capacity = GetTexturePatternCount(self);
+		uint capacity = GetTexturePatternCapacity(self);
 		if (GetListCount(self) < capacity)
 		{
 			return;
@@ -304,7 +304,7 @@ internal unsafe partial class Module1
 	internal static void RemoveTexturePattern(Engine.Editor.Texture* texture, int index)
 	{
 		std.TextureBase* self = (std.TextureBase*)texture;
-		if (index < 0 || index >= GetTextureFlags(texture))
+		if (index < 0 || index >= GetTexturePatternCount(texture))
 		{
 			_invalid_parameter_noinfo();
 		}

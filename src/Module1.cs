@@ -394,7 +394,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the element count of the underlying list, narrowed to int.
 	/// </summary>
-	internal unsafe static int GetTextureFlags(Texture* _this)
+	internal unsafe static int GetTexturePatternCount(Texture* _this)
 	{
 		return (int)GetListCount((TextureBase*)_this);
 	}
@@ -403,32 +403,32 @@ internal partial class Module1
 	/// Fills the caller-supplied iterator with the begin position and returns that same buffer.
 	/// Nothing is allocated.
 	/// </summary>
-	internal unsafe static TexturePatternIterator* ReadTextureInto(Texture* _this, TexturePatternIterator* __Unnamed00)
+	internal unsafe static TexturePatternIterator* GetTexturePatternBegin(Texture* _this, TexturePatternIterator* _Result)
 	{
-		CreateBeginIterator((TextureBase*)_this, (TexturePatternIterator*)__Unnamed00);
-		return (TexturePatternIterator*)__Unnamed00;
+		CreateBeginIterator((TextureBase*)_this, _Result);
+		return _Result;
 	}
 
 	/// <summary>
-	/// Fills the caller-supplied iterator with the end position. Together with ReadTextureInto this
+	/// Fills the caller-supplied iterator with the end position. Together with GetTexturePatternBegin this
 	/// gives a half-open range.
 	/// </summary>
-	internal unsafe static TexturePatternIterator* WriteTextureFrom(Texture* _this, TexturePatternIterator* __Unnamed00)
+	internal unsafe static TexturePatternIterator* GetTexturePatternEnd(Texture* _this, TexturePatternIterator* _Result)
 	{
-		CreateEndIterator((TextureBase*)_this, (TexturePatternIterator*)__Unnamed00);
-		return (TexturePatternIterator*)__Unnamed00;
+		CreateEndIterator((TextureBase*)_this, _Result);
+		return _Result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsTextureFlagSet(Texture* _this)
+	internal unsafe static bool IsTextureRepeatPattern(Texture* _this)
 	{
 		// Byte offset 24 must match the native Texture layout. Any nonzero byte reads as true.
 		return *(byte*)((nint)_this + 24) != 0;
 	}
 
-	internal unsafe static void SetTextureFlag(Texture* _this, [MarshalAs(UnmanagedType.U1)] bool i)
+	internal unsafe static void SetTextureRepeatPattern(Texture* _this, [MarshalAs(UnmanagedType.U1)] bool repeat)
 	{
-		*(bool*)((nint)_this + 24) = i;
+		*(bool*)((nint)_this + 24) = repeat;
 	}
 
 	/// <summary>

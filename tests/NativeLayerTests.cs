@@ -55,7 +55,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		private static int[] FrameCounts(Engine.Editor.Texture* texture)
 		{
 			Engine.TexturePattern* first = *(Engine.TexturePattern**)((byte*)texture + 12);
-			int[] result = new int[Module1.GetTextureFlags(texture)];
+			int[] result = new int[Module1.GetTexturePatternCount(texture)];
 			for (int i = 0; i < result.Length; ++i)
 			{
 				result[i] = first[i].frame_count;
@@ -78,7 +78,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			Assert.Equal(new[] { 1, 2, 3 }, FrameCounts(larger));
 			Module1.AssignTextureList((std.TextureBase*)roomy, (std.TextureBase*)source);
 			Assert.Equal(new[] { 1, 2, 3 }, FrameCounts(roomy));
-			Assert.Equal(4u, Module1.GetTexturePatternCount((std.TextureBase*)roomy));
+			Assert.Equal(4u, Module1.GetTexturePatternCapacity((std.TextureBase*)roomy));
 			Module1.AssignTextureList((std.TextureBase*)fresh, (std.TextureBase*)source);
 			Assert.Equal(new[] { 1, 2, 3 }, FrameCounts(fresh));
 			Module1.AssignTextureList((std.TextureBase*)source, (std.TextureBase*)empty);
@@ -147,9 +147,9 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			std.TexturePatternIterator* it = stackalloc std.TexturePatternIterator[3];
 			std.TexturePatternIterator* end = it + 1;
 			std.TexturePatternIterator* foreign = it + 2;
-			Module1.ReadTextureInto(one, it);
-			Module1.WriteTextureFrom(one, end);
-			Module1.ReadTextureInto(other, foreign);
+			Module1.GetTexturePatternBegin(one, it);
+			Module1.GetTexturePatternEnd(one, end);
+			Module1.GetTexturePatternBegin(other, foreign);
 
 			Assert.Throws<InvalidOperationException>(() => Module1.IsTexturePatternIteratorEqual((std.TexturePatternCursor*)it, (std.TexturePatternCursor*)foreign));
 			Module1.AdvanceIterator(it);

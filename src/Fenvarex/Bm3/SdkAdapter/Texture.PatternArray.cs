@@ -20,8 +20,8 @@ namespace Fenvarex.Bm3.SdkAdapter
                 TexturePattern[] result = new TexturePattern[PatternCount];
                 std.TexturePatternIterator it;
                 std.TexturePatternIterator end;
-                Module1.ReadTextureInto(CurrentImpl(), &it);
-                Module1.WriteTextureFrom(CurrentImpl(), &end);
+                Module1.GetTexturePatternBegin(CurrentImpl(), &it);
+                Module1.GetTexturePatternEnd(CurrentImpl(), &end);
                 for (int i = 0; Module1.IsIteratorNotEqual((std.TexturePatternCursor*)&it, (std.TexturePatternCursor*)&end); ++i, Module1.AdvanceIterator(&it))
                 {
                     Engine.TexturePattern* pattern = Module1.GetIteratorPattern(&it);

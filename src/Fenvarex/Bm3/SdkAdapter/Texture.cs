@@ -109,7 +109,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		}
 
 		/// <summary>
-		/// The count is read from the native texture through GetTextureFlags, not from a managed
+		/// The count is read from the native texture through GetTexturePatternCount, not from a managed
 		/// list.
 		/// </summary>
 		[XmlIgnore]
@@ -117,7 +117,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get 
 			{
-				return Module1.GetTextureFlags(CurrentImpl());
+				return Module1.GetTexturePatternCount(CurrentImpl());
 			}
 		}
 		
@@ -154,12 +154,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		get 
 		{
-			return Module1.IsTextureFlagSet(CurrentImpl());
+			return Module1.IsTextureRepeatPattern(CurrentImpl());
 		}
 		[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		set 
 		{
-			Module1.SetTextureFlag(CurrentImpl(), value);
+			Module1.SetTextureRepeatPattern(CurrentImpl(), value);
 		}
 
 	}

@@ -21,16 +21,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasLockObject()
 	{
-		int num;
-		if (GetLockObject() == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return (byte)num != 0;
+		return GetLockObject() != null;
 	}
 
 	/// <summary>
@@ -140,9 +131,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool b = true;
 		int result = 0;
-		if (EnterExitScopeChecked() == b)
+		if (EnterExitScopeChecked())
 		{
 			// AllocHGlobal throws OutOfMemoryException instead of returning zero, so no null check
 			// follows.
@@ -161,8 +151,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool b = true;
-		if (EnterExitScopeChecked() == b)
+		if (EnterExitScopeChecked())
 		{
 			IntPtr hGlobal = Marshal.AllocHGlobal(128);
 			void* pv = hGlobal.ToPointer();
@@ -203,7 +192,7 @@ internal partial class Module1
 		_this->frame_count = frame_count;
 		// The crop is embedded in the pattern and initialised in place, with no separate
 		// allocation.
-		InitTextureCrop((TextureCrop*)(&_this->crop), left, top, width, height);
+		InitTextureCrop(&_this->crop, left, top, width, height);
 		return _this;
 	}
 
@@ -250,12 +239,11 @@ internal partial class Module1
 	/// </summary>
 	internal static float HermiteInterpolate(float rate, float x0, float x1, float v0, float v1)
 	{
-		float num = rate;
-		float num2 = num * num;
-		float num3 = (float)((double)num * (double)num * num);
+		float squared = rate * rate;
+		float cubed = (float)((double)rate * (double)rate * rate);
 		// The four weights are 2t³−3t²+1, −2t³+3t², t³−2t²+t and t³−t². The first two always sum
 		// to 1.
-		return (float)((2.0 * (double)num3 - 3.0 * (double)num2 + 1.0) * (double)x0 + (-2.0 * (double)num3 + 3.0 * (double)num2) * (double)x1 + ((double)num3 - 2.0 * (double)num2 + (double)num) * (double)v0 + ((double)num3 - (double)num2) * (double)v1);
+		return (float)((2.0 * (double)cubed - 3.0 * (double)squared + 1.0) * (double)x0 + (-2.0 * (double)cubed + 3.0 * (double)squared) * (double)x1 + ((double)cubed - 2.0 * (double)squared + (double)rate) * (double)v0 + ((double)cubed - (double)squared) * (double)v1);
 	}
 
 	internal unsafe static _Aux_cont* StoreContainerPointer(_Aux_cont* _this, _Container_base_aux* _Pcont)
@@ -305,31 +293,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorEquals(_Iterator_base_aux* _this, _Iterator_base_aux* _Other)
 	{
-		int num;
-		if (_this->_Myproxy == _Other->_Myproxy)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		return (byte)num != 0;
+		return _this->_Myproxy == _Other->_Myproxy;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorHasValue(_Iterator_base_aux* _this)
 	{
-		int num;
-		if (_this->_Myproxy != null)
-		{
-			num = 1;
-		}
-		else
-		{
-			num = 0;
-		}
-		return (byte)num != 0;
+		return _this->_Myproxy != null;
 	}
 
 	/// <summary>
@@ -338,8 +308,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* AllocatePlacement(uint __unnamed000, void* _Where)
 	{
-		void* result = _Where;
-		return result;
+		return _Where;
 	}
 
 	internal unsafe static void delete(void* P0, void* P1)
@@ -348,8 +317,7 @@ internal partial class Module1
 
 	internal unsafe static float* FloatPointerOf(float* v)
 	{
-		float* result = v;
-		return result;
+		return v;
 	}
 
 	/// <summary>
@@ -358,32 +326,27 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static float* Vector3dToFloats(vector3d* v)
 	{
-		float* result = (float*)v;
-		return result;
+		return (float*)v;
 	}
 
 	internal unsafe static float* GcToFloats(Color4* v)
 	{
-		float* result = (float*)v;
-		return result;
+		return (float*)v;
 	}
 
 	internal unsafe static float* AsFloatPointer(float* v)
 	{
-		float* result = v;
-		return result;
+		return v;
 	}
 
 	internal unsafe static float* Vector3dAsFloats(vector3d* v)
 	{
-		float* result = (float*)v;
-		return result;
+		return (float*)v;
 	}
 
 	internal unsafe static float* GcAsFloats(Color4* v)
 	{
-		float* result = (float*)v;
-		return result;
+		return (float*)v;
 	}
 
 	internal unsafe static void DestroyTexture(Texture* _this)

@@ -306,7 +306,7 @@ internal partial class Module1
 	/// Placement allocation: the size is ignored and the caller's storage is returned as is. The
 	/// caller must guarantee the storage is large enough.
 	/// </summary>
-	internal unsafe static void* AllocatePlacement(uint __unnamed000, void* _Where)
+	internal unsafe static void* AllocatePlacement(uint size, void* _Where)
 	{
 		return _Where;
 	}
@@ -329,7 +329,7 @@ internal partial class Module1
 		return (float*)v;
 	}
 
-	internal unsafe static float* GcToFloats(Color4* v)
+	internal unsafe static float* Color4ToFloats(Color4* v)
 	{
 		return (float*)v;
 	}
@@ -344,7 +344,7 @@ internal partial class Module1
 		return (float*)v;
 	}
 
-	internal unsafe static float* GcAsFloats(Color4* v)
+	internal unsafe static float* Color4AsFloats(Color4* v)
 	{
 		return (float*)v;
 	}

@@ -53,32 +53,32 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Byte 32 of the curve object holds the loop flag, and any nonzero byte reads as true. The int
-	/// at 36 holds the repeat value that the version accessors read and write.
+	/// Byte 32 of the curve object holds the timeline's expanded flag, and any nonzero byte reads as
+	/// true. The int at 36 holds the timeline panel height.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsTrackFlagSet(Engine.Editor.FloatCurveNative* self)
+	internal static bool IsTrackTimelineExpanded(Engine.Editor.FloatCurveNative* self)
 	{
 		bool result;
 		result = *((byte*)self + 32) != 0;
 		return result;
 	}
 
-	internal static void SetTrackFlag(Engine.Editor.FloatCurveNative* self, [MarshalAs(UnmanagedType.U1)] bool _PatternLoopFlag)
+	internal static void SetTrackTimelineExpanded(Engine.Editor.FloatCurveNative* self, [MarshalAs(UnmanagedType.U1)] bool expanded)
 	{
-		*(bool*)((byte*)self + 32) = _PatternLoopFlag;
+		*(bool*)((byte*)self + 32) = expanded;
 	}
 
-	internal static int GetTrackVersion(Engine.Editor.FloatCurveNative* self)
+	internal static int GetTrackTimelinePanelHeight(Engine.Editor.FloatCurveNative* self)
 	{
 		int result;
 		result = *(int*)((byte*)self + 36);
 		return result;
 	}
 
-	internal static void SetTrackVersion(Engine.Editor.FloatCurveNative* self, int _RepLoop)
+	internal static void SetTrackTimelinePanelHeight(Engine.Editor.FloatCurveNative* self, int height)
 	{
-		*(int*)((byte*)self + 36) = _RepLoop;
+		*(int*)((byte*)self + 36) = height;
 	}
 
 	internal static void ClearCurveMap(Engine.Editor.CurveMap* self)
@@ -110,28 +110,28 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsCurveFlagSet(Engine.Editor.CurveMap* self)
+	internal static bool IsCurveTimelineExpanded(Engine.Editor.CurveMap* self)
 	{
 		bool result;
 		result = *((byte*)self + 32) != 0;
 		return result;
 	}
 
-	internal static void SetCurveFlag(Engine.Editor.CurveMap* self, [MarshalAs(UnmanagedType.U1)] bool _PatternLoopFlag)
+	internal static void SetCurveTimelineExpanded(Engine.Editor.CurveMap* self, [MarshalAs(UnmanagedType.U1)] bool expanded)
 	{
-		*(bool*)((byte*)self + 32) = _PatternLoopFlag;
+		*(bool*)((byte*)self + 32) = expanded;
 	}
 
-	internal static int GetCurveVersion(Engine.Editor.CurveMap* self)
+	internal static int GetCurveTimelinePanelHeight(Engine.Editor.CurveMap* self)
 	{
 		int result;
 		result = *(int*)((byte*)self + 36);
 		return result;
 	}
 
-	internal static void SetCurveVersion(Engine.Editor.CurveMap* self, int _RepLoop)
+	internal static void SetCurveTimelinePanelHeight(Engine.Editor.CurveMap* self, int height)
 	{
-		*(int*)((byte*)self + 36) = _RepLoop;
+		*(int*)((byte*)self + 36) = height;
 	}
 
 	internal static void ClearChannelMap(Engine.Editor.ChannelMap* self)
@@ -163,28 +163,28 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsChannelFlagSet(Engine.Editor.ChannelMap* self)
+	internal static bool IsChannelTimelineExpanded(Engine.Editor.ChannelMap* self)
 	{
 		bool result;
 		result = *((byte*)self + 32) != 0;
 		return result;
 	}
 
-	internal static void SetChannelFlag(Engine.Editor.ChannelMap* self, [MarshalAs(UnmanagedType.U1)] bool _PatternLoopFlag)
+	internal static void SetChannelTimelineExpanded(Engine.Editor.ChannelMap* self, [MarshalAs(UnmanagedType.U1)] bool expanded)
 	{
-		*(bool*)((byte*)self + 32) = _PatternLoopFlag;
+		*(bool*)((byte*)self + 32) = expanded;
 	}
 
-	internal static int GetChannelVersion(Engine.Editor.ChannelMap* self)
+	internal static int GetChannelTimelinePanelHeight(Engine.Editor.ChannelMap* self)
 	{
 		int result;
 		result = *(int*)((byte*)self + 36);
 		return result;
 	}
 
-	internal static void SetChannelVersion(Engine.Editor.ChannelMap* self, int _RepLoop)
+	internal static void SetChannelTimelinePanelHeight(Engine.Editor.ChannelMap* self, int height)
 	{
-		*(int*)((byte*)self + 36) = _RepLoop;
+		*(int*)((byte*)self + 36) = height;
 	}
 
 	internal static int GetNodeCount(Engine.Resources.NodeList* self)

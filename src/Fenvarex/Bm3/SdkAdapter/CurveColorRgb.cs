@@ -95,19 +95,19 @@ namespace Fenvarex.Bm3.SdkAdapter {
         public unsafe bool TimelineIsExpanded {
             [return : System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)]
             get {
-                return Module1.IsChannelFlagSet ((CurrentImpl () ));
+                return Module1.IsChannelTimelineExpanded ((CurrentImpl () ));
             }
             [param : System.Runtime.InteropServices.MarshalAs (System.Runtime.InteropServices.UnmanagedType.U1)]
             set {
-                Module1.SetChannelFlag ((CurrentImpl () ), value );
+                Module1.SetChannelTimelineExpanded ((CurrentImpl () ), value );
             }
         }
         public unsafe int TimelinePanelHeight {
             get {
-                return Module1.GetChannelVersion ((CurrentImpl () ));
+                return Module1.GetChannelTimelinePanelHeight ((CurrentImpl () ));
             }
             set {
-                Module1.SetChannelVersion ((CurrentImpl () ), value );
+                Module1.SetChannelTimelinePanelHeight ((CurrentImpl () ), value );
             }
         }
 

@@ -160,13 +160,13 @@ namespace Fenvarex.Bm3.SdkAdapter
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool returnValue_ = Module1.IsChannelFlagSet(this.CurrentImpl());
+                bool returnValue_ = Module1.IsChannelTimelineExpanded(this.CurrentImpl());
                 return returnValue_;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.SetChannelFlag(this.CurrentImpl(), value);
+                Module1.SetChannelTimelineExpanded(this.CurrentImpl(), value);
             }
         }
 
@@ -177,11 +177,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = Module1.GetChannelVersion(this.CurrentImpl());
+                int returnValue_ = Module1.GetChannelTimelinePanelHeight(this.CurrentImpl());
                 return returnValue_;
             }
             set {
-                Module1.SetChannelVersion(this.CurrentImpl(), value);
+                Module1.SetChannelTimelinePanelHeight(this.CurrentImpl(), value);
             }
         }
 

@@ -160,13 +160,13 @@ namespace Fenvarex.Bm3.SdkAdapter
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool returnValue_ = Module1.IsCurveFlagSet(this.CurrentImpl());
+                bool returnValue_ = Module1.IsCurveTimelineExpanded(this.CurrentImpl());
                 return returnValue_;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.SetCurveFlag(this.CurrentImpl(), value);
+                Module1.SetCurveTimelineExpanded(this.CurrentImpl(), value);
             }
         }
 
@@ -178,11 +178,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = Module1.GetCurveVersion(this.CurrentImpl());
+                int returnValue_ = Module1.GetCurveTimelinePanelHeight(this.CurrentImpl());
                 return returnValue_;
             }
             set {
-                Module1.SetCurveVersion(this.CurrentImpl(), value);
+                Module1.SetCurveTimelinePanelHeight(this.CurrentImpl(), value);
             }
         }
 

@@ -82,14 +82,14 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         public unsafe bool TimelineIsExpanded
         {
-            get { return Module1.IsCurveFlagSet(CurrentImpl()); }
-            set { Module1.SetCurveFlag(CurrentImpl(), value); }
+            get { return Module1.IsCurveTimelineExpanded(CurrentImpl()); }
+            set { Module1.SetCurveTimelineExpanded(CurrentImpl(), value); }
         }
         public unsafe int TimelinePanelHeight
         {
             // The panel height is kept in the native curve's version slot.
-            get { return Module1.GetCurveVersion(CurrentImpl()); }
-            set { Module1.SetCurveVersion(CurrentImpl(), value); }
+            get { return Module1.GetCurveTimelinePanelHeight(CurrentImpl()); }
+            set { Module1.SetCurveTimelinePanelHeight(CurrentImpl(), value); }
         }
 
         private static unsafe MathLib.Color4* Max(MathLib.Color4* a, MathLib.Color4* v0, MathLib.Color4* v1)

@@ -479,15 +479,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         public unsafe bool TimelineIsExpanded
         {
-            get { return Module1.IsTrackFlagSet(CurrentImpl()); }
-            set { Module1.SetTrackFlag(CurrentImpl(), value); }
+            get { return Module1.IsTrackTimelineExpanded(CurrentImpl()); }
+            set { Module1.SetTrackTimelineExpanded(CurrentImpl(), value); }
         }
         public unsafe int TimelinePanelHeight
         {
             // The panel height is kept in the native track's version slot, so the value survives
             // only as long as the native track does.
-            get { return Module1.GetTrackVersion(CurrentImpl()); }
-            set { Module1.SetTrackVersion(CurrentImpl(), value); }
+            get { return Module1.GetTrackTimelinePanelHeight(CurrentImpl()); }
+            set { Module1.SetTrackTimelinePanelHeight(CurrentImpl(), value); }
         }
 
         public unsafe float Value(float frame) { return Module1.GetFloatCurveValue(CurrentImpl(), frame); }

@@ -1004,7 +1004,7 @@ internal partial class Module1
         return !IsTexturePatternIteratorEqual(iterator, other);
     }
 
-    internal static unsafe Engine.ItemBuffer* ReleaseItemBuffer(Engine.ItemBuffer* target)
+    internal static unsafe Engine.ItemBuffer* InitItemBuffer(Engine.ItemBuffer* target)
     {
         // Reinitialises the buffer as an empty native string without freeing prior contents. It is
         // only suited to raw or already-cleared storage.

@@ -108,7 +108,7 @@ internal partial class Module1
 
     internal static unsafe IdeNode** GetBaseIteratorChecked(std.IteratorBase* _It, std._Different_checked_iterator_base_type_tag tag)
     {
-        return GetIteratorContainer(_It);
+        return GetIteratorPosition(_It);
     }
 
     internal static unsafe std.random_access_iterator_tag* PassThroughIterator(std.random_access_iterator_tag* _It, IdeNode*** _Unchecked_tag)
@@ -116,9 +116,9 @@ internal partial class Module1
         return _It;
     }
 
-    internal static unsafe IdeNode** GetIteratorContainer(std.IteratorBase* _It)
+    internal static unsafe IdeNode** GetIteratorPosition(std.IteratorBase* _It)
     {
-        // Reads the container pointer stored 4 bytes into the iterator object.
+        // Reads the element pointer stored 4 bytes into the iterator object.
         return *(IdeNode***)((byte*)_It + 4);
     }
 

@@ -9,7 +9,7 @@ internal unsafe partial class Module1
 		Engine.Resources.IdeNode* node = (Engine.Resources.IdeNode*)OperatorNew((uint)sizeof(Engine.Resources.IdeNode));
 		foreach (nint text in NodeTexts(node))
 		{
-			ReleaseItemBuffer((Engine.ItemBuffer*)text);
+			InitItemBuffer((Engine.ItemBuffer*)text);
 		}
 		foreach (nint curve in NodeFloatCurves(node))
 		{

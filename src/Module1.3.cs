@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
 	/// <summary>
-	/// Assigns the text through bro and returns self, so calls can be chained.
+	/// Assigns the text through AssignNativeCString and returns self, so calls can be chained.
 	/// </summary>
 	internal static Engine.ItemBuffer* AssignText(Engine.ItemBuffer* self, char* s)
 	{
 		Engine.ItemBuffer* result;
-		bro((std.NativeString*)self, s);
+		AssignNativeCString((std.NativeString*)self, s);
 		result = self;
 		return result;
 	}
@@ -17,7 +17,7 @@ internal unsafe partial class Module1
 	internal static char* GetText(Engine.ItemBuffer* self)
 	{
 		char* result;
-		result = brm((std.NativeString*)self);
+		result = GetNativeStringText((std.NativeString*)self);
 		return result;
 	}
 
@@ -254,13 +254,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Resets the buffer through bed, then stores 0 as the frame float at +16 and -1 at +20.
+	/// Resets the buffer through InitKeyframeBuffer, then stores 0 as the frame float at +16 and -1 at +20.
 	/// Callers can test for -1 to spot a key that has not been assigned.
 	/// </summary>
 	internal static Engine.Editor.FloatCurveNative.KeyframeWithFrame* ResetKeyframe(Engine.Editor.FloatCurveNative.KeyframeWithFrame* self)
 	{
 		Engine.Editor.FloatCurveNative.KeyframeWithFrame* result;
-		bed((Engine.KeyframeBuffer*)self);
+		InitKeyframeBuffer((Engine.KeyframeBuffer*)self);
 		*(float*)((byte*)self + 16) = 0f;
 		*(int*)((byte*)self + 20) = -1;
 		result = self;
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
 	internal static Engine.Editor.CurveMap.KeyframeWithFrame* ResetCurveKeyframe(Engine.Editor.CurveMap.KeyframeWithFrame* self)
 	{
 		Engine.Editor.CurveMap.KeyframeWithFrame* result;
-		bem((Engine.CurveKeyframeBuffer*)self);
+		InitCurveKeyframeBuffer((Engine.CurveKeyframeBuffer*)self);
 		*(float*)((byte*)self + 52) = 0f;
 		*(int*)((byte*)self + 56) = -1;
 		result = self;
@@ -436,14 +436,14 @@ internal unsafe partial class Module1
 	internal static std.CurveNode* GetCurveElement(std.CurveMapTree.iterator* self)
 	{
 		std.CurveNode* result;
-		result = bep(self);
+		result = DereferenceCurveIterator(self);
 		return result;
 	}
 
 	internal static std.CurveMapTree.iterator* IncrementCurveIterator(std.CurveMapTree.iterator* self)
 	{
 		std.CurveMapTree.iterator* result;
-		ber((std.CurveMapTree.const_iterator*)self);
+		MoveCurveIteratorNext((std.CurveMapTree.const_iterator*)self);
 		result = self;
 		return result;
 	}
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsCurveIteratorNotEqual(std.CurveMapTree.const_iterator* _Left, std.CurveMapTree.const_iterator* _Right)
 	{
-		return (bet(_Left, _Right) == false) ? true : false;
+		return !IsCurveConstIteratorEqual(_Left, _Right);
 	}
 
 	/// <summary>
@@ -460,7 +460,7 @@ internal unsafe partial class Module1
 	internal static Engine.Editor.ChannelMap.KeyframeWithFrame* ResetChannelKeyframe(Engine.Editor.ChannelMap.KeyframeWithFrame* self)
 	{
 		Engine.Editor.ChannelMap.KeyframeWithFrame* result;
-		bev((Engine.ChannelKeyframeBuffer*)self);
+		InitChannelKeyframeBuffer((Engine.ChannelKeyframeBuffer*)self);
 		*(float*)((byte*)self + 64) = 0f;
 		*(int*)((byte*)self + 68) = -1;
 		result = self;
@@ -526,14 +526,14 @@ internal unsafe partial class Module1
 	internal static std.ChannelNode* GetChannelElement(std.ChannelMapTree.iterator* self)
 	{
 		std.ChannelNode* result;
-		result = bey(self);
+		result = DereferenceChannelIterator(self);
 		return result;
 	}
 
 	internal static std.ChannelMapTree.iterator* IncrementChannelIterator(std.ChannelMapTree.iterator* self)
 	{
 		std.ChannelMapTree.iterator* result;
-		bfa((std.ChannelMapTree.const_iterator*)self);
+		MoveChannelIteratorNext((std.ChannelMapTree.const_iterator*)self);
 		result = self;
 		return result;
 	}
@@ -541,7 +541,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsChannelIteratorNotEqual(std.ChannelMapTree.const_iterator* _Left, std.ChannelMapTree.const_iterator* _Right)
 	{
-		return (bfc(_Left, _Right) == false) ? true : false;
+		return !IsChannelConstIteratorEqual(_Left, _Right);
 	}
 
 	internal static std.StringPointer* SetPointer(std.StringPointer* self, sbyte* _Ptr)
@@ -582,7 +582,7 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseNodeList(std.NodeListHolder* self)
 	{
-		bbw((std.NodeListHead*)self);
+		ReleaseNodeVectorProxy((std.NodeListHead*)self);
 	}
 
 	internal static void ReleaseHeadNode(std.HeadNodeHolder* self)
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseLeafNode(std.LeafNodeHolder* self)
 	{
-		bea((std.LeafNode*)self);
+		ReleaseTextureProxy((std.LeafNode*)self);
 	}
 
 	internal static void ReleaseBranchNode(std.HeadNode* self)
@@ -637,17 +637,17 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseTrackNode(std.FrameNode* self)
 	{
-		bcp((std.TrackNodeStore*)self);
+		ReleaseTrackMapProxy((std.TrackNodeStore*)self);
 	}
 
 	internal static void ReleaseSpanNode(std.IndexNode* self)
 	{
-		bdb((std.SpanNode*)self);
+		ReleaseCurveMapProxy((std.SpanNode*)self);
 	}
 
 	internal static void ReleaseEntryNode(std.MarkerNode* self)
 	{
-		bdn((std.EntryNode*)self);
+		ReleaseChannelMapProxy((std.EntryNode*)self);
 	}
 
 	internal static MathLib.Color4* InitColor(MathLib.Color4* e, float r, float g, float b, float a)
@@ -801,7 +801,7 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		if ((uint)(*(int*)((byte*)self + 4)) >= (uint)(*(int*)((byte*)ajk((std._Iterator_base_aux*)self) + 16)))
+		if ((uint)(*(int*)((byte*)self + 4)) >= (uint)(*(int*)((byte*)GetBoundContainer((std._Iterator_base_aux*)self) + 16)))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -854,7 +854,7 @@ internal unsafe partial class Module1
 	internal static std.TrackMapTree.iterator* BeginTrackMap(std.TrackMapTree* self, std.TrackMapTree.iterator* _Result)
 	{
 		std.TrackMapTree.iterator* result;
-		bhz(_Result, *(int*)bfz(self), self);
+		InitTrackIterator(_Result, *(int*)bfz(self), self);
 		result = _Result;
 		return result;
 	}
@@ -862,7 +862,7 @@ internal unsafe partial class Module1
 	internal static std.TrackMapTree.iterator* EndTrackMap(std.TrackMapTree* self, std.TrackMapTree.iterator* _Result)
 	{
 		std.TrackMapTree.iterator* result;
-		bhz(_Result, *(int*)((byte*)self + 24), self);
+		InitTrackIterator(_Result, *(int*)((byte*)self + 24), self);
 		result = _Result;
 		return result;
 	}
@@ -895,7 +895,7 @@ internal unsafe partial class Module1
 	internal static std.TrackMapTree.const_iterator* FindTrackKey(std.TrackMapTree* self, std.TrackMapTree.const_iterator* _Result, float* _Keyval)
 	{
 		std.TrackMapTree.const_iterator* result;
-		bia(_Result, bfy(self, _Keyval), self);
+		InitTrackConstIterator(_Result, bfy(self, _Keyval), self);
 		result = _Result;
 		return result;
 	}
@@ -948,7 +948,7 @@ internal unsafe partial class Module1
 	internal static std.CurveMapTree.iterator* BeginCurveMap(std.CurveMapTree* self, std.CurveMapTree.iterator* _Result)
 	{
 		std.CurveMapTree.iterator* result;
-		bie(_Result, *(int*)bgr(self), self);
+		InitCurveIterator(_Result, *(int*)bgr(self), self);
 		result = _Result;
 		return result;
 	}
@@ -956,7 +956,7 @@ internal unsafe partial class Module1
 	internal static std.CurveMapTree.iterator* EndCurveMap(std.CurveMapTree* self, std.CurveMapTree.iterator* _Result)
 	{
 		std.CurveMapTree.iterator* result;
-		bie(_Result, *(int*)((byte*)self + 24), self);
+		InitCurveIterator(_Result, *(int*)((byte*)self + 24), self);
 		result = _Result;
 		return result;
 	}
@@ -983,7 +983,7 @@ internal unsafe partial class Module1
 	internal static std.CurveMapTree.const_iterator* FindCurveKey(std.CurveMapTree* self, std.CurveMapTree.const_iterator* _Result, float* _Keyval)
 	{
 		std.CurveMapTree.const_iterator* result;
-		bif(_Result, bgq(self, _Keyval), self);
+		InitCurveConstIterator(_Result, bgq(self, _Keyval), self);
 		result = _Result;
 		return result;
 	}
@@ -1034,7 +1034,7 @@ internal unsafe partial class Module1
 	internal static std.ChannelMapTree.iterator* BeginChannelMap(std.ChannelMapTree* self, std.ChannelMapTree.iterator* _Result)
 	{
 		std.ChannelMapTree.iterator* result;
-		bij(_Result, *(int*)bhj(self), self);
+		InitChannelIterator(_Result, *(int*)bhj(self), self);
 		result = _Result;
 		return result;
 	}
@@ -1042,7 +1042,7 @@ internal unsafe partial class Module1
 	internal static std.ChannelMapTree.iterator* EndChannelMap(std.ChannelMapTree* self, std.ChannelMapTree.iterator* _Result)
 	{
 		std.ChannelMapTree.iterator* result;
-		bij(_Result, *(int*)((byte*)self + 24), self);
+		InitChannelIterator(_Result, *(int*)((byte*)self + 24), self);
 		result = _Result;
 		return result;
 	}
@@ -1069,7 +1069,7 @@ internal unsafe partial class Module1
 	internal static std.ChannelMapTree.const_iterator* FindChannelKey(std.ChannelMapTree* self, std.ChannelMapTree.const_iterator* _Result, float* _Keyval)
 	{
 		std.ChannelMapTree.const_iterator* result;
-		bik(_Result, bhi(self, _Keyval), self);
+		InitChannelConstIterator(_Result, bhi(self, _Keyval), self);
 		result = _Result;
 		return result;
 	}
@@ -1221,21 +1221,21 @@ internal unsafe partial class Module1
 	internal static std.TrackNode* GetTrackNodeFromIterator(std.TrackMapTree.iterator* self)
 	{
 		std.TrackNode* result;
-		result = bib((std.TrackMapTree.const_iterator*)self);
+		result = DereferenceTrackIterator((std.TrackMapTree.const_iterator*)self);
 		return result;
 	}
 
 	internal static std.TrackNode* GetTrackNodeFromConstIterator(std.TrackMapTree.const_iterator* self)
 	{
 		std.TrackNode* result;
-		result = bib(self);
+		result = DereferenceTrackIterator(self);
 		return result;
 	}
 
 	internal static std.TrackMapTree.const_iterator* IncrementTrackConstIterator(std.TrackMapTree.const_iterator* self)
 	{
 		std.TrackMapTree.const_iterator* result;
-		bid(self);
+		MoveTrackIteratorNext(self);
 		result = self;
 		return result;
 	}
@@ -1243,7 +1243,7 @@ internal unsafe partial class Module1
 	internal static std.TrackMapTree.const_iterator* DecrementTrackConstIterator(std.TrackMapTree.const_iterator* self)
 	{
 		std.TrackMapTree.const_iterator* result;
-		bic(self);
+		MoveTrackIteratorPrevious(self);
 		result = self;
 		return result;
 	}

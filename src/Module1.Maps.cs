@@ -127,13 +127,13 @@ internal unsafe partial class Module1
 		return MapCount((byte*)self) == 0;
 	}
 
-	internal static std.TrackMapTree.iterator* bhz(std.TrackMapTree.iterator* self, int _Pnode, std.TrackMapTree* _Plist)
+	internal static std.TrackMapTree.iterator* InitTrackIterator(std.TrackMapTree.iterator* self, int _Pnode, std.TrackMapTree* _Plist)
 	{
 		MapIterInit((byte*)self, _Pnode, (byte*)_Plist);
 		return self;
 	}
 
-	internal static std.TrackMapTree.const_iterator* bia(std.TrackMapTree.const_iterator* self, int _Pnode, std.TrackMapTree* _Plist)
+	internal static std.TrackMapTree.const_iterator* InitTrackConstIterator(std.TrackMapTree.const_iterator* self, int _Pnode, std.TrackMapTree* _Plist)
 	{
 		MapIterInit((byte*)self, _Pnode, (byte*)_Plist);
 		return self;
@@ -184,18 +184,18 @@ internal unsafe partial class Module1
 		return NodeMax(_Pnode, TrackValueSize);
 	}
 
-	internal static std.TrackNode* bib(std.TrackMapTree.const_iterator* self)
+	internal static std.TrackNode* DereferenceTrackIterator(std.TrackMapTree.const_iterator* self)
 	{
 		return (std.TrackNode*)MapIterValue((byte*)self, TrackValueSize);
 	}
 
-	internal static std.TrackMapTree.const_iterator* bid(std.TrackMapTree.const_iterator* self)
+	internal static std.TrackMapTree.const_iterator* MoveTrackIteratorNext(std.TrackMapTree.const_iterator* self)
 	{
 		MapIterIncrement((byte*)self, TrackValueSize);
 		return self;
 	}
 
-	internal static std.TrackMapTree.const_iterator* bic(std.TrackMapTree.const_iterator* self)
+	internal static std.TrackMapTree.const_iterator* MoveTrackIteratorPrevious(std.TrackMapTree.const_iterator* self)
 	{
 		MapIterDecrement((byte*)self, TrackValueSize);
 		return self;
@@ -209,13 +209,13 @@ internal unsafe partial class Module1
 		return MapCount((byte*)self) == 0;
 	}
 
-	internal static std.CurveMapTree.iterator* bie(std.CurveMapTree.iterator* self, int _Pnode, std.CurveMapTree* _Plist)
+	internal static std.CurveMapTree.iterator* InitCurveIterator(std.CurveMapTree.iterator* self, int _Pnode, std.CurveMapTree* _Plist)
 	{
 		MapIterInit((byte*)self, _Pnode, (byte*)_Plist);
 		return self;
 	}
 
-	internal static std.CurveMapTree.const_iterator* bif(std.CurveMapTree.const_iterator* self, int _Pnode, std.CurveMapTree* _Plist)
+	internal static std.CurveMapTree.const_iterator* InitCurveConstIterator(std.CurveMapTree.const_iterator* self, int _Pnode, std.CurveMapTree* _Plist)
 	{
 		MapIterInit((byte*)self, _Pnode, (byte*)_Plist);
 		return self;
@@ -266,12 +266,12 @@ internal unsafe partial class Module1
 		return NodeMax(_Pnode, CurveValueSize);
 	}
 
-	internal static std.CurveNode* bep(std.CurveMapTree.iterator* self)
+	internal static std.CurveNode* DereferenceCurveIterator(std.CurveMapTree.iterator* self)
 	{
 		return (std.CurveNode*)MapIterValue((byte*)self, CurveValueSize);
 	}
 
-	internal static std.CurveMapTree.const_iterator* ber(std.CurveMapTree.const_iterator* self)
+	internal static std.CurveMapTree.const_iterator* MoveCurveIteratorNext(std.CurveMapTree.const_iterator* self)
 	{
 		MapIterIncrement((byte*)self, CurveValueSize);
 		return self;
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
 	/// The checked equality of IsTrackConstIteratorEqual; the iterator layouts are the same.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bet(std.CurveMapTree.const_iterator* _Left, std.CurveMapTree.const_iterator* _Right)
+	internal static bool IsCurveConstIteratorEqual(std.CurveMapTree.const_iterator* _Left, std.CurveMapTree.const_iterator* _Right)
 	{
 		return IsTrackConstIteratorEqual((std.TrackMapTree.const_iterator*)_Left, (std.TrackMapTree.const_iterator*)_Right);
 	}
@@ -294,13 +294,13 @@ internal unsafe partial class Module1
 		return MapCount((byte*)self) == 0;
 	}
 
-	internal static std.ChannelMapTree.iterator* bij(std.ChannelMapTree.iterator* self, int _Pnode, std.ChannelMapTree* _Plist)
+	internal static std.ChannelMapTree.iterator* InitChannelIterator(std.ChannelMapTree.iterator* self, int _Pnode, std.ChannelMapTree* _Plist)
 	{
 		MapIterInit((byte*)self, _Pnode, (byte*)_Plist);
 		return self;
 	}
 
-	internal static std.ChannelMapTree.const_iterator* bik(std.ChannelMapTree.const_iterator* self, int _Pnode, std.ChannelMapTree* _Plist)
+	internal static std.ChannelMapTree.const_iterator* InitChannelConstIterator(std.ChannelMapTree.const_iterator* self, int _Pnode, std.ChannelMapTree* _Plist)
 	{
 		MapIterInit((byte*)self, _Pnode, (byte*)_Plist);
 		return self;
@@ -351,19 +351,19 @@ internal unsafe partial class Module1
 		return NodeMax(_Pnode, ChannelValueSize);
 	}
 
-	internal static std.ChannelNode* bey(std.ChannelMapTree.iterator* self)
+	internal static std.ChannelNode* DereferenceChannelIterator(std.ChannelMapTree.iterator* self)
 	{
 		return (std.ChannelNode*)MapIterValue((byte*)self, ChannelValueSize);
 	}
 
-	internal static std.ChannelMapTree.const_iterator* bfa(std.ChannelMapTree.const_iterator* self)
+	internal static std.ChannelMapTree.const_iterator* MoveChannelIteratorNext(std.ChannelMapTree.const_iterator* self)
 	{
 		MapIterIncrement((byte*)self, ChannelValueSize);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bfc(std.ChannelMapTree.const_iterator* _Left, std.ChannelMapTree.const_iterator* _Right)
+	internal static bool IsChannelConstIteratorEqual(std.ChannelMapTree.const_iterator* _Left, std.ChannelMapTree.const_iterator* _Right)
 	{
 		return IsTrackConstIteratorEqual((std.TrackMapTree.const_iterator*)_Left, (std.TrackMapTree.const_iterator*)_Right);
 	}
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Default-constructs a float keyframe: one Linear element with both slopes 0, value 0.
 	/// </summary>
-	internal static Engine.KeyframeBuffer* bed(Engine.KeyframeBuffer* self)
+	internal static Engine.KeyframeBuffer* InitKeyframeBuffer(Engine.KeyframeBuffer* self)
 	{
 		InitKeyframeElements((byte*)self, 1);
 		*(float*)((byte*)self + 12) = 0f;
@@ -383,7 +383,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Default-constructs a vector keyframe: three Linear elements and a zero vector at +36.
 	/// </summary>
-	internal static Engine.CurveKeyframeBuffer* bem(Engine.CurveKeyframeBuffer* self)
+	internal static Engine.CurveKeyframeBuffer* InitCurveKeyframeBuffer(Engine.CurveKeyframeBuffer* self)
 	{
 		InitKeyframeElements((byte*)self, 3);
 		ResetVector3d((MathLib.vector3d*)((byte*)self + 36));
@@ -393,7 +393,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Default-constructs a colour keyframe: four Linear elements and a zero colour at +48.
 	/// </summary>
-	internal static Engine.ChannelKeyframeBuffer* bev(Engine.ChannelKeyframeBuffer* self)
+	internal static Engine.ChannelKeyframeBuffer* InitChannelKeyframeBuffer(Engine.ChannelKeyframeBuffer* self)
 	{
 		InitKeyframeElements((byte*)self, 4);
 		ResetColor4((MathLib.Color4*)((byte*)self + 48));

@@ -162,32 +162,32 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The container an iterator is bound to.
 	/// </summary>
-	internal static std._Container_base_aux* ajk(std._Iterator_base_aux* self)
+	internal static std._Container_base_aux* GetBoundContainer(std._Iterator_base_aux* self)
 	{
 		return self->_Myproxy == null ? null : LoadContainerPointer(self->_Myproxy);
 	}
 
-	internal static void bbw(std.NodeListHead* self)
+	internal static void ReleaseNodeVectorProxy(std.NodeListHead* self)
 	{
 		ReleaseProxy((std._Container_base_aux*)self);
 	}
 
-	internal static void bea(std.LeafNode* self)
+	internal static void ReleaseTextureProxy(std.LeafNode* self)
 	{
 		ReleaseProxy((std._Container_base_aux*)self);
 	}
 
-	internal static void bcp(std.TrackNodeStore* self)
+	internal static void ReleaseTrackMapProxy(std.TrackNodeStore* self)
 	{
 		ReleaseProxy((std._Container_base_aux*)self);
 	}
 
-	internal static void bdb(std.SpanNode* self)
+	internal static void ReleaseCurveMapProxy(std.SpanNode* self)
 	{
 		ReleaseProxy((std._Container_base_aux*)self);
 	}
 
-	internal static void bdn(std.EntryNode* self)
+	internal static void ReleaseChannelMapProxy(std.EntryNode* self)
 	{
 		ReleaseProxy((std._Container_base_aux*)self);
 	}

@@ -29,12 +29,12 @@ internal unsafe partial class Module1
 	{
 		if (target != source)
 		{
-			AssignNativeChars(target, brm(source), *(int*)((byte*)source + 20));
+			AssignNativeChars(target, GetNativeStringText(source), *(int*)((byte*)source + 20));
 		}
 		return target;
 	}
 
-	internal static std.NativeString* bro(std.NativeString* self, char* s)
+	internal static std.NativeString* AssignNativeCString(std.NativeString* self, char* s)
 	{
 		int length = 0;
 		while (s[length] != '\0')
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
 		return AssignNativeChars(self, s, length);
 	}
 
-	internal static char* brm(std.NativeString* self)
+	internal static char* GetNativeStringText(std.NativeString* self)
 	{
 		return *(int*)((byte*)self + 24) < 8 ? (char*)((byte*)self + 4) : *(char**)((byte*)self + 4);
 	}
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
 			*(char**)((byte*)self + 4) = (char*)OperatorNew((uint)(count + 1) * sizeof(char));
 			*(int*)((byte*)self + 24) = count;
 		}
-		char* text = brm(self);
+		char* text = GetNativeStringText(self);
 		memmove_s(text, (uint)count * sizeof(char), s, (uint)count * sizeof(char));
 		text[count] = '\0';
 		*(int*)((byte*)self + 20) = count;

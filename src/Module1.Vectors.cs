@@ -241,7 +241,7 @@ internal unsafe partial class Module1
 	internal static Engine.TexturePattern* bfn(std.TexturePatternCursor* self)
 	{
 		Engine.TexturePattern* ptr = *(Engine.TexturePattern**)((byte*)self + 4);
-		if (!IteratorHasValue((std._Iterator_base_aux*)self) || ptr >= *(Engine.TexturePattern**)((byte*)ajk((std._Iterator_base_aux*)self) + 16))
+		if (!IteratorHasValue((std._Iterator_base_aux*)self) || ptr >= *(Engine.TexturePattern**)((byte*)GetBoundContainer((std._Iterator_base_aux*)self) + 16))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		byte* vector = (byte*)ajk((std._Iterator_base_aux*)self);
+		byte* vector = (byte*)GetBoundContainer((std._Iterator_base_aux*)self);
 		Engine.TexturePattern* ptr = *(Engine.TexturePattern**)((byte*)self + 4) + _Off;
 		if (ptr < *(Engine.TexturePattern**)(vector + 12) || ptr > *(Engine.TexturePattern**)(vector + 16))
 		{

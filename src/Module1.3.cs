@@ -360,7 +360,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsTrackIteratorNotEqual(std.TrackMapTree.const_iterator* _Left, std.TrackMapTree.const_iterator* _Right)
 	{
-		return (IsTrackConstIteratorEqual(_Left, _Right) == false) ? true : false;
+		return !IsTrackConstIteratorEqual(_Left, _Right);
 	}
 
 	/// <summary>
@@ -412,13 +412,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// The mirroring rule matches SetKeyframeFirstValue, but the discrete check goes through beo
+	/// The mirroring rule matches SetKeyframeFirstValue, with the discrete check IsCurveKeyframeDiscrete
 	/// for the vector buffer layout.
 	/// </summary>
 	internal static void SetCurveKeyframeFirstValue(Engine.CurveKeyframeBuffer* self, int element_no, float s)
 	{
 		*(float*)((byte*)self + element_no * 12 + 4) = s;
-		if (!beo(self, element_no))
+		if (!IsCurveKeyframeDiscrete(self, element_no))
 		{
 			*(float*)((byte*)self + element_no * 12 + 8) = s;
 		}
@@ -427,7 +427,7 @@ internal unsafe partial class Module1
 	internal static void SetCurveKeyframeSecondValue(Engine.CurveKeyframeBuffer* self, int element_no, float s)
 	{
 		*(float*)((byte*)self + element_no * 12 + 8) = s;
-		if (!beo(self, element_no))
+		if (!IsCurveKeyframeDiscrete(self, element_no))
 		{
 			*(float*)((byte*)self + element_no * 12 + 4) = s;
 		}
@@ -502,13 +502,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// The mirroring rule matches SetKeyframeFirstValue, but the discrete check goes through bex
+	/// The mirroring rule matches SetKeyframeFirstValue, with the discrete check IsChannelKeyframeDiscrete
 	/// for the colour buffer layout.
 	/// </summary>
 	internal static void SetChannelKeyframeFirstValue(Engine.ChannelKeyframeBuffer* self, int element_no, float s)
 	{
 		*(float*)((byte*)self + element_no * 12 + 4) = s;
-		if (!bex(self, element_no))
+		if (!IsChannelKeyframeDiscrete(self, element_no))
 		{
 			*(float*)((byte*)self + element_no * 12 + 8) = s;
 		}
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
 	internal static void SetChannelKeyframeSecondValue(Engine.ChannelKeyframeBuffer* self, int element_no, float s)
 	{
 		*(float*)((byte*)self + element_no * 12 + 8) = s;
-		if (!bex(self, element_no))
+		if (!IsChannelKeyframeDiscrete(self, element_no))
 		{
 			*(float*)((byte*)self + element_no * 12 + 4) = s;
 		}
@@ -691,15 +691,15 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			// If the request exceeds bfe's limit, bfg is called and the pointers stay null. The
+			// Over GetTexturePatternMaxSize, ThrowTexturePatternsTooLong runs and the pointers stay null. The
 			// method still returns true afterwards.
-			if (bfe(self) < _Capacity)
+			if (GetTexturePatternMaxSize(self) < _Capacity)
 			{
-				bfg();
+				ThrowTexturePatternsTooLong();
 			}
 			else
 			{
-				*first = bfi((std.ValuePointerSwapper*)((byte*)self + 8), _Capacity);
+				*first = AllocateTexturePatterns((std.ValuePointerSwapper*)((byte*)self + 8), _Capacity);
 				*last = *first;
 				*end = (Engine.TexturePattern*)((byte*)*first + (int)_Capacity * 20);
 			}
@@ -710,7 +710,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyTexturePatternRange(std.TextureBase* self, Engine.TexturePattern* _First, Engine.TexturePattern* _Last)
 	{
-		bmz(_First, _Last, (std.ValuePointerSwapper*)((byte*)self + 8));
+		DestroyTexturePatterns(_First, _Last, (std.ValuePointerSwapper*)((byte*)self + 8));
 	}
 
 	/// <summary>
@@ -740,7 +740,7 @@ internal unsafe partial class Module1
 	internal static Engine.TexturePattern* FillTexturePatterns(std.TextureBase* self, Engine.TexturePattern* _Ptr, uint _Count, Engine.TexturePattern* _Val)
 	{
 		Engine.TexturePattern* result;
-		bna(_Ptr, _Count, _Val, (std.ValuePointerSwapper*)((byte*)self + 8));
+		UninitializedFillTexturePatterns(_Ptr, _Count, _Val, (std.ValuePointerSwapper*)((byte*)self + 8));
 		result = (Engine.TexturePattern*)((byte*)_Ptr + (int)(_Count * 20u));
 		return result;
 	}
@@ -767,7 +767,7 @@ internal unsafe partial class Module1
 	internal static std.TexturePatternIterator* InitTexturePatternRange(std.TexturePatternIterator* self, Engine.TexturePattern* _Ptr, std._Container_base_aux* _Pvector)
 	{
 		std.TexturePatternIterator* result;
-		bfm((std.TexturePatternCursor*)self, _Ptr, _Pvector);
+		InitTexturePatternCursor((std.TexturePatternCursor*)self, _Ptr, _Pvector);
 		result = self;
 		return result;
 	}
@@ -775,18 +775,18 @@ internal unsafe partial class Module1
 	internal static Engine.TexturePattern* GetTexturePatternBase(std.TexturePatternIterator* self)
 	{
 		Engine.TexturePattern* result;
-		result = bfn((std.TexturePatternCursor*)self);
+		result = DereferenceTexturePatternCursor((std.TexturePatternCursor*)self);
 		return result;
 	}
 
 	/// <summary>
-	/// The offset is negated before it reaches bfk, so a positive _Off moves the iterator in the
-	/// direction bfk treats as negative.
+	/// The offset is negated before it reaches MoveTexturePatternIterator, so a positive _Off moves
+	/// the iterator in the direction MoveTexturePatternIterator treats as negative.
 	/// </summary>
 	internal static std.TexturePatternIterator* OffsetIterator(std.TexturePatternIterator* self, int _Off)
 	{
 		std.TexturePatternIterator* result;
-		result = bfk(self, -_Off);
+		result = MoveTexturePatternIterator(self, -_Off);
 		return result;
 	}
 

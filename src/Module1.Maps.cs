@@ -405,13 +405,13 @@ internal unsafe partial class Module1
 	/// elements sit at the same offsets.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool beo(Engine.CurveKeyframeBuffer* self, int element_no)
+	internal static bool IsCurveKeyframeDiscrete(Engine.CurveKeyframeBuffer* self, int element_no)
 	{
 		return IsKeyframeDiscrete((Engine.KeyframeBuffer*)self, element_no);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bex(Engine.ChannelKeyframeBuffer* self, int element_no)
+	internal static bool IsChannelKeyframeDiscrete(Engine.ChannelKeyframeBuffer* self, int element_no)
 	{
 		return IsKeyframeDiscrete((Engine.KeyframeBuffer*)self, element_no);
 	}

@@ -197,22 +197,22 @@ internal unsafe partial class Module1
 		return CopyTexturePatterns(_First, _Last, _Dest);
 	}
 
-	internal static uint bfe(std.TextureBase* self)
+	internal static uint GetTexturePatternMaxSize(std.TextureBase* self)
 	{
 		return uint.MaxValue / (uint)sizeof(Engine.TexturePattern);
 	}
 
-	internal static void bfg()
+	internal static void ThrowTexturePatternsTooLong()
 	{
 		throw new InvalidOperationException("vector<T> too long");
 	}
 
-	internal static Engine.TexturePattern* bfi(std.ValuePointerSwapper* _Al, uint _Count)
+	internal static Engine.TexturePattern* AllocateTexturePatterns(std.ValuePointerSwapper* _Al, uint _Count)
 	{
 		return (Engine.TexturePattern*)OperatorNew(_Count * (uint)sizeof(Engine.TexturePattern));
 	}
 
-	internal static void bmz(Engine.TexturePattern* _First, Engine.TexturePattern* _Last, std.ValuePointerSwapper* _Al)
+	internal static void DestroyTexturePatterns(Engine.TexturePattern* _First, Engine.TexturePattern* _Last, std.ValuePointerSwapper* _Al)
 	{
 		for (; _First != _Last; ++_First)
 		{
@@ -220,7 +220,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void bna(Engine.TexturePattern* _First, uint _Count, Engine.TexturePattern* _Val, std.ValuePointerSwapper* _Al)
+	internal static void UninitializedFillTexturePatterns(Engine.TexturePattern* _First, uint _Count, Engine.TexturePattern* _Val, std.ValuePointerSwapper* _Al)
 	{
 		for (; 0 < _Count; --_Count, ++_First)
 		{
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.TexturePatternCursor* bfm(std.TexturePatternCursor* self, Engine.TexturePattern* _Ptr, std._Container_base_aux* _Pvector)
+	internal static std.TexturePatternCursor* InitTexturePatternCursor(std.TexturePatternCursor* self, Engine.TexturePattern* _Ptr, std._Container_base_aux* _Pvector)
 	{
 		AssignIteratorBase((std._Iterator_base_aux*)self, _Pvector);
 		*(Engine.TexturePattern**)((byte*)self + 4) = _Ptr;
@@ -238,7 +238,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Checked dereference: the iterator must be bound and point before the vector's last.
 	/// </summary>
-	internal static Engine.TexturePattern* bfn(std.TexturePatternCursor* self)
+	internal static Engine.TexturePattern* DereferenceTexturePatternCursor(std.TexturePatternCursor* self)
 	{
 		Engine.TexturePattern* ptr = *(Engine.TexturePattern**)((byte*)self + 4);
 		if (!IteratorHasValue((std._Iterator_base_aux*)self) || ptr >= *(Engine.TexturePattern**)((byte*)GetBoundContainer((std._Iterator_base_aux*)self) + 16))
@@ -251,7 +251,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Checked +=: the iterator must be bound and stay between the vector's first and last.
 	/// </summary>
-	internal static std.TexturePatternIterator* bfk(std.TexturePatternIterator* self, int _Off)
+	internal static std.TexturePatternIterator* MoveTexturePatternIterator(std.TexturePatternIterator* self, int _Off)
 	{
 		if (!IteratorHasValue((std._Iterator_base_aux*)self))
 		{

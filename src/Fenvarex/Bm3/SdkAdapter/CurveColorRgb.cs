@@ -74,10 +74,8 @@ namespace Fenvarex.Bm3.SdkAdapter {
         /// </summary>
         public virtual void GetObjectData (SerializationInfo info, StreamingContext context) {
             // Save KeyframeArray using the XmlSerailizer
-            System.IO.MemoryStream mem_stream = null;
-            XmlSerializer ser = null;
-            mem_stream = new System.IO.MemoryStream ();
-            ser = new XmlSerializer (typeof (KeyframeColorRgb[]) );
+            System.IO.MemoryStream mem_stream = new System.IO.MemoryStream ();
+            XmlSerializer ser = new XmlSerializer (typeof (KeyframeColorRgb[]) );
             ser.Serialize (mem_stream, KeyFrameArray );
             // Rewinds the stream so that a reader of the stored stream starts at the first byte of
             // the XML, not at its end.

@@ -137,13 +137,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         public virtual void GetObjectData(System.Runtime.Serialization.SerializationInfo info, StreamingContext context)
         {
-            MemoryStream kF__temp_util_MemoryStream_stream = null;
-            XmlSerializer kF__temp_xml_XmlSerializer_xml = null;
-            kF__temp_util_MemoryStream_stream = new MemoryStream();
-            kF__temp_xml_XmlSerializer_xml = new XmlSerializer(typeof(KeyframeVector2d[]));
-            kF__temp_xml_XmlSerializer_xml.Serialize(kF__temp_util_MemoryStream_stream, this.KeyFrameArray);
-            kF__temp_util_MemoryStream_stream.Position = 0;
-            info.AddValue("KeyFrameArray", kF__temp_util_MemoryStream_stream, typeof(MemoryStream));
+            MemoryStream stream = new MemoryStream();
+            XmlSerializer serializer = new XmlSerializer(typeof(KeyframeVector2d[]));
+            serializer.Serialize(stream, this.KeyFrameArray);
+            stream.Position = 0;
+            info.AddValue("KeyFrameArray", stream, typeof(MemoryStream));
             info.AddValue("TimelineIsExpanded", this.TimelineIsExpanded);
             info.AddValue("TimelinePanelHeight", this.TimelinePanelHeight);
         }

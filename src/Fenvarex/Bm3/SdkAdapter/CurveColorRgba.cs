@@ -110,12 +110,8 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             if ((this.temp_impl_ != null)) {
                 Engine.Editor.ChannelMap* temp = this.temp_impl_;
-                void* returnValue_;
                 if ((temp != null)) {
-                    returnValue_ = ((void*)(Module1.DestroyLinkList(temp, 1u)));
-                }
-                else {
-                    returnValue_ = null;
+                    Module1.DestroyLinkList(temp, 1u);
                 }
                 this.temp_impl_ = null;
             }

@@ -35,7 +35,7 @@ namespace Fenvarex.Bm3.SdkAdapter {
         /// neither is set, and every native call below then receives null.
         /// </summary>
         public unsafe void * Impl () {
-            return (void *)(impl_ != null ? impl_ : temp_impl_);
+            return impl_ != null ? impl_ : temp_impl_;
         }
         public unsafe void SetImpl (void * i) {
             // The owned pointer is destroyed before impl_ is replaced, so a pointer passed in

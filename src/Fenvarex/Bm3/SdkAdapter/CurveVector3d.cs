@@ -62,8 +62,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         }
         protected unsafe Engine.Editor.CurveMap* CurrentImpl()
         {
-            void* p = Impl();
-            return (Engine.Editor.CurveMap*)p;
+            return (Engine.Editor.CurveMap*)Impl();
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)

@@ -39,7 +39,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             // The pointer is cleared after the delete, so a later Dispose or finalizer passes null
             // rather than the freed address.
-            Module1.delete((void*)impl_);
+            Module1.delete(impl_);
             impl_ = null;
         }
 
@@ -245,7 +245,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         private unsafe void ReleaseNative()
         {
-            Module1.delete((void*)impl_);
+            Module1.delete(impl_);
             impl_ = null;
         }
 
@@ -459,8 +459,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         }
         protected unsafe Engine.Editor.FloatCurveNative* CurrentImpl()
         {
-            void* p = Impl();
-            return (Engine.Editor.FloatCurveNative*)p;
+            return (Engine.Editor.FloatCurveNative*)Impl();
         }
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)

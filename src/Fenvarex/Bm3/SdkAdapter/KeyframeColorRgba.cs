@@ -251,12 +251,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                float returnValue_ = *((float*)(((byte*)this.impl_ + 64)));
-                return returnValue_;
+                return this.impl_->m_frame;
             }
             set
             {
-                *((float*)(((byte*)this.impl_ + 64))) = value;
+                this.impl_->m_frame = value;
             }
         }
         
@@ -268,12 +267,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = *((int*)(((byte*)this.impl_ + 68)));
-                return returnValue_;
+                return this.impl_->m_id;
             }
             set
             {
-                *((int*)(((byte*)this.impl_ + 68))) = value;
+                this.impl_->m_id = value;
             }
         }
         

@@ -258,12 +258,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                float returnValue_ = *((float*)(((byte*)this.impl_ + 52)));
-                return returnValue_;
+                return this.impl_->m_frame;
             }
             set
             {
-                *((float*)(((byte*)this.impl_ + 52))) = value;
+                this.impl_->m_frame = value;
             }
         }
         
@@ -275,12 +274,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = *((int*)(((byte*)this.impl_ + 56)));
-                return returnValue_;
+                return this.impl_->m_id;
             }
             set
             {
-                *((int*)(((byte*)this.impl_ + 56))) = value;
+                this.impl_->m_id = value;
             }
         }
         

@@ -74,8 +74,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         public unsafe void* Impl()
         {
-            void* returnValue_ = this.impl_;
-            return returnValue_;
+            return this.impl_;
         }
 
         #endregion
@@ -87,8 +86,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                Fenvarex.Dnml.color_rgba returnValue_ = new Fenvarex.Dnml.color_rgba(*((float*)(Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 12))));
-                return returnValue_;
+                return new Fenvarex.Dnml.color_rgba(*((float*)(Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 12))));
             }
             set { Module1.SetColor4Rgba(Module1.GetChannelKeyframeColor((Engine.ChannelKeyframeBuffer*)(this.impl_)), value.R, value.G, value.B, value.A); }
         }
@@ -99,8 +97,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             // Reads only element 0 of the four.
             get
             {
-                float returnValue_ = Module1.GetChannelKeyframeSecondValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
-                return returnValue_;
+                return Module1.GetChannelKeyframeSecondValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
             }
             // Copies one right slope to all four elements.
             set
@@ -116,8 +113,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                float returnValue_ = Module1.GetChannelKeyframeFirstValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
-                return returnValue_;
+                return Module1.GetChannelKeyframeFirstValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
             }
             // Copies one left slope to all four elements.
             set
@@ -133,8 +129,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                KeyframeTypeConst returnValue_ = ((KeyframeTypeConst)(Module1.GetChannelKeyframeType(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0)));
-                return returnValue_;
+                return ((KeyframeTypeConst)(Module1.GetChannelKeyframeType(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0)));
             }
             // Sets all four element types; the cast relies on both enums having matching values.
             set
@@ -153,8 +148,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = 4;
-                return returnValue_;
+                return 4;
             }
         }
         

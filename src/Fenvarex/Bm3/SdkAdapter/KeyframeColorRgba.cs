@@ -75,8 +75,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         public unsafe void* Impl()
         {
-            void* returnValue_ = this.impl_;
-            return returnValue_;
+            return this.impl_;
         }
 
         #endregion
@@ -89,8 +88,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                Fenvarex.Dnml.color_rgba returnValue_ = new Fenvarex.Dnml.color_rgba(*((float*)(Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 12))));
-                return returnValue_;
+                return new Fenvarex.Dnml.color_rgba(*((float*)(Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetChannelKeyframeColor(((Engine.ChannelKeyframeBuffer*)(this.impl_))) + 12))));
             }
             set { Module1.SetColor4Rgba(Module1.GetChannelKeyframeColor((Engine.ChannelKeyframeBuffer*)(this.impl_)), value.R, value.G, value.B, value.A); }
         }
@@ -101,8 +99,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             // Reports element 0 only; the other three elements may hold different values.
             get
             {
-                float returnValue_ = Module1.GetChannelKeyframeSecondValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
-                return returnValue_;
+                return Module1.GetChannelKeyframeSecondValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
             }
             // Writes the same right slope to all four elements.
             set
@@ -118,8 +115,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                float returnValue_ = Module1.GetChannelKeyframeFirstValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
-                return returnValue_;
+                return Module1.GetChannelKeyframeFirstValue(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0);
             }
             // Writes the same left slope to all four elements.
             set
@@ -135,8 +131,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                KeyframeTypeConst returnValue_ = ((KeyframeTypeConst)(Module1.GetChannelKeyframeType(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0)));
-                return returnValue_;
+                return ((KeyframeTypeConst)(Module1.GetChannelKeyframeType(((Engine.ChannelKeyframeBuffer*)(this.impl_)), 0)));
             }
             // All four elements get the same type; the cast assumes both enums share their numeric
             // values.
@@ -156,8 +151,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = 4;
-                return returnValue_;
+                return 4;
             }
         }
         

@@ -78,8 +78,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 
         public unsafe void* Impl()
         {
-            void* returnValue_ = this.impl_;
-            return returnValue_;
+            return this.impl_;
         }
 
         #endregion
@@ -92,8 +91,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                Fenvarex.Dnml.vector3d returnValue_ = new Fenvarex.Dnml.vector3d(*((float*)(Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 12))));
-                return returnValue_;
+                return new Fenvarex.Dnml.vector3d(*((float*)(Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 4))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 8))), *((float*)(((byte*)Module1.GetCurveKeyframeVector(((Engine.CurveKeyframeBuffer*)(this.impl_))) + 12))));
             }
             set { Module1.InitVector3d(Module1.GetCurveKeyframeVector((Engine.CurveKeyframeBuffer*)(this.impl_)), value.X, value.Y, value.Z, value.W); }
         }
@@ -105,8 +103,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             // ignores the rest.
             get
             {
-                float returnValue_ = Module1.GetCurveKeyframeSecondValue(((Engine.CurveKeyframeBuffer*)(this.impl_)), 0);
-                return returnValue_;
+                return Module1.GetCurveKeyframeSecondValue(((Engine.CurveKeyframeBuffer*)(this.impl_)), 0);
             }
             // The setter writes the same slope to all three elements, so after a set ElementSlopeR
             // holds three equal values.
@@ -123,8 +120,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                float returnValue_ = Module1.GetCurveKeyframeFirstValue(((Engine.CurveKeyframeBuffer*)(this.impl_)), 0);
-                return returnValue_;
+                return Module1.GetCurveKeyframeFirstValue(((Engine.CurveKeyframeBuffer*)(this.impl_)), 0);
             }
             set
             {
@@ -140,8 +136,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                KeyframeTypeConst returnValue_ = ((KeyframeTypeConst)(Module1.GetCurveKeyframeType(((Engine.CurveKeyframeBuffer*)(this.impl_)), 0)));
-                return returnValue_;
+                return ((KeyframeTypeConst)(Module1.GetCurveKeyframeType(((Engine.CurveKeyframeBuffer*)(this.impl_)), 0)));
             }
             // Writes one type to all three elements; the enum value is cast straight across, so
             // both enums must keep matching numeric values.
@@ -161,8 +156,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = 3;
-                return returnValue_;
+                return 3;
             }
         }
         

@@ -119,8 +119,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         
         protected unsafe Engine.Editor.ChannelMap* CurrentImpl()
         {
-            Engine.Editor.ChannelMap* returnValue_ = ((Engine.Editor.ChannelMap*)(this.Impl()));
-            return returnValue_;
+            return ((Engine.Editor.ChannelMap*)(this.Impl()));
         }
         
         #endregion

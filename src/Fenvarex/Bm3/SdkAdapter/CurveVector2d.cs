@@ -118,8 +118,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         
         protected unsafe Engine.Editor.CurveMap* CurrentImpl()
         {
-            Engine.Editor.CurveMap* returnValue_ = ((Engine.Editor.CurveMap*)(this.Impl()));
-            return returnValue_;
+            return ((Engine.Editor.CurveMap*)(this.Impl()));
         }
         
         #endregion

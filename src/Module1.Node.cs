@@ -73,8 +73,8 @@ internal unsafe partial class Module1
 	{
 		return new nint[]
 		{
-			(nint)GetNodeRangeA(node), (nint)GetNodeRangeB(node), (nint)GetNodeRangeC(node), (nint)GetNodeRangeD(node),
-			(nint)GetNodeRangeE(node), (nint)GetNodeRangeF(node), (nint)GetNodeRangeG(node), (nint)GetPrimaryState(node),
+			(nint)GetTranslateValueCurve(node), (nint)GetTranslateSpeedCurve(node), (nint)GetRotateValueCurve(node), (nint)GetRotateSpeedCurve(node),
+			(nint)GetScaleValueCurve(node), (nint)GetScaleSpeedCurve(node), (nint)GetFieldSizeCurve(node), (nint)GetPrimaryState(node),
 			(nint)GetCollisionSlopeCurve(node), (nint)GetDirectionCurve(node), (nint)GetCenterPositionCurve(node), (nint)GetDeformationSizeCurve(node)
 		};
 	}

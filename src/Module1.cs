@@ -791,12 +791,12 @@ internal partial class Module1
 	/// <summary>
 	/// Each CurveMap occupies 40 bytes, for example 276 to 315, before the next vector at 316.
 	/// </summary>
-	internal unsafe static CurveMap* GetNodeRangeA(IdeNode* _this)
+	internal unsafe static CurveMap* GetTranslateValueCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 276);
 	}
 
-	internal unsafe static void SetNodeRangeA(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetTranslateValueCurve(IdeNode* _this, CurveMap* P1)
 	{
 		// Copies into the embedded record, so later changes to P1 do not reach the node.
 		CopyStateRecord((CurveMap*)((nint)_this + 276), P1);
@@ -812,12 +812,12 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 332);
 	}
 
-	internal unsafe static CurveMap* GetNodeRangeB(IdeNode* _this)
+	internal unsafe static CurveMap* GetTranslateSpeedCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 348);
 	}
 
-	internal unsafe static void SetNodeRangeB(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetTranslateSpeedCurve(IdeNode* _this, CurveMap* P1)
 	{
 		CopyStateRecord((CurveMap*)((nint)_this + 348), P1);
 	}
@@ -852,12 +852,12 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 440);
 	}
 
-	internal unsafe static CurveMap* GetNodeRangeC(IdeNode* _this)
+	internal unsafe static CurveMap* GetRotateValueCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 456);
 	}
 
-	internal unsafe static void SetNodeRangeC(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetRotateValueCurve(IdeNode* _this, CurveMap* P1)
 	{
 		CopyStateRecord((CurveMap*)((nint)_this + 456), P1);
 	}
@@ -873,12 +873,12 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 512);
 	}
 
-	internal unsafe static CurveMap* GetNodeRangeD(IdeNode* _this)
+	internal unsafe static CurveMap* GetRotateSpeedCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 528);
 	}
 
-	internal unsafe static void SetNodeRangeD(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetRotateSpeedCurve(IdeNode* _this, CurveMap* P1)
 	{
 		CopyStateRecord((CurveMap*)((nint)_this + 528), P1);
 	}
@@ -924,12 +924,12 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 624);
 	}
 
-	internal unsafe static CurveMap* GetNodeRangeE(IdeNode* _this)
+	internal unsafe static CurveMap* GetScaleValueCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 640);
 	}
 
-	internal unsafe static void SetNodeRangeE(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetScaleValueCurve(IdeNode* _this, CurveMap* P1)
 	{
 		CopyStateRecord((CurveMap*)((nint)_this + 640), P1);
 	}
@@ -944,12 +944,12 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 696);
 	}
 
-	internal unsafe static CurveMap* GetNodeRangeF(IdeNode* _this)
+	internal unsafe static CurveMap* GetScaleSpeedCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 712);
 	}
 
-	internal unsafe static void SetNodeRangeF(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetScaleSpeedCurve(IdeNode* _this, CurveMap* P1)
 	{
 		CopyStateRecord((CurveMap*)((nint)_this + 712), P1);
 	}
@@ -1019,12 +1019,12 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 804);
 	}
 
-	internal unsafe static CurveMap* GetNodeRangeG(IdeNode* _this)
+	internal unsafe static CurveMap* GetFieldSizeCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 820);
 	}
 
-	internal unsafe static void SetNodeRangeG(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetFieldSizeCurve(IdeNode* _this, CurveMap* P1)
 	{
 		CopyStateRecord((CurveMap*)((nint)_this + 820), P1);
 	}

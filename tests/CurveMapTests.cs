@@ -438,8 +438,8 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				}
 				else if (kind == 1)
 				{
-					Module1.SetNodeRangeA(node, (Engine.Editor.CurveMap*)source);
-					inNode = Module1.GetNodeRangeA(node);
+					Module1.SetTranslateValueCurve(node, (Engine.Editor.CurveMap*)source);
+					inNode = Module1.GetTranslateValueCurve(node);
 					Module1.CopyStateRecord((Engine.Editor.CurveMap*)back, (Engine.Editor.CurveMap*)inNode);
 				}
 				else

@@ -292,7 +292,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				CurveVector3d temp = null;
-				// Same caching as Generate_Timing_Timing: the first read copies the node's range
+				// Same caching as Generate_Timing_Timing: the first read copies the node's curve
 				// data into a new CurveVector3d, and later reads return the instance held in
 				// curve_holder_.
 				cliext.TreeIterator i = this.curve_holder_.find("Translate_Value_Curve");
@@ -305,7 +305,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					Engine.Editor.CurveMap* tmp = (Engine.Editor.CurveMap*)temp.Impl();
 					// CopyStateRecord writes into the native CurveMap owned by temp, so temp must
 					// be created before this call and not replaced afterwards.
-					Module1.CopyStateRecord(tmp, Module1.GetNodeRangeA(impl_));
+					Module1.CopyStateRecord(tmp, Module1.GetTranslateValueCurve(impl_));
 					curve_holder_["Translate_Value_Curve"] = temp;
 					return temp;
 				}
@@ -314,8 +314,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// The setter writes to the native node and refreshes the instance in curve_holder_
 				// from it.
-				Module1.SetNodeRangeA(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Value_Curve.Impl(), Module1.GetNodeRangeA(impl_));
+				Module1.SetTranslateValueCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Value_Curve.Impl(), Module1.GetTranslateValueCurve(impl_));
 			}
 		}
 
@@ -375,15 +375,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 				else{
 					temp = new CurveVector3d();
 					Engine.Editor.CurveMap* tmp = (Engine.Editor.CurveMap*)temp.Impl();
-					Module1.CopyStateRecord(tmp, Module1.GetNodeRangeB(impl_));
+					Module1.CopyStateRecord(tmp, Module1.GetTranslateSpeedCurve(impl_));
 					curve_holder_["Translate_Speed_Curve"] = temp;
 					return temp;
 				}
 			}
 			set
 			{
-				Module1.SetNodeRangeB(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Speed_Curve.Impl(), Module1.GetNodeRangeB(impl_));
+				Module1.SetTranslateSpeedCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Speed_Curve.Impl(), Module1.GetTranslateSpeedCurve(impl_));
 			}
 		}
 
@@ -492,7 +492,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				CurveVector3d temp = null;
 				// Same caching as the other curves: curve_holder_ holds one CurveVector3d per
-				// property name, filled from GetNodeRangeC on the first read.
+				// property name, filled from GetRotateValueCurve on the first read.
 				cliext.TreeIterator i = this.curve_holder_.find("Rotate_Value_Curve");
 				cliext.TreeIterator end = curve_holder_.end();
 				if (i.op_Inequality(ref end)){
@@ -501,15 +501,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 				else{
 					temp = new CurveVector3d();
 					Engine.Editor.CurveMap* tmp = (Engine.Editor.CurveMap*)temp.Impl();
-					Module1.CopyStateRecord(tmp, Module1.GetNodeRangeC(impl_));
+					Module1.CopyStateRecord(tmp, Module1.GetRotateValueCurve(impl_));
 					curve_holder_["Rotate_Value_Curve"] = temp;
 					return temp;
 				}
 			}
 			set
 			{
-				Module1.SetNodeRangeC(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Value_Curve.Impl(), Module1.GetNodeRangeC(impl_));
+				Module1.SetRotateValueCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Value_Curve.Impl(), Module1.GetRotateValueCurve(impl_));
 			}
 		}
 

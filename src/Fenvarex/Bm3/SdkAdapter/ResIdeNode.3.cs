@@ -70,7 +70,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// setter.
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				Module1.CopyStateRecord( x, Module1.GetNodeRangeD(impl_));
+				Module1.CopyStateRecord( x, Module1.GetRotateSpeedCurve(impl_));
 				// The copy is stored so that repeated reads, such as those from the property grid,
 				// return the same instance.
 				this.curve_holder_["Rotate_Speed_Curve"] = result;
@@ -79,10 +79,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 			unsafe set
 			{
 				// The native node is written, then copied into the curve_holder_ entry. The
-				// getter's cache key and this setter must address the same native range, D
-				// here, as the getter reads.
-				Module1.SetNodeRangeD(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Speed_Curve.Impl(), Module1.GetNodeRangeD(impl_));
+				// getter's cache key and this setter must address the same native curve
+				// as the getter reads.
+				Module1.SetRotateSpeedCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Speed_Curve.Impl(), Module1.GetRotateSpeedCurve(impl_));
 			}
 		}
 		
@@ -219,16 +219,16 @@ namespace Fenvarex.Bm3.SdkAdapter
 				
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				// Same caching scheme as Rotate_Speed_Curve, using native range E. The getter and
-				// the setter must both use E.
-				Module1.CopyStateRecord( x, Module1.GetNodeRangeE(impl_));
+				// Same caching scheme as Rotate_Speed_Curve, using GetScaleValueCurve. The getter and
+				// the setter must both use it.
+				Module1.CopyStateRecord( x, Module1.GetScaleValueCurve(impl_));
 				this.curve_holder_["Scale_Value_Curve"] = result;
 				return result;
 			}
 			unsafe set
 			{
-				Module1.SetNodeRangeE(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Value_Curve.Impl(), Module1.GetNodeRangeE(impl_));
+				Module1.SetScaleValueCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Value_Curve.Impl(), Module1.GetScaleValueCurve(impl_));
 			}
 		}
 		
@@ -285,15 +285,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 				
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				// Uses native range F. The getter and the setter must both use F.
-				Module1.CopyStateRecord( x, Module1.GetNodeRangeF(impl_));
+				// Uses GetScaleSpeedCurve. The getter and the setter must both use it.
+				Module1.CopyStateRecord( x, Module1.GetScaleSpeedCurve(impl_));
 				this.curve_holder_["Scale_Speed_Curve"] = result;
 				return result;
 			}
 			unsafe set
 			{
-				Module1.SetNodeRangeF(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Speed_Curve.Impl(), Module1.GetNodeRangeF(impl_));
+				Module1.SetScaleSpeedCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Speed_Curve.Impl(), Module1.GetScaleSpeedCurve(impl_));
 			}
 		}
 		
@@ -455,15 +455,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 				
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				// Uses native range G. The getter and the setter must both use G.
-				Module1.CopyStateRecord( x, Module1.GetNodeRangeG(impl_));
+				// Uses GetFieldSizeCurve. The getter and the setter must both use it.
+				Module1.CopyStateRecord( x, Module1.GetFieldSizeCurve(impl_));
 				this.curve_holder_["Field_Size_Curve"] = result;
 				return result;
 			}
 			unsafe set
 			{
-				Module1.SetNodeRangeG(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Size_Curve.Impl(), Module1.GetNodeRangeG(impl_));
+				Module1.SetFieldSizeCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Size_Curve.Impl(), Module1.GetFieldSizeCurve(impl_));
 			}
 		}
 		
@@ -518,8 +518,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 				
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				// This curve is stored in the node's primary state rather than in a lettered
-				// range. The getter and the setter must both use that state, or a round trip will
+				// This curve is stored in the node's primary state, the CurveMap at offset 880.
+				// The getter and the setter must both use that state, or a round trip will
 				// lose edits.
 				Module1.CopyStateRecord( x, Module1.GetPrimaryState(impl_));
 				this.curve_holder_["Field_Position_Curve"] = result;

@@ -621,32 +621,32 @@ internal partial class Module1
 		*(bool*)((nint)_this + 116) = v;
 	}
 
-	internal unsafe static int GetNodeFrameA(IdeNode* _this)
+	internal unsafe static int GetRepeatTime(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 120);
 	}
 
-	internal unsafe static void SetNodeFrameA(IdeNode* _this, int v)
+	internal unsafe static void SetRepeatTime(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 120) = v;
 	}
 
-	internal unsafe static int GetNodeFrameB(IdeNode* _this)
+	internal unsafe static int GetInterval(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 124);
 	}
 
-	internal unsafe static void SetNodeFrameB(IdeNode* _this, int v)
+	internal unsafe static void SetInterval(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 124) = v;
 	}
 
-	internal unsafe static int GetNodeFrameC(IdeNode* _this)
+	internal unsafe static int GetIntervalRange(IdeNode* _this)
 	{
 		return *(int*)((nint)_this + 128);
 	}
 
-	internal unsafe static void SetNodeFrameC(IdeNode* _this, int v)
+	internal unsafe static void SetIntervalRange(IdeNode* _this, int v)
 	{
 		*(int*)((nint)_this + 128) = v;
 	}

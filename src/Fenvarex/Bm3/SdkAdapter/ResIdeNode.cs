@@ -383,8 +383,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Constant_RepeatTime")]
 		public virtual unsafe int Generate_Constant_RepeatTime
 		{
-			get { return Module1.GetNodeFrameA(impl_); }
-			set { Module1.SetNodeFrameA(impl_, value); }
+			get { return Module1.GetRepeatTime(impl_); }
+			set { Module1.SetRepeatTime(impl_, value); }
 		}
 
 		[GroupUnitParameterAttribute("Generate", "Constant", "Interval", "生成", "Generate", "固定", "Constant", "インターバル", "インターバル")]
@@ -394,8 +394,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Constant_Interval")]
 		public virtual unsafe int Generate_Constant_Interval
 		{
-			get { return Module1.GetNodeFrameB(impl_); }
-			set { Module1.SetNodeFrameB(impl_, value); }
+			get { return Module1.GetInterval(impl_); }
+			set { Module1.SetInterval(impl_, value); }
 		}
 
 		/// <summary>
@@ -409,8 +409,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 		[XmlElement("Generate_Constant_IntervalRange")]
 		public virtual unsafe int Generate_Constant_IntervalRange
 		{
-			get { return Module1.GetNodeFrameC(impl_); }
-			set { Module1.SetNodeFrameC(impl_, value); }
+			get { return Module1.GetIntervalRange(impl_); }
+			set { Module1.SetIntervalRange(impl_, value); }
 		}
 
 		/// <summary>

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 internal partial class Module1
 {
-    internal static unsafe Engine.Editor.CurveMap* GetPrimaryState(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.CurveMap* GetCollisionPositionCurve(Engine.Resources.IdeNode* instance)
     {
         // Every accessor addresses a field at a fixed byte offset into the native node. The
         // offsets must match the native layout exactly, or reads and writes land on neighbouring
@@ -15,7 +15,7 @@ internal partial class Module1
         return (Engine.Editor.CurveMap*)((byte*)instance + 880);
     }
 
-    internal static unsafe void SetPrimaryState(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
+    internal static unsafe void SetCollisionPositionCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
         // Setters for composite fields go through the copy helpers so the owned trees and lists
         // are deep-copied, not byte-copied, which would leave two owners of one allocation.
@@ -348,12 +348,12 @@ internal partial class Module1
         *(float*)((byte*)instance + 1600) = value;
     }
 
-    internal static unsafe Engine.Editor.FloatCurveNative* GetParamBlockC(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.FloatCurveNative* GetBlendCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.FloatCurveNative*)((byte*)instance + 1604);
     }
 
-    internal static unsafe void SetParamBlockC(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
+    internal static unsafe void SetBlendCurve(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
     {
         CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1604), value);
     }

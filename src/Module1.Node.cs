@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static nint[] NodeFloatCurves(Engine.Resources.IdeNode* node)
 	{
-		return new nint[] { (nint)GetGenerateTiming(node), (nint)GetMagnitudeCurve(node), (nint)GetAreaCurve(node), (nint)GetParamBlockC(node) };
+		return new nint[] { (nint)GetGenerateTiming(node), (nint)GetMagnitudeCurve(node), (nint)GetAreaCurve(node), (nint)GetBlendCurve(node) };
 	}
 
 	/// <summary>
@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 		return new nint[]
 		{
 			(nint)GetTranslateValueCurve(node), (nint)GetTranslateSpeedCurve(node), (nint)GetRotateValueCurve(node), (nint)GetRotateSpeedCurve(node),
-			(nint)GetScaleValueCurve(node), (nint)GetScaleSpeedCurve(node), (nint)GetFieldSizeCurve(node), (nint)GetPrimaryState(node),
+			(nint)GetScaleValueCurve(node), (nint)GetScaleSpeedCurve(node), (nint)GetFieldSizeCurve(node), (nint)GetCollisionPositionCurve(node),
 			(nint)GetCollisionSlopeCurve(node), (nint)GetDirectionCurve(node), (nint)GetCenterPositionCurve(node), (nint)GetDeformationSizeCurve(node)
 		};
 	}

@@ -518,10 +518,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 				
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				// This curve is stored in the node's primary state, the CurveMap at offset 880.
-				// The getter and the setter must both use that state, or a round trip will
+				// This curve is stored in the node's collision position curve, the CurveMap at offset 880.
+				// The getter and the setter must both use that curve, or a round trip will
 				// lose edits.
-				Module1.CopyStateRecord( x, Module1.GetPrimaryState(impl_));
+				Module1.CopyStateRecord( x, Module1.GetCollisionPositionCurve(impl_));
 				this.curve_holder_["Field_Position_Curve"] = result;
 				// After the first read the cached object is returned. A value assigned through the
 				// setter is written to the native state and copied into that object.
@@ -529,8 +529,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			}
 			unsafe set
 			{
-				Module1.SetPrimaryState(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Position_Curve.Impl(), Module1.GetPrimaryState(impl_));
+				Module1.SetCollisionPositionCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Position_Curve.Impl(), Module1.GetCollisionPositionCurve(impl_));
 			}
 		}
 		

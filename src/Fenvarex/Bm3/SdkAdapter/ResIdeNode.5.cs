@@ -391,7 +391,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				CurveFloat value;
 				// The float curve uses the same cache-by-name scheme, but over FloatCurveNative
-				// and ParamBlockC instead of ChannelMap and link lists.
+				// and the node's blend curve instead of ChannelMap and the colour curves.
 				cliext.TreeIterator item = ((cliext.impl.CurveMapReader) curve_holder_).find("Blend_Basic_Curve");
 				cliext.TreeIterator end = ((cliext.impl.CurveMapReader) curve_holder_).end();
 				if (item.op_Inequality(ref end))
@@ -402,17 +402,17 @@ namespace Fenvarex.Bm3.SdkAdapter
 					Engine.Editor.FloatCurveNative* floatgroup_curve;
 					floatgroup_curve = (Engine.Editor.FloatCurveNative*) value.Impl();
 					// The copy gives this curve its own native block. Only the setter pushes
-					// changes back to ParamBlockC.
-					Module1.CopyParamBlock(floatgroup_curve, Module1.GetParamBlockC(impl_));
+					// changes back to the node's blend curve.
+					Module1.CopyParamBlock(floatgroup_curve, Module1.GetBlendCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Blend_Basic_Curve"] = value;
 				}
 				return value;
 			}
 			set
 			{
-				// This writes ParamBlockC and refreshes the cached curve from it.
-				Module1.SetParamBlockC(impl_, (Engine.Editor.FloatCurveNative*) value.Impl());
-				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Blend_Basic_Curve.Impl(), Module1.GetParamBlockC(impl_));
+				// This writes the node's blend curve and refreshes the cached curve from it.
+				Module1.SetBlendCurve(impl_, (Engine.Editor.FloatCurveNative*) value.Impl());
+				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Blend_Basic_Curve.Impl(), Module1.GetBlendCurve(impl_));
 			}
 		}
 

@@ -228,12 +228,12 @@ internal partial class Module1
         return (MathLib.Color4*)((byte*)instance + 1248);
     }
 
-    internal static unsafe Engine.Editor.ChannelMap* GetLinkListA(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.ChannelMap* GetCenterColorCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.ChannelMap*)((byte*)instance + 1264);
     }
 
-    internal static unsafe void SetLinkListA(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
+    internal static unsafe void SetCenterColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
         CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1264), value);
     }
@@ -248,12 +248,12 @@ internal partial class Module1
         return (MathLib.Color4*)((byte*)instance + 1320);
     }
 
-    internal static unsafe Engine.Editor.ChannelMap* GetLinkListB(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.ChannelMap* GetLeftTopColorCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.ChannelMap*)((byte*)instance + 1336);
     }
 
-    internal static unsafe void SetLinkListB(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
+    internal static unsafe void SetLeftTopColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
         CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1336), value);
     }
@@ -268,12 +268,12 @@ internal partial class Module1
         return (MathLib.Color4*)((byte*)instance + 1392);
     }
 
-    internal static unsafe Engine.Editor.ChannelMap* GetLinkListC(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.ChannelMap* GetRightTopColorCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.ChannelMap*)((byte*)instance + 1408);
     }
 
-    internal static unsafe void SetLinkListC(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
+    internal static unsafe void SetRightTopColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
         CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1408), value);
     }
@@ -288,12 +288,12 @@ internal partial class Module1
         return (MathLib.Color4*)((byte*)instance + 1464);
     }
 
-    internal static unsafe Engine.Editor.ChannelMap* GetLinkListD(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.ChannelMap* GetLeftBottomColorCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.ChannelMap*)((byte*)instance + 1480);
     }
 
-    internal static unsafe void SetLinkListD(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
+    internal static unsafe void SetLeftBottomColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
         CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1480), value);
     }
@@ -308,12 +308,12 @@ internal partial class Module1
         return (MathLib.Color4*)((byte*)instance + 1536);
     }
 
-    internal static unsafe Engine.Editor.ChannelMap* GetLinkListE(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.Editor.ChannelMap* GetRightBottomColorCurve(Engine.Resources.IdeNode* instance)
     {
         return (Engine.Editor.ChannelMap*)((byte*)instance + 1552);
     }
 
-    internal static unsafe void SetLinkListE(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
+    internal static unsafe void SetRightBottomColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
         CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1552), value);
     }

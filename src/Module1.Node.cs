@@ -84,6 +84,6 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static nint[] NodeColorCurves(Engine.Resources.IdeNode* node)
 	{
-		return new nint[] { (nint)GetLinkListA(node), (nint)GetLinkListB(node), (nint)GetLinkListC(node), (nint)GetLinkListD(node), (nint)GetLinkListE(node) };
+		return new nint[] { (nint)GetCenterColorCurve(node), (nint)GetLeftTopColorCurve(node), (nint)GetRightTopColorCurve(node), (nint)GetLeftBottomColorCurve(node), (nint)GetRightBottomColorCurve(node) };
 	}
 }

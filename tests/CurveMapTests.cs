@@ -444,8 +444,8 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				}
 				else
 				{
-					Module1.SetLinkListA(node, (Engine.Editor.ChannelMap*)source);
-					inNode = Module1.GetLinkListA(node);
+					Module1.SetCenterColorCurve(node, (Engine.Editor.ChannelMap*)source);
+					inNode = Module1.GetCenterColorCurve(node);
 					Module1.CopyLinkList((Engine.Editor.ChannelMap*)back, (Engine.Editor.ChannelMap*)inNode);
 				}
 

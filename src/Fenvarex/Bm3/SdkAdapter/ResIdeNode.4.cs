@@ -429,8 +429,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			        Color_Center_Curve {
 				get {
 					CurveColorRgb retval = null;
-					// The colour curve is seeded from link list A, and the setter writes back to
-					// the same list.
+					// The colour curve is seeded from the node's centre colour curve, and the setter writes
+					// back to the same curve.
 					cliext.TreeIterator it = ((cliext.impl.CurveMapReader)curve_holder_).find( "Color_Center_Curve" );
 					cliext.TreeIterator end = ((cliext.impl.CurveMapReader)curve_holder_).end();
 					if ( it.op_Inequality( ref end ) )
@@ -439,12 +439,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveColorRgb();
 						Engine.Editor.ChannelMap* vec = (Engine.Editor.ChannelMap*)retval.Impl();
-						Module1.CopyLinkList( vec, Module1.GetLinkListA( impl_ ) );
+						Module1.CopyLinkList( vec, Module1.GetCenterColorCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Color_Center_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetLinkListA( impl_, (Engine.Editor.ChannelMap*)value.Impl() ); Module1.CopyLinkList( (Engine.Editor.ChannelMap*)Color_Center_Curve.Impl(), Module1.GetLinkListA( impl_ ) ); }
+				set { Module1.SetCenterColorCurve( impl_, (Engine.Editor.ChannelMap*)value.Impl() ); Module1.CopyLinkList( (Engine.Editor.ChannelMap*)Color_Center_Curve.Impl(), Module1.GetCenterColorCurve( impl_ ) ); }
 			}
 
 

@@ -30,7 +30,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					value = (CurveColorRgb) cliext.TreeIterator.op_MemberSelection(ref item).second;
 				else
 				{
-					// On first access the curve is built from the native LinkListB data and then
+					// On first access the curve is built from the node's left-top colour curve and then
 					// stored under the same key. Later reads return that same cached object, so
 					// the native list is copied only once per key.
 					value = new CurveColorRgb();
@@ -39,17 +39,17 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// This is a copy into the new curve's own ChannelMap, not a shared reference.
 					// Edits to the returned curve reach the native node only when the setter is
 					// called.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetLinkListB(impl_));
+					Module1.CopyLinkList(floatgroup_curve, Module1.GetLeftTopColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexLeftTop_Curve"] = value;
 				}
 				return value;
 			}
 			set
 			{
-				// This hands the curve's native ChannelMap to LinkListB, then copies LinkListB into
+				// This hands the curve's native ChannelMap to the node's left-top colour curve, then copies that into
 				// the cached entry in curve_holder_.
-				Module1.SetLinkListB(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftTop_Curve.Impl(), Module1.GetLinkListB(impl_));
+				Module1.SetLeftTopColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftTop_Curve.Impl(), Module1.GetLeftTopColorCurve(impl_));
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				CurveColorRgb value;
 				// Same lazy pattern as the top-left curve, keyed by this property's XML element
-				// name and copied from LinkListC.
+				// name and copied from the node's right-top colour curve.
 				cliext.TreeIterator item = ((cliext.impl.CurveMapReader) curve_holder_).find("Color_VertexRightTop_Curve");
 				cliext.TreeIterator end = ((cliext.impl.CurveMapReader) curve_holder_).end();
 				if (item.op_Inequality(ref end))
@@ -127,16 +127,16 @@ namespace Fenvarex.Bm3.SdkAdapter
 					floatgroup_curve = (Engine.Editor.ChannelMap*) value.Impl();
 					// This copies rather than aliases, so the returned curve is independent until
 					// it is assigned back.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetLinkListC(impl_));
+					Module1.CopyLinkList(floatgroup_curve, Module1.GetRightTopColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexRightTop_Curve"] = value;
 				}
 				return value;
 			}
 			set
 			{
-				// This writes LinkListC, then copies it into the cached curve in curve_holder_.
-				Module1.SetLinkListC(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightTop_Curve.Impl(), Module1.GetLinkListC(impl_));
+				// This writes the node's right-top colour curve, then copies it into the cached curve in curve_holder_.
+				Module1.SetRightTopColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightTop_Curve.Impl(), Module1.GetRightTopColorCurve(impl_));
 			}
 		}
 
@@ -210,18 +210,18 @@ namespace Fenvarex.Bm3.SdkAdapter
 					value = new CurveColorRgb();
 					Engine.Editor.ChannelMap* floatgroup_curve;
 					floatgroup_curve = (Engine.Editor.ChannelMap*) value.Impl();
-					// This is seeded from LinkListD. The attributes tie this curve to Quad nodes
+					// This is seeded from the node's left-bottom colour curve. The attributes tie this curve to Quad nodes
 					// only, unlike the top corners, which also apply to Stripe.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetLinkListD(impl_));
+					Module1.CopyLinkList(floatgroup_curve, Module1.GetLeftBottomColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexLeftBottom_Curve"] = value;
 				}
 				return value;
 			}
 			set
 			{
-				// This writes LinkListD and copies it into the cached entry.
-				Module1.SetLinkListD(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftBottom_Curve.Impl(), Module1.GetLinkListD(impl_));
+				// This writes the node's left-bottom colour curve and copies it into the cached entry.
+				Module1.SetLeftBottomColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftBottom_Curve.Impl(), Module1.GetLeftBottomColorCurve(impl_));
 			}
 		}
 
@@ -293,17 +293,17 @@ namespace Fenvarex.Bm3.SdkAdapter
 					value = new CurveColorRgb();
 					Engine.Editor.ChannelMap* floatgroup_curve;
 					floatgroup_curve = (Engine.Editor.ChannelMap*) value.Impl();
-					// This is seeded from LinkListE on first read and cached after that.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetLinkListE(impl_));
+					// This is seeded from the node's right-bottom colour curve on first read and cached after that.
+					Module1.CopyLinkList(floatgroup_curve, Module1.GetRightBottomColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexRightBottom_Curve"] = value;
 				}
 				return value;
 			}
 			set
 			{
-				// This writes LinkListE and copies it into the cached entry.
-				Module1.SetLinkListE(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightBottom_Curve.Impl(), Module1.GetLinkListE(impl_));
+				// This writes the node's right-bottom colour curve and copies it into the cached entry.
+				Module1.SetRightBottomColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
+				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightBottom_Curve.Impl(), Module1.GetRightBottomColorCurve(impl_));
 			}
 		}
 

@@ -411,22 +411,22 @@ internal partial class Module1
         *(int*)((byte*)instance + 1656) = (int)value;
     }
 
-    internal static unsafe Engine.ItemBuffer* GetItemBufferA(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.ItemBuffer* GetTextureDummy(Engine.Resources.IdeNode* instance)
     {
         return (Engine.ItemBuffer*)((byte*)instance + 1660);
     }
 
-    internal static unsafe void SetItemBufferA(Engine.Resources.IdeNode* instance, Engine.ItemBuffer* value)
+    internal static unsafe void SetTextureDummy(Engine.Resources.IdeNode* instance, Engine.ItemBuffer* value)
     {
         CopyItemBuffer((Engine.ItemBuffer*)((byte*)instance + 1660), value);
     }
 
-    internal static unsafe Engine.ItemBuffer* GetItemBufferB(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.ItemBuffer* GetPictureName(Engine.Resources.IdeNode* instance)
     {
         return (Engine.ItemBuffer*)((byte*)instance + 1688);
     }
 
-    internal static unsafe void SetItemBufferB(Engine.Resources.IdeNode* instance, Engine.ItemBuffer* value)
+    internal static unsafe void SetPictureName(Engine.Resources.IdeNode* instance, Engine.ItemBuffer* value)
     {
         CopyItemBuffer((Engine.ItemBuffer*)((byte*)instance + 1688), value);
     }
@@ -541,22 +541,22 @@ internal partial class Module1
         *(float*)((byte*)instance + 1804) = value;
     }
 
-    internal static unsafe Engine.TextureAddressTypeConst GetTextureAddressTypeB(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.TextureAddressTypeConst GetModelTextureAddressType(Engine.Resources.IdeNode* instance)
     {
         return (Engine.TextureAddressTypeConst)(*(int*)((byte*)instance + 1808));
     }
 
-    internal static unsafe void SetTextureAddressTypeB(Engine.Resources.IdeNode* instance, Engine.TextureAddressTypeConst value)
+    internal static unsafe void SetModelTextureAddressType(Engine.Resources.IdeNode* instance, Engine.TextureAddressTypeConst value)
     {
         *(int*)((byte*)instance + 1808) = (int)value;
     }
 
-    internal static unsafe Engine.TextureFilterTypeConst GetTextureFilterTypeB(Engine.Resources.IdeNode* instance)
+    internal static unsafe Engine.TextureFilterTypeConst GetModelTextureFilterType(Engine.Resources.IdeNode* instance)
     {
         return (Engine.TextureFilterTypeConst)(*(int*)((byte*)instance + 1812));
     }
 
-    internal static unsafe void SetTextureFilterTypeB(Engine.Resources.IdeNode* instance, Engine.TextureFilterTypeConst value)
+    internal static unsafe void SetModelTextureFilterType(Engine.Resources.IdeNode* instance, Engine.TextureFilterTypeConst value)
     {
         *(int*)((byte*)instance + 1812) = (int)value;
     }

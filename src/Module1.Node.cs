@@ -55,7 +55,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static nint[] NodeTexts(Engine.Resources.IdeNode* node)
 	{
-		return new nint[] { (nint)GetNodeName(node), (nint)GetItemBufferA(node), (nint)GetItemBufferB(node), (nint)GetModelName(node) };
+		return new nint[] { (nint)GetNodeName(node), (nint)GetTextureDummy(node), (nint)GetPictureName(node), (nint)GetModelName(node) };
 	}
 
 	/// <summary>

@@ -539,8 +539,8 @@ namespace Fenvarex.Bm3.SdkAdapter
 			get
 			{
 				// This property is read-only. The string is converted from the native text in
-				// ItemBufferA on every read.
-				return Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferA(impl_)));
+				// the node's texture dummy on every read.
+				return Module1.ToManagedString(Module1.GetText(Module1.GetTextureDummy(impl_)));
 			}
 		}
 
@@ -557,9 +557,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				// This property is read-only. It is converted from ItemBufferB on each read, so
+				// This property is read-only. It is converted from the node's picture name on each read, so
 				// the editor cannot set the picture name through this property.
-				return Module1.ToManagedString(Module1.GetText(Module1.GetItemBufferB(impl_)));
+				return Module1.ToManagedString(Module1.GetText(Module1.GetPictureName(impl_)));
 			}
 		}
 

@@ -193,13 +193,13 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				// Model layer addressing and filtering use the B variants of the native accessors.
+				// Model layer addressing and filtering have native fields of their own, apart from Texture_Layer1's.
 				// The managed and native enums are cast by number.
-				return (Fenvarex.Bm3.SdkAdapter.TextureAddressTypeConst)Module1.GetTextureAddressTypeB(impl_);
+				return (Fenvarex.Bm3.SdkAdapter.TextureAddressTypeConst)Module1.GetModelTextureAddressType(impl_);
 			}
 			set
 			{
-				Module1.SetTextureAddressTypeB(impl_, (Engine.TextureAddressTypeConst)(value));
+				Module1.SetModelTextureAddressType(impl_, (Engine.TextureAddressTypeConst)(value));
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute((string)null, new int[] { 0 })]
@@ -211,11 +211,11 @@ namespace Fenvarex.Bm3.SdkAdapter
 		{
 			get
 			{
-				return (Fenvarex.Bm3.SdkAdapter.TextureFilterTypeConst)Module1.GetTextureFilterTypeB(impl_);
+				return (Fenvarex.Bm3.SdkAdapter.TextureFilterTypeConst)Module1.GetModelTextureFilterType(impl_);
 			}
 			set
 			{
-				Module1.SetTextureFilterTypeB(impl_, (Engine.TextureFilterTypeConst)(value));
+				Module1.SetModelTextureFilterType(impl_, (Engine.TextureFilterTypeConst)(value));
 			}
 		}
 		/// <summary>

@@ -843,18 +843,18 @@ internal unsafe partial class Module1
 	internal static bool IsTrackMapEmpty(Engine.Editor.FloatCurveNative* self)
 	{
 		bool result;
-		result = bfv((std.TrackMapTree*)self);
+		result = IsTrackMapTreeEmpty((std.TrackMapTree*)self);
 		return result;
 	}
 
 	/// <summary>
-	/// begin is built from the node stored at bfz, and end is always built from the head node at
+	/// begin is built from the leftmost node, and end is always built from the head node at
 	/// +24.
 	/// </summary>
 	internal static std.TrackMapTree.iterator* BeginTrackMap(std.TrackMapTree* self, std.TrackMapTree.iterator* _Result)
 	{
 		std.TrackMapTree.iterator* result;
-		InitTrackIterator(_Result, *(int*)bfz(self), self);
+		InitTrackIterator(_Result, *GetTrackLeftmost(self), self);
 		result = _Result;
 		return result;
 	}
@@ -885,17 +885,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ClearTrackMapNodes(std.TrackMapTree* self)
 	{
-		bfx(self, *(int*)bgd(self));
-		*(int*)bgd(self) = *(int*)((byte*)self + 24);
+		EraseTrackSubtree(self, *GetTrackRoot(self));
+		*GetTrackRoot(self) = *(int*)((byte*)self + 24);
 		*(int*)((byte*)self + 28) = 0;
-		*(int*)bfz(self) = *(int*)((byte*)self + 24);
-		*(int*)bgc(self) = *(int*)((byte*)self + 24);
+		*GetTrackLeftmost(self) = *(int*)((byte*)self + 24);
+		*GetTrackRightmost(self) = *(int*)((byte*)self + 24);
 	}
 
 	internal static std.TrackMapTree.const_iterator* FindTrackKey(std.TrackMapTree* self, std.TrackMapTree.const_iterator* _Result, float* _Keyval)
 	{
 		std.TrackMapTree.const_iterator* result;
-		InitTrackConstIterator(_Result, bfy(self, _Keyval), self);
+		InitTrackConstIterator(_Result, GetTrackLowerBound(self, _Keyval), self);
 		result = _Result;
 		return result;
 	}
@@ -907,17 +907,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void CopyTrackMapTree(std.TrackMapTree* self, std.TrackMapTree* _Right)
 	{
-		*(int*)bgd(self) = bcn(self, *(int*)bgd(_Right), *(int*)((byte*)self + 24));
+		*GetTrackRoot(self) = CopyTrackSubtree(self, *GetTrackRoot(_Right), *(int*)((byte*)self + 24));
 		*(int*)((byte*)self + 28) = (int)GetTrackMapSize(_Right);
-		if (*bfp(*(int*)bgd(self)) == 0)
+		if (*GetTrackNodeIsnil(*GetTrackRoot(self)) == 0)
 		{
-			*(int*)bfz(self) = bgb(*(int*)bgd(self));
-			*(int*)bgc(self) = bga(*(int*)bgd(self));
+			*GetTrackLeftmost(self) = GetTrackSubtreeMin(*GetTrackRoot(self));
+			*GetTrackRightmost(self) = GetTrackSubtreeMax(*GetTrackRoot(self));
 		}
 		else
 		{
-			*(int*)bfz(self) = *(int*)((byte*)self + 24);
-			*(int*)bgc(self) = *(int*)((byte*)self + 24);
+			*GetTrackLeftmost(self) = *(int*)((byte*)self + 24);
+			*GetTrackRightmost(self) = *(int*)((byte*)self + 24);
 		}
 	}
 
@@ -941,14 +941,14 @@ internal unsafe partial class Module1
 	internal static bool IsCurveMapEmpty(Engine.Editor.CurveMap* self)
 	{
 		bool result;
-		result = bgn((std.CurveMapTree*)self);
+		result = IsCurveMapTreeEmpty((std.CurveMapTree*)self);
 		return result;
 	}
 
 	internal static std.CurveMapTree.iterator* BeginCurveMap(std.CurveMapTree* self, std.CurveMapTree.iterator* _Result)
 	{
 		std.CurveMapTree.iterator* result;
-		InitCurveIterator(_Result, *(int*)bgr(self), self);
+		InitCurveIterator(_Result, *GetCurveLeftmost(self), self);
 		result = _Result;
 		return result;
 	}
@@ -973,17 +973,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ClearCurveMapNodes(std.CurveMapTree* self)
 	{
-		bgp(self, *(int*)bgv(self));
-		*(int*)bgv(self) = *(int*)((byte*)self + 24);
+		EraseCurveSubtree(self, *GetCurveRoot(self));
+		*GetCurveRoot(self) = *(int*)((byte*)self + 24);
 		*(int*)((byte*)self + 28) = 0;
-		*(int*)bgr(self) = *(int*)((byte*)self + 24);
-		*(int*)bgu(self) = *(int*)((byte*)self + 24);
+		*GetCurveLeftmost(self) = *(int*)((byte*)self + 24);
+		*GetCurveRightmost(self) = *(int*)((byte*)self + 24);
 	}
 
 	internal static std.CurveMapTree.const_iterator* FindCurveKey(std.CurveMapTree* self, std.CurveMapTree.const_iterator* _Result, float* _Keyval)
 	{
 		std.CurveMapTree.const_iterator* result;
-		InitCurveConstIterator(_Result, bgq(self, _Keyval), self);
+		InitCurveConstIterator(_Result, GetCurveLowerBound(self, _Keyval), self);
 		result = _Result;
 		return result;
 	}
@@ -993,17 +993,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void CopyCurveMapTree(std.CurveMapTree* self, std.CurveMapTree* _Right)
 	{
-		*(int*)bgv(self) = bcz(self, *(int*)bgv(_Right), *(int*)((byte*)self + 24));
+		*GetCurveRoot(self) = CopyCurveSubtree(self, *GetCurveRoot(_Right), *(int*)((byte*)self + 24));
 		*(int*)((byte*)self + 28) = (int)GetCurveMapSize(_Right);
-		if (*bgh(*(int*)bgv(self)) == 0)
+		if (*GetCurveNodeIsnil(*GetCurveRoot(self)) == 0)
 		{
-			*(int*)bgr(self) = bgt(*(int*)bgv(self));
-			*(int*)bgu(self) = bgs(*(int*)bgv(self));
+			*GetCurveLeftmost(self) = GetCurveSubtreeMin(*GetCurveRoot(self));
+			*GetCurveRightmost(self) = GetCurveSubtreeMax(*GetCurveRoot(self));
 		}
 		else
 		{
-			*(int*)bgr(self) = *(int*)((byte*)self + 24);
-			*(int*)bgu(self) = *(int*)((byte*)self + 24);
+			*GetCurveLeftmost(self) = *(int*)((byte*)self + 24);
+			*GetCurveRightmost(self) = *(int*)((byte*)self + 24);
 		}
 	}
 
@@ -1027,14 +1027,14 @@ internal unsafe partial class Module1
 	internal static bool IsChannelMapEmpty(Engine.Editor.ChannelMap* self)
 	{
 		bool result;
-		result = bhf((std.ChannelMapTree*)self);
+		result = IsChannelMapTreeEmpty((std.ChannelMapTree*)self);
 		return result;
 	}
 
 	internal static std.ChannelMapTree.iterator* BeginChannelMap(std.ChannelMapTree* self, std.ChannelMapTree.iterator* _Result)
 	{
 		std.ChannelMapTree.iterator* result;
-		InitChannelIterator(_Result, *(int*)bhj(self), self);
+		InitChannelIterator(_Result, *GetChannelLeftmost(self), self);
 		result = _Result;
 		return result;
 	}
@@ -1059,17 +1059,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ClearChannelMapNodes(std.ChannelMapTree* self)
 	{
-		bhh(self, *(int*)bhn(self));
-		*(int*)bhn(self) = *(int*)((byte*)self + 24);
+		EraseChannelSubtree(self, *GetChannelRoot(self));
+		*GetChannelRoot(self) = *(int*)((byte*)self + 24);
 		*(int*)((byte*)self + 28) = 0;
-		*(int*)bhj(self) = *(int*)((byte*)self + 24);
-		*(int*)bhm(self) = *(int*)((byte*)self + 24);
+		*GetChannelLeftmost(self) = *(int*)((byte*)self + 24);
+		*GetChannelRightmost(self) = *(int*)((byte*)self + 24);
 	}
 
 	internal static std.ChannelMapTree.const_iterator* FindChannelKey(std.ChannelMapTree* self, std.ChannelMapTree.const_iterator* _Result, float* _Keyval)
 	{
 		std.ChannelMapTree.const_iterator* result;
-		InitChannelConstIterator(_Result, bhi(self, _Keyval), self);
+		InitChannelConstIterator(_Result, GetChannelLowerBound(self, _Keyval), self);
 		result = _Result;
 		return result;
 	}
@@ -1079,17 +1079,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void CopyChannelMapTree(std.ChannelMapTree* self, std.ChannelMapTree* _Right)
 	{
-		*(int*)bhn(self) = bdl(self, *(int*)bhn(_Right), *(int*)((byte*)self + 24));
+		*GetChannelRoot(self) = CopyChannelSubtree(self, *GetChannelRoot(_Right), *(int*)((byte*)self + 24));
 		*(int*)((byte*)self + 28) = (int)GetChannelMapSize(_Right);
-		if (*bgz(*(int*)bhn(self)) == 0)
+		if (*GetChannelNodeIsnil(*GetChannelRoot(self)) == 0)
 		{
-			*(int*)bhj(self) = bhl(*(int*)bhn(self));
-			*(int*)bhm(self) = bhk(*(int*)bhn(self));
+			*GetChannelLeftmost(self) = GetChannelSubtreeMin(*GetChannelRoot(self));
+			*GetChannelRightmost(self) = GetChannelSubtreeMax(*GetChannelRoot(self));
 		}
 		else
 		{
-			*(int*)bhj(self) = *(int*)((byte*)self + 24);
-			*(int*)bhm(self) = *(int*)((byte*)self + 24);
+			*GetChannelLeftmost(self) = *(int*)((byte*)self + 24);
+			*GetChannelRightmost(self) = *(int*)((byte*)self + 24);
 		}
 	}
 

@@ -122,7 +122,7 @@ internal unsafe partial class Module1
 	// Float-curve map primitives
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bfv(std.TrackMapTree* self)
+	internal static bool IsTrackMapTreeEmpty(std.TrackMapTree* self)
 	{
 		return MapCount((byte*)self) == 0;
 	}
@@ -139,47 +139,47 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static int* bfz(std.TrackMapTree* self)
+	internal static int* GetTrackLeftmost(std.TrackMapTree* self)
 	{
 		return (int*)MapHead((byte*)self);
 	}
 
-	internal static int* bgd(std.TrackMapTree* self)
+	internal static int* GetTrackRoot(std.TrackMapTree* self)
 	{
 		return (int*)(MapHead((byte*)self) + 4);
 	}
 
-	internal static int* bgc(std.TrackMapTree* self)
+	internal static int* GetTrackRightmost(std.TrackMapTree* self)
 	{
 		return (int*)(MapHead((byte*)self) + 8);
 	}
 
-	internal static void bfx(std.TrackMapTree* self, int _Rootnode)
+	internal static void EraseTrackSubtree(std.TrackMapTree* self, int _Rootnode)
 	{
 		MapEraseSubtree(_Rootnode, TrackValueSize);
 	}
 
-	internal static int bfy(std.TrackMapTree* self, float* _Keyval)
+	internal static int GetTrackLowerBound(std.TrackMapTree* self, float* _Keyval)
 	{
 		return MapLowerBound((byte*)self, *_Keyval, TrackValueSize);
 	}
 
-	internal static int bcn(std.TrackMapTree* self, int _Rootnode, int _Wherenode)
+	internal static int CopyTrackSubtree(std.TrackMapTree* self, int _Rootnode, int _Wherenode)
 	{
 		return MapCopySubtree((byte*)self, _Rootnode, _Wherenode, TrackValueSize);
 	}
 
-	internal static sbyte* bfp(int _Pnode)
+	internal static sbyte* GetTrackNodeIsnil(int _Pnode)
 	{
 		return (sbyte*)NodeIsnil(_Pnode, TrackValueSize);
 	}
 
-	internal static int bgb(int _Pnode)
+	internal static int GetTrackSubtreeMin(int _Pnode)
 	{
 		return NodeMin(_Pnode, TrackValueSize);
 	}
 
-	internal static int bga(int _Pnode)
+	internal static int GetTrackSubtreeMax(int _Pnode)
 	{
 		return NodeMax(_Pnode, TrackValueSize);
 	}
@@ -204,7 +204,7 @@ internal unsafe partial class Module1
 	// Vector-curve map primitives
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bgn(std.CurveMapTree* self)
+	internal static bool IsCurveMapTreeEmpty(std.CurveMapTree* self)
 	{
 		return MapCount((byte*)self) == 0;
 	}
@@ -221,47 +221,47 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static int* bgr(std.CurveMapTree* self)
+	internal static int* GetCurveLeftmost(std.CurveMapTree* self)
 	{
 		return (int*)MapHead((byte*)self);
 	}
 
-	internal static int* bgv(std.CurveMapTree* self)
+	internal static int* GetCurveRoot(std.CurveMapTree* self)
 	{
 		return (int*)(MapHead((byte*)self) + 4);
 	}
 
-	internal static int* bgu(std.CurveMapTree* self)
+	internal static int* GetCurveRightmost(std.CurveMapTree* self)
 	{
 		return (int*)(MapHead((byte*)self) + 8);
 	}
 
-	internal static void bgp(std.CurveMapTree* self, int _Rootnode)
+	internal static void EraseCurveSubtree(std.CurveMapTree* self, int _Rootnode)
 	{
 		MapEraseSubtree(_Rootnode, CurveValueSize);
 	}
 
-	internal static int bgq(std.CurveMapTree* self, float* _Keyval)
+	internal static int GetCurveLowerBound(std.CurveMapTree* self, float* _Keyval)
 	{
 		return MapLowerBound((byte*)self, *_Keyval, CurveValueSize);
 	}
 
-	internal static int bcz(std.CurveMapTree* self, int _Rootnode, int _Wherenode)
+	internal static int CopyCurveSubtree(std.CurveMapTree* self, int _Rootnode, int _Wherenode)
 	{
 		return MapCopySubtree((byte*)self, _Rootnode, _Wherenode, CurveValueSize);
 	}
 
-	internal static sbyte* bgh(int _Pnode)
+	internal static sbyte* GetCurveNodeIsnil(int _Pnode)
 	{
 		return (sbyte*)NodeIsnil(_Pnode, CurveValueSize);
 	}
 
-	internal static int bgt(int _Pnode)
+	internal static int GetCurveSubtreeMin(int _Pnode)
 	{
 		return NodeMin(_Pnode, CurveValueSize);
 	}
 
-	internal static int bgs(int _Pnode)
+	internal static int GetCurveSubtreeMax(int _Pnode)
 	{
 		return NodeMax(_Pnode, CurveValueSize);
 	}
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
 	// Colour-curve map primitives
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bhf(std.ChannelMapTree* self)
+	internal static bool IsChannelMapTreeEmpty(std.ChannelMapTree* self)
 	{
 		return MapCount((byte*)self) == 0;
 	}
@@ -306,47 +306,47 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static int* bhj(std.ChannelMapTree* self)
+	internal static int* GetChannelLeftmost(std.ChannelMapTree* self)
 	{
 		return (int*)MapHead((byte*)self);
 	}
 
-	internal static int* bhn(std.ChannelMapTree* self)
+	internal static int* GetChannelRoot(std.ChannelMapTree* self)
 	{
 		return (int*)(MapHead((byte*)self) + 4);
 	}
 
-	internal static int* bhm(std.ChannelMapTree* self)
+	internal static int* GetChannelRightmost(std.ChannelMapTree* self)
 	{
 		return (int*)(MapHead((byte*)self) + 8);
 	}
 
-	internal static void bhh(std.ChannelMapTree* self, int _Rootnode)
+	internal static void EraseChannelSubtree(std.ChannelMapTree* self, int _Rootnode)
 	{
 		MapEraseSubtree(_Rootnode, ChannelValueSize);
 	}
 
-	internal static int bhi(std.ChannelMapTree* self, float* _Keyval)
+	internal static int GetChannelLowerBound(std.ChannelMapTree* self, float* _Keyval)
 	{
 		return MapLowerBound((byte*)self, *_Keyval, ChannelValueSize);
 	}
 
-	internal static int bdl(std.ChannelMapTree* self, int _Rootnode, int _Wherenode)
+	internal static int CopyChannelSubtree(std.ChannelMapTree* self, int _Rootnode, int _Wherenode)
 	{
 		return MapCopySubtree((byte*)self, _Rootnode, _Wherenode, ChannelValueSize);
 	}
 
-	internal static sbyte* bgz(int _Pnode)
+	internal static sbyte* GetChannelNodeIsnil(int _Pnode)
 	{
 		return (sbyte*)NodeIsnil(_Pnode, ChannelValueSize);
 	}
 
-	internal static int bhl(int _Pnode)
+	internal static int GetChannelSubtreeMin(int _Pnode)
 	{
 		return NodeMin(_Pnode, ChannelValueSize);
 	}
 
-	internal static int bhk(int _Pnode)
+	internal static int GetChannelSubtreeMax(int _Pnode)
 	{
 		return NodeMax(_Pnode, ChannelValueSize);
 	}

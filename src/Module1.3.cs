@@ -209,15 +209,15 @@ internal unsafe partial class Module1
 			Engine.Resources.IdeNode*** leftEnd = (Engine.Resources.IdeNode***)((byte*)_Left + 20);
 			Engine.Resources.IdeNode*** rightFirst = (Engine.Resources.IdeNode***)((byte*)_Right + 12);
 			Engine.Resources.IdeNode*** rightLast = (Engine.Resources.IdeNode***)((byte*)_Right + 16);
-			// An empty source only needs _Left emptied through bdu; its storage is not released
+			// An empty source only needs _Left emptied through EmptyNodeVector; its storage is not released
 			// here.
 			if (GetNodeVectorSize(_Right) == 0u)
 			{
-				bdu(_Left);
+				EmptyNodeVector(_Left);
 			}
 			else if (GetNodeVectorSize(_Right) <= GetNodeVectorSize(_Left))
 			{
-				Engine.Resources.IdeNode** val = bmx(*rightFirst, *rightLast, *leftFirst);
+				Engine.Resources.IdeNode** val = CopyNodes(*rightFirst, *rightLast, *leftFirst);
 				DestroyNodeRange(_Left, val, *leftLast);
 				*leftLast = *leftFirst + GetNodeVectorSize(_Right);
 			}
@@ -226,8 +226,8 @@ internal unsafe partial class Module1
 				// Splits the source at the left's old size, e.g. left 2, right 4, capacity 6: two
 				// items are assigned and two are constructed after them.
 				Engine.Resources.IdeNode** val2 = *rightFirst + GetNodeVectorSize(_Left);
-				bmx(*rightFirst, val2, *leftFirst);
-				*leftLast = bmy(_Left, val2, *rightLast, *leftLast);
+				CopyNodes(*rightFirst, val2, *leftFirst);
+				*leftLast = UninitializedCopyNodes(_Left, val2, *rightLast, *leftLast);
 			}
 			else
 			{
@@ -245,7 +245,7 @@ internal unsafe partial class Module1
 				// nothing is copied.
 				if (ReserveNodeVector(_Left, GetNodeVectorSize(_Right)))
 				{
-					*leftLast = bmy(_Left, *rightFirst, *rightLast, *leftFirst);
+					*leftLast = UninitializedCopyNodes(_Left, *rightFirst, *rightLast, *leftFirst);
 				}
 			}
 		}
@@ -1107,7 +1107,7 @@ internal unsafe partial class Module1
 	internal static std.NodeVectorIterator* BeginNodeVector(std.NodeVector* self, std.NodeVectorIterator* _Result)
 	{
 		std.NodeVectorIterator* result;
-		bio(_Result, *(Engine.Resources.IdeNode***)((byte*)self + 12), (std._Container_base_aux*)self);
+		InitNodeVectorIterator(_Result, *(Engine.Resources.IdeNode***)((byte*)self + 12), (std._Container_base_aux*)self);
 		result = _Result;
 		return result;
 	}
@@ -1125,7 +1125,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// The same reserve rules as ReserveTexturePatterns apply, with 4-byte elements. The pointers
-	/// are nulled first, zero capacity returns false, and over the limit calls bhw.
+	/// are nulled first, zero capacity returns false, and over the limit calls ThrowNodeVectorTooLong.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ReserveNodeVector(std.NodeVector* self, uint _Capacity)
@@ -1143,13 +1143,13 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			if (bht(self) < _Capacity)
+			if (GetNodeVectorMaxSize(self) < _Capacity)
 			{
-				bhw();
+				ThrowNodeVectorTooLong();
 			}
 			else
 			{
-				*first = bhy((std.NativeValueA*)((byte*)self + 8), _Capacity);
+				*first = AllocateNodes((std.NativeValueA*)((byte*)self + 8), _Capacity);
 				*last = *first;
 				*end = *first + _Capacity;
 			}
@@ -1160,7 +1160,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyNodeRange(std.NodeVector* self, Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last)
 	{
-		bnd(_First, _Last, (std.NativeValueA*)((byte*)self + 8));
+		DestroyNodes(_First, _Last, (std.NativeValueA*)((byte*)self + 8));
 	}
 
 	/// <summary>

@@ -25,7 +25,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Empties the vector and keeps its storage.
 	/// </summary>
-	internal static void bdu(std.NodeVector* self)
+	internal static void EmptyNodeVector(std.NodeVector* self)
 	{
 		Engine.Resources.IdeNode*** first = (Engine.Resources.IdeNode***)((byte*)self + 12);
 		Engine.Resources.IdeNode*** last = (Engine.Resources.IdeNode***)((byte*)self + 16);
@@ -33,12 +33,12 @@ internal unsafe partial class Module1
 		*last = *first;
 	}
 
-	internal static Engine.Resources.IdeNode** bmx(Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, Engine.Resources.IdeNode** _Dest)
+	internal static Engine.Resources.IdeNode** CopyNodes(Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, Engine.Resources.IdeNode** _Dest)
 	{
 		return CopyForward(_First, _Last, _Dest, null, new std._Scalar_ptr_iterator_tag(), new std._Range_checked_iterator_tag());
 	}
 
-	internal static Engine.Resources.IdeNode** bmy(std.NodeVector* self, Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, Engine.Resources.IdeNode** _Dest)
+	internal static Engine.Resources.IdeNode** UninitializedCopyNodes(std.NodeVector* self, Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, Engine.Resources.IdeNode** _Dest)
 	{
 		return MoveRangeAllocated(_First, _Last, _Dest, (std.NativeValueA*)((byte*)self + 8), new std._Undefined_move_tag(), new std._Range_checked_iterator_tag());
 	}
@@ -48,17 +48,17 @@ internal unsafe partial class Module1
 		return CopyForward(_First, _Last, _Dest, _Al, new std._Scalar_ptr_iterator_tag(), new std._Range_checked_iterator_tag());
 	}
 
-	internal static uint bht(std.NodeVector* self)
+	internal static uint GetNodeVectorMaxSize(std.NodeVector* self)
 	{
 		return uint.MaxValue / (uint)sizeof(Engine.Resources.IdeNode*);
 	}
 
-	internal static void bhw()
+	internal static void ThrowNodeVectorTooLong()
 	{
 		throw new InvalidOperationException("vector<T> too long");
 	}
 
-	internal static Engine.Resources.IdeNode** bhy(std.NativeValueA* _Al, uint _Count)
+	internal static Engine.Resources.IdeNode** AllocateNodes(std.NativeValueA* _Al, uint _Count)
 	{
 		return (Engine.Resources.IdeNode**)OperatorNew(_Count * (uint)sizeof(Engine.Resources.IdeNode*));
 	}
@@ -66,11 +66,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The elements are plain pointers: destroying them never frees a child node.
 	/// </summary>
-	internal static void bnd(Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, std.NativeValueA* _Al)
+	internal static void DestroyNodes(Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, std.NativeValueA* _Al)
 	{
 	}
 
-	internal static std.NodeVectorIterator* bio(std.NodeVectorIterator* self, Engine.Resources.IdeNode** _Ptr, std._Container_base_aux* _Pvector)
+	internal static std.NodeVectorIterator* InitNodeVectorIterator(std.NodeVectorIterator* self, Engine.Resources.IdeNode** _Ptr, std._Container_base_aux* _Pvector)
 	{
 		AssignIteratorBase((std._Iterator_base_aux*)self, _Pvector);
 		*(Engine.Resources.IdeNode***)((byte*)self + 4) = _Ptr;
@@ -91,7 +91,7 @@ internal unsafe partial class Module1
 		}
 		if (ReserveNodeVector(self, capacity + Math.Max(1u, capacity / 2)))
 		{
-			*(Engine.Resources.IdeNode***)((byte*)self + 16) = bmy(self, oldFirst, oldLast, *(Engine.Resources.IdeNode***)((byte*)self + 12));
+			*(Engine.Resources.IdeNode***)((byte*)self + 16) = UninitializedCopyNodes(self, oldFirst, oldLast, *(Engine.Resources.IdeNode***)((byte*)self + 12));
 		}
 		if (oldFirst != null)
 		{
@@ -132,14 +132,14 @@ internal unsafe partial class Module1
 		}
 		Engine.Resources.IdeNode*** last = (Engine.Resources.IdeNode***)((byte*)self + 16);
 		Engine.Resources.IdeNode** where = *(Engine.Resources.IdeNode***)((byte*)self + 12) + index;
-		bmx(where + 1, *last, where);
+		CopyNodes(where + 1, *last, where);
 		DestroyNodeRange(self, *last - 1, *last);
 		--*last;
 	}
 
 	internal static void ClearChildNodes(Engine.Resources.NodeList* list)
 	{
-		bdu((std.NodeVector*)list);
+		EmptyNodeVector((std.NodeVector*)list);
 	}
 
 	internal static std.TextureBase* InitTextureBase(std.TextureBase* target)

@@ -293,10 +293,10 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Points 12 bytes in, which is past one 12-byte element slot. SetKeyframeBase writes the same
+	/// Points 12 bytes in, which is past one 12-byte element slot. SetKeyframeValue writes the same
 	/// address.
 	/// </summary>
-	internal static float* GetKeyframeBasePointer(Engine.KeyframeBuffer* self)
+	internal static float* GetKeyframeValuePointer(Engine.KeyframeBuffer* self)
 	{
 		return (float*)((byte*)self + 12);
 	}
@@ -334,7 +334,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void SetKeyframeBase(Engine.KeyframeBuffer* self, float* v)
+	internal static void SetKeyframeValue(Engine.KeyframeBuffer* self, float* v)
 	{
 		*(float*)((byte*)self + 12) = *v;
 	}

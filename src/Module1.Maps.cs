@@ -494,7 +494,7 @@ internal unsafe partial class Module1
 		Engine.KeyframeBuffer* b0 = (Engine.KeyframeBuffer*)&k0->second;
 		if (frame <= k0->first)
 		{
-			return *GetKeyframeBasePointer(b0);
+			return *GetKeyframeValuePointer(b0);
 		}
 		while (IsTrackIteratorNotEqual((std.TrackMapTree.const_iterator*)IncrementTrackIterator(&it), (std.TrackMapTree.const_iterator*)&end))
 		{
@@ -504,8 +504,8 @@ internal unsafe partial class Module1
 			{
 				float length = k1->first - k0->first;
 				float t = (frame - k0->first) / length;
-				float v0 = *GetKeyframeBasePointer(b0);
-				float v1 = *GetKeyframeBasePointer(b1);
+				float v0 = *GetKeyframeValuePointer(b0);
+				float v1 = *GetKeyframeValuePointer(b1);
 				switch ((int)GetKeyframeType(b0, 0))
 				{
 					case 0:
@@ -520,7 +520,7 @@ internal unsafe partial class Module1
 			k0 = k1;
 			b0 = b1;
 		}
-		return *GetKeyframeBasePointer(b0);
+		return *GetKeyframeValuePointer(b0);
 	}
 
 	// The shared tree implementation

@@ -51,7 +51,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 					Module1.ResetKeyframe(&k);
 					k.m_frame = frame;
 					k.m_id = (int)value;
-					*Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)&k) = value;
+					*Module1.GetKeyframeValuePointer((Engine.KeyframeBuffer*)&k) = value;
 					Module1.InsertTrackKey((Engine.Editor.FloatCurveNative*)curve, &k);
 					break;
 				}
@@ -159,7 +159,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			Module1.ResetKeyframe(&k);
 			var b = (Engine.KeyframeBuffer*)&k;
 			k.m_frame = frame;
-			*Module1.GetKeyframeBasePointer(b) = value;
+			*Module1.GetKeyframeValuePointer(b) = value;
 			Module1.SetKeyframeType(b, 0, (Engine.KeyframeTypeConst)type);
 			Module1.SetKeyframeFirstValue(b, 0, slopeL);
 			Module1.SetKeyframeSecondValue(b, 0, slopeR);

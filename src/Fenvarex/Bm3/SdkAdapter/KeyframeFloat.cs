@@ -49,13 +49,13 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             // Value is read only; ValueImpl below, which the XML serializer uses, also writes it.
             // It reads the first float of the native keyframe buffer.
-            get { return *Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)impl_); }
+            get { return *Module1.GetKeyframeValuePointer((Engine.KeyframeBuffer*)impl_); }
         }
         // for xml element access
         [XmlAttribute("Value")] public unsafe float ValueImpl
         {
-            get { return *Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)impl_); }
-            set { *Module1.GetKeyframeBasePointer((Engine.KeyframeBuffer*)impl_) = value; }
+            get { return *Module1.GetKeyframeValuePointer((Engine.KeyframeBuffer*)impl_); }
+            set { *Module1.GetKeyframeValuePointer((Engine.KeyframeBuffer*)impl_) = value; }
         }
 
         // define of Keyframe<float> ///////////////////

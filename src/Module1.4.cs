@@ -45,7 +45,7 @@ internal partial class Module1
         std._Undefined_move_tag moveTag,
         std._Range_checked_iterator_tag rangeTag)
     {
-        return CopyBackwardOptimizedPattern(_First, _Last, _Dest, _Al);
+        return CopyForwardOptimizedPattern(_First, _Last, _Dest, _Al);
     }
 
     internal static unsafe IdeNode** GetBaseIterator(std.IteratorBase* _It)
@@ -81,7 +81,7 @@ internal partial class Module1
         std._Undefined_move_tag moveTag,
         std._Range_checked_iterator_tag rangeTag)
     {
-        return CopyBackwardOptimizedNode(_First, _Last, _Dest, _Al);
+        return CopyForwardOptimizedNode(_First, _Last, _Dest, _Al);
     }
 
     internal static unsafe IdeNode** CopyBackward(IdeNode** _First,

@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 		return MoveRangeAllocated(_First, _Last, _Dest, (std.NativeValueA*)((byte*)self + 8), new std._Undefined_move_tag(), new std._Range_checked_iterator_tag());
 	}
 
-	internal static Engine.Resources.IdeNode** CopyBackwardOptimizedNode(Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, Engine.Resources.IdeNode** _Dest, std.NativeValueA* _Al)
+	internal static Engine.Resources.IdeNode** CopyForwardOptimizedNode(Engine.Resources.IdeNode** _First, Engine.Resources.IdeNode** _Last, Engine.Resources.IdeNode** _Dest, std.NativeValueA* _Al)
 	{
 		return CopyForward(_First, _Last, _Dest, _Al, new std._Scalar_ptr_iterator_tag(), new std._Range_checked_iterator_tag());
 	}
@@ -192,7 +192,7 @@ internal unsafe partial class Module1
 		return MoveRangeWithAllocator(_First, _Last, _Dest, (std.ValuePointerSwapper*)((byte*)self + 8), new std._Undefined_move_tag(), new std._Range_checked_iterator_tag());
 	}
 
-	internal static Engine.TexturePattern* CopyBackwardOptimizedPattern(Engine.TexturePattern* _First, Engine.TexturePattern* _Last, Engine.TexturePattern* _Dest, std.ValuePointerSwapper* _Al)
+	internal static Engine.TexturePattern* CopyForwardOptimizedPattern(Engine.TexturePattern* _First, Engine.TexturePattern* _Last, Engine.TexturePattern* _Dest, std.ValuePointerSwapper* _Al)
 	{
 		return CopyTexturePatterns(_First, _Last, _Dest);
 	}

@@ -820,7 +820,7 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (*(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4)) ? true : false;
+		return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
 	}
 
 	internal static std.TrackMapTree.const_iterator* GetTrackMapBegin(Engine.Editor.FloatCurveNative* self, std.TrackMapTree.const_iterator* _Result)
@@ -1215,7 +1215,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsKeyframeDiscrete(Engine.KeyframeBuffer* self, int element_no)
 	{
-		return (*(int*)((byte*)self + element_no * 12) == 3) ? true : false;
+		return *(int*)((byte*)self + element_no * 12) == 3;
 	}
 
 	internal static std.TrackNode* GetTrackNodeFromIterator(std.TrackMapTree.iterator* self)
@@ -1259,7 +1259,7 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (*(int*)((byte*)_Left + 4) == *(int*)((byte*)_Right + 4)) ? true : false;
+		return *(int*)((byte*)_Left + 4) == *(int*)((byte*)_Right + 4);
 	}
 
 	internal static Engine.KeyframeElementInfo* AsCurveElementInfo(Engine.CurveKeyframeBuffer* self)

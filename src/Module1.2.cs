@@ -968,7 +968,7 @@ internal partial class Module1
     {
         // A begin iterator is bound to the list's first pointer at offset 12 and to the list as
         // its owning container.
-        InitTexturePatternRange(result, *(Engine.TexturePattern**)((byte*)list + 12), (std._Container_base_aux*)list);
+        InitTexturePatternIterator(result, *(Engine.TexturePattern**)((byte*)list + 12), (std._Container_base_aux*)list);
         return result;
     }
 
@@ -976,7 +976,7 @@ internal partial class Module1
     {
         // An end iterator uses the last pointer at offset 16, one past the final element, so it
         // must never be dereferenced.
-        InitTexturePatternRange(result, *(Engine.TexturePattern**)((byte*)list + 16), (std._Container_base_aux*)list);
+        InitTexturePatternIterator(result, *(Engine.TexturePattern**)((byte*)list + 16), (std._Container_base_aux*)list);
         return result;
     }
 
@@ -989,7 +989,7 @@ internal partial class Module1
 
     internal static unsafe Engine.TexturePattern* GetIteratorPattern(std.TexturePatternIterator* iterator)
     {
-        return GetTexturePatternBase(iterator);
+        return DereferenceTexturePatternIterator(iterator);
     }
 
     internal static unsafe std.TexturePatternIterator* AdvanceIterator(std.TexturePatternIterator* iterator)

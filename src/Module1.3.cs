@@ -764,7 +764,7 @@ internal unsafe partial class Module1
 		delete((void*)_Ptr);
 	}
 
-	internal static std.TexturePatternIterator* InitTexturePatternRange(std.TexturePatternIterator* self, Engine.TexturePattern* _Ptr, std._Container_base_aux* _Pvector)
+	internal static std.TexturePatternIterator* InitTexturePatternIterator(std.TexturePatternIterator* self, Engine.TexturePattern* _Ptr, std._Container_base_aux* _Pvector)
 	{
 		std.TexturePatternIterator* result;
 		InitTexturePatternCursor((std.TexturePatternCursor*)self, _Ptr, _Pvector);
@@ -772,7 +772,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static Engine.TexturePattern* GetTexturePatternBase(std.TexturePatternIterator* self)
+	internal static Engine.TexturePattern* DereferenceTexturePatternIterator(std.TexturePatternIterator* self)
 	{
 		Engine.TexturePattern* result;
 		result = DereferenceTexturePatternCursor((std.TexturePatternCursor*)self);

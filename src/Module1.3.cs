@@ -546,10 +546,8 @@ internal unsafe partial class Module1
 
 	internal static std.StringPointer* SetPointer(std.StringPointer* self, sbyte* _Ptr)
 	{
-		std.StringPointer* result;
 		*(sbyte**)self = _Ptr;
-		result = self;
-		return result;
+		return self;
 	}
 
 	/// <summary>
@@ -562,9 +560,7 @@ internal unsafe partial class Module1
 
 	internal static sbyte* GetPointer(std.StringPointer* self)
 	{
-		sbyte* result;
-		result = *(sbyte**)self;
-		return result;
+		return *(sbyte**)self;
 	}
 
 	/// <summary>
@@ -573,11 +569,9 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static sbyte* DetachPointer(std.StringPointer* self)
 	{
-		sbyte* result;
 		sbyte* detached = *(sbyte**)self;
 		*(sbyte**)self = null;
-		result = detached;
-		return result;
+		return detached;
 	}
 
 	internal static void ReleaseNodeList(std.NodeListHolder* self)

@@ -19,7 +19,7 @@ internal partial class Module1
     {
         // Setters for composite fields go through the copy helpers so the owned trees and lists
         // are deep-copied, not byte-copied, which would leave two owners of one allocation.
-        CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 880), value);
+        CopyCurveMap((Engine.Editor.CurveMap*)((byte*)instance + 880), value);
     }
 
     internal static unsafe Engine.FieldCollisionSlopeTypeConst GetCollisionSlopeType(Engine.Resources.IdeNode* instance)
@@ -48,7 +48,7 @@ internal partial class Module1
 
     internal static unsafe void SetCollisionSlopeCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
-        CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 940), value);
+        CopyCurveMap((Engine.Editor.CurveMap*)((byte*)instance + 940), value);
     }
 
     internal static unsafe MathLib.vector3d* GetReflectionVector(Engine.Resources.IdeNode* instance)
@@ -83,7 +83,7 @@ internal partial class Module1
 
     internal static unsafe void SetMagnitudeCurve(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
     {
-        CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1004), value);
+        CopyFloatCurve((Engine.Editor.FloatCurveNative*)((byte*)instance + 1004), value);
     }
 
     internal static unsafe float GetMagnitudeDamp(Engine.Resources.IdeNode* instance)
@@ -123,7 +123,7 @@ internal partial class Module1
 
     internal static unsafe void SetAreaCurve(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
     {
-        CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1056), value);
+        CopyFloatCurve((Engine.Editor.FloatCurveNative*)((byte*)instance + 1056), value);
     }
 
     internal static unsafe Engine.FieldDirectionTypeConst GetDirectionType(Engine.Resources.IdeNode* instance)
@@ -148,7 +148,7 @@ internal partial class Module1
 
     internal static unsafe void SetDirectionCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
-        CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 1116), value);
+        CopyCurveMap((Engine.Editor.CurveMap*)((byte*)instance + 1116), value);
     }
 
     internal static unsafe Engine.FieldPositionTypeConst GetPositionType(Engine.Resources.IdeNode* instance)
@@ -173,7 +173,7 @@ internal partial class Module1
 
     internal static unsafe void SetCenterPositionCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
-        CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 1176), value);
+        CopyCurveMap((Engine.Editor.CurveMap*)((byte*)instance + 1176), value);
     }
 
     internal static unsafe Engine.FieldInfluenceTypeConst GetInfluenceType(Engine.Resources.IdeNode* instance)
@@ -235,7 +235,7 @@ internal partial class Module1
 
     internal static unsafe void SetCenterColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
-        CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1264), value);
+        CopyChannelMap((Engine.Editor.ChannelMap*)((byte*)instance + 1264), value);
     }
 
     internal static unsafe MathLib.Color4* GetColorA(Engine.Resources.IdeNode* instance)
@@ -255,7 +255,7 @@ internal partial class Module1
 
     internal static unsafe void SetLeftTopColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
-        CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1336), value);
+        CopyChannelMap((Engine.Editor.ChannelMap*)((byte*)instance + 1336), value);
     }
 
     internal static unsafe MathLib.Color4* GetColorC(Engine.Resources.IdeNode* instance)
@@ -275,7 +275,7 @@ internal partial class Module1
 
     internal static unsafe void SetRightTopColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
-        CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1408), value);
+        CopyChannelMap((Engine.Editor.ChannelMap*)((byte*)instance + 1408), value);
     }
 
     internal static unsafe MathLib.Color4* GetColorE(Engine.Resources.IdeNode* instance)
@@ -295,7 +295,7 @@ internal partial class Module1
 
     internal static unsafe void SetLeftBottomColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
-        CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1480), value);
+        CopyChannelMap((Engine.Editor.ChannelMap*)((byte*)instance + 1480), value);
     }
 
     internal static unsafe MathLib.Color4* GetColorG(Engine.Resources.IdeNode* instance)
@@ -315,7 +315,7 @@ internal partial class Module1
 
     internal static unsafe void SetRightBottomColorCurve(Engine.Resources.IdeNode* instance, Engine.Editor.ChannelMap* value)
     {
-        CopyLinkList((Engine.Editor.ChannelMap*)((byte*)instance + 1552), value);
+        CopyChannelMap((Engine.Editor.ChannelMap*)((byte*)instance + 1552), value);
     }
 
     internal static unsafe Engine.BlendTypeConst GetBlendType(Engine.Resources.IdeNode* instance)
@@ -355,7 +355,7 @@ internal partial class Module1
 
     internal static unsafe void SetBlendCurve(Engine.Resources.IdeNode* instance, Engine.Editor.FloatCurveNative* value)
     {
-        CopyParamBlock((Engine.Editor.FloatCurveNative*)((byte*)instance + 1604), value);
+        CopyFloatCurve((Engine.Editor.FloatCurveNative*)((byte*)instance + 1604), value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -588,7 +588,7 @@ internal partial class Module1
 
     internal static unsafe void SetDeformationSizeCurve(Engine.Resources.IdeNode* instance, Engine.Editor.CurveMap* value)
     {
-        CopyStateRecord((Engine.Editor.CurveMap*)((byte*)instance + 1852), value);
+        CopyCurveMap((Engine.Editor.CurveMap*)((byte*)instance + 1852), value);
     }
 
     internal static unsafe MathLib.vector3d* GetVectorA(Engine.Resources.IdeNode* instance)
@@ -677,32 +677,32 @@ internal partial class Module1
     /// Copies a curve block. The base tree is deep-copied first, then the byte at 32 and the int at
     /// 36 are copied raw. A new field after offset 36 would not be copied unless it is added here.
     /// </summary>
-    internal static unsafe Engine.Editor.FloatCurveNative* CopyParamBlock(Engine.Editor.FloatCurveNative* target, Engine.Editor.FloatCurveNative* source)
+    internal static unsafe Engine.Editor.FloatCurveNative* CopyFloatCurve(Engine.Editor.FloatCurveNative* target, Engine.Editor.FloatCurveNative* source)
     {
-        CopyBaseBlock((std.TrackMapBase*)target, (std.TrackMapBase*)source);
+        CopyTrackMapBase((std.TrackMapBase*)target, (std.TrackMapBase*)source);
         *((byte*)target + 32) = *((byte*)source + 32);
         *(int*)((byte*)target + 36) = *(int*)((byte*)source + 36);
         return target;
     }
 
     /// <summary>
-    /// Copies a state record: tree assignment, then the byte at 32 and the int at 36, the same
-    /// layout as the parameter block.
+    /// Copies a vector curve map: tree assignment, then the byte at 32 and the int at 36, the same
+    /// layout as the float curve.
     /// </summary>
-    internal static unsafe Engine.Editor.CurveMap* CopyStateRecord(Engine.Editor.CurveMap* target, Engine.Editor.CurveMap* source)
+    internal static unsafe Engine.Editor.CurveMap* CopyCurveMap(Engine.Editor.CurveMap* target, Engine.Editor.CurveMap* source)
     {
-        CopyBaseState((std.CurveMapBase*)target, (std.CurveMapBase*)source);
+        CopyCurveMapBase((std.CurveMapBase*)target, (std.CurveMapBase*)source);
         *((byte*)target + 32) = *((byte*)source + 32);
         *(int*)((byte*)target + 36) = *(int*)((byte*)source + 36);
         return target;
     }
 
     /// <summary>
-    /// Copies a link list: tree assignment, then the byte at 32 and the int at 36 are copied raw.
+    /// Copies a colour channel map: tree assignment, then the byte at 32 and the int at 36 are copied raw.
     /// </summary>
-    internal static unsafe Engine.Editor.ChannelMap* CopyLinkList(Engine.Editor.ChannelMap* target, Engine.Editor.ChannelMap* source)
+    internal static unsafe Engine.Editor.ChannelMap* CopyChannelMap(Engine.Editor.ChannelMap* target, Engine.Editor.ChannelMap* source)
     {
-        CopyBaseLinks((std.ChannelMapBase*)target, (std.ChannelMapBase*)source);
+        CopyChannelMapBase((std.ChannelMapBase*)target, (std.ChannelMapBase*)source);
         *((byte*)target + 32) = *((byte*)source + 32);
         *(int*)((byte*)target + 36) = *(int*)((byte*)source + 36);
         return target;
@@ -719,19 +719,19 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.TrackMapBase* CopyBaseBlock(std.TrackMapBase* target, std.TrackMapBase* source)
+    internal static unsafe std.TrackMapBase* CopyTrackMapBase(std.TrackMapBase* target, std.TrackMapBase* source)
     {
         AssignTrackMapTree((std.TrackMapTree*)target, (std.TrackMapTree*)source);
         return target;
     }
 
-    internal static unsafe std.CurveMapBase* CopyBaseState(std.CurveMapBase* target, std.CurveMapBase* source)
+    internal static unsafe std.CurveMapBase* CopyCurveMapBase(std.CurveMapBase* target, std.CurveMapBase* source)
     {
         AssignCurveMapTree((std.CurveMapTree*)target, (std.CurveMapTree*)source);
         return target;
     }
 
-    internal static unsafe std.ChannelMapBase* CopyBaseLinks(std.ChannelMapBase* target, std.ChannelMapBase* source)
+    internal static unsafe std.ChannelMapBase* CopyChannelMapBase(std.ChannelMapBase* target, std.ChannelMapBase* source)
     {
         AssignChannelMapTree((std.ChannelMapTree*)target, (std.ChannelMapTree*)source);
         return target;
@@ -742,9 +742,9 @@ internal partial class Module1
     /// of flags also frees the object's memory. The pointer is returned either way, so after a
     /// freeing call it must not be used.
     /// </summary>
-    internal static unsafe void* DestroyParamBlock(Engine.Editor.FloatCurveNative* target, uint flags)
+    internal static unsafe void* DestroyFloatCurve(Engine.Editor.FloatCurveNative* target, uint flags)
     {
-        ResetParamBlock(target);
+        ResetFloatCurve(target);
         if ((flags & 1u) != 0u)
         {
             OperatorDelete((void*)target);
@@ -752,12 +752,12 @@ internal partial class Module1
         return (void*)target;
     }
 
-    internal static unsafe void ResetParamBlock(Engine.Editor.FloatCurveNative* target)
+    internal static unsafe void ResetFloatCurve(Engine.Editor.FloatCurveNative* target)
     {
-        ResetBaseBlock((std.TrackMapBase*)target);
+        ResetTrackMapBase((std.TrackMapBase*)target);
     }
 
-    internal static unsafe void ResetBaseBlock(std.TrackMapBase* target)
+    internal static unsafe void ResetTrackMapBase(std.TrackMapBase* target)
     {
         DestroyTrackMapTree((std.TrackMapTree*)target);
     }
@@ -766,9 +766,9 @@ internal partial class Module1
     /// Same flag rule as the other destroy helpers: bit 0 frees the record after its tree is
     /// destroyed.
     /// </summary>
-    internal static unsafe void* DestroyStateRecord(Engine.Editor.CurveMap* target, uint flags)
+    internal static unsafe void* DestroyCurveMap(Engine.Editor.CurveMap* target, uint flags)
     {
-        ResetStateRecord(target);
+        ResetCurveMap(target);
         if ((flags & 1u) != 0u)
         {
             OperatorDelete((void*)target);
@@ -776,22 +776,22 @@ internal partial class Module1
         return (void*)target;
     }
 
-    internal static unsafe void ResetStateRecord(Engine.Editor.CurveMap* target)
+    internal static unsafe void ResetCurveMap(Engine.Editor.CurveMap* target)
     {
-        ResetBaseState((std.CurveMapBase*)target);
+        ResetCurveMapBase((std.CurveMapBase*)target);
     }
 
-    internal static unsafe void ResetBaseState(std.CurveMapBase* target)
+    internal static unsafe void ResetCurveMapBase(std.CurveMapBase* target)
     {
         DestroyCurveMapTree((std.CurveMapTree*)target);
     }
 
     /// <summary>
-    /// Bit 0 of flags decides whether the link list's memory is freed after its tree is destroyed.
+    /// Bit 0 of flags decides whether the channel map's memory is freed after its tree is destroyed.
     /// </summary>
-    internal static unsafe void* DestroyLinkList(Engine.Editor.ChannelMap* target, uint flags)
+    internal static unsafe void* DestroyChannelMap(Engine.Editor.ChannelMap* target, uint flags)
     {
-        ResetLinkList(target);
+        ResetChannelMap(target);
         if ((flags & 1u) != 0u)
         {
             OperatorDelete((void*)target);
@@ -799,12 +799,12 @@ internal partial class Module1
         return (void*)target;
     }
 
-    internal static unsafe void ResetLinkList(Engine.Editor.ChannelMap* target)
+    internal static unsafe void ResetChannelMap(Engine.Editor.ChannelMap* target)
     {
-        ResetBaseLinks((std.ChannelMapBase*)target);
+        ResetChannelMapBase((std.ChannelMapBase*)target);
     }
 
-    internal static unsafe void ResetBaseLinks(std.ChannelMapBase* target)
+    internal static unsafe void ResetChannelMapBase(std.ChannelMapBase* target)
     {
         DestroyChannelMapTree((std.ChannelMapTree*)target);
     }

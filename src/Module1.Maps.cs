@@ -47,19 +47,19 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Allocates and constructs a float curve; DestroyParamBlock(p, 1u) destroys and frees it.
+	/// Allocates and constructs a float curve; DestroyFloatCurve(p, 1u) destroys and frees it.
 	/// </summary>
-	internal static Engine.Editor.FloatCurveNative* CreateParamBlock()
+	internal static Engine.Editor.FloatCurveNative* CreateFloatCurve()
 	{
 		return (Engine.Editor.FloatCurveNative*)InitTrackMapTree((std.TrackMapTree*)OperatorNew((uint)sizeof(Engine.Editor.FloatCurveNative)));
 	}
 
-	internal static Engine.Editor.CurveMap* CreateStateRecord()
+	internal static Engine.Editor.CurveMap* CreateCurveMap()
 	{
 		return (Engine.Editor.CurveMap*)InitCurveMapTree((std.CurveMapTree*)OperatorNew((uint)sizeof(Engine.Editor.CurveMap)));
 	}
 
-	internal static Engine.Editor.ChannelMap* CreateLinkList()
+	internal static Engine.Editor.ChannelMap* CreateChannelMap()
 	{
 		return (Engine.Editor.ChannelMap*)InitChannelMapTree((std.ChannelMapTree*)OperatorNew((uint)sizeof(Engine.Editor.ChannelMap)));
 	}

@@ -34,15 +34,15 @@ internal unsafe partial class Module1
 		ResetTextureHandle(GetTextureHandle(node));
 		foreach (nint curve in NodeColorCurves(node))
 		{
-			ResetLinkList((Engine.Editor.ChannelMap*)curve);
+			ResetChannelMap((Engine.Editor.ChannelMap*)curve);
 		}
 		foreach (nint curve in NodeVectorCurves(node))
 		{
-			ResetStateRecord((Engine.Editor.CurveMap*)curve);
+			ResetCurveMap((Engine.Editor.CurveMap*)curve);
 		}
 		foreach (nint curve in NodeFloatCurves(node))
 		{
-			ResetParamBlock((Engine.Editor.FloatCurveNative*)curve);
+			ResetFloatCurve((Engine.Editor.FloatCurveNative*)curve);
 		}
 		foreach (nint text in NodeTexts(node))
 		{
@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 		return new nint[]
 		{
 			(nint)GetTranslateValueCurve(node), (nint)GetTranslateSpeedCurve(node), (nint)GetRotateValueCurve(node), (nint)GetRotateSpeedCurve(node),
-			(nint)GetScaleValueCurve(node), (nint)GetScaleSpeedCurve(node), (nint)GetFieldSizeCurve(node), (nint)GetCollisionPositionCurve(node),
+			(nint)GetScaleValueCurve(node), (nint)GetScaleSpeedCurve(node), (nint)GetCollisionSizeCurve(node), (nint)GetCollisionPositionCurve(node),
 			(nint)GetCollisionSlopeCurve(node), (nint)GetDirectionCurve(node), (nint)GetCenterPositionCurve(node), (nint)GetDeformationSizeCurve(node)
 		};
 	}

@@ -682,7 +682,7 @@ internal partial class Module1
 	internal unsafe static void SetGenerateTiming(IdeNode* _this, FloatCurveNative* P1)
 	{
 		// Copies into the embedded block, so the caller keeps ownership of P1.
-		CopyParamBlock((FloatCurveNative*)((nint)_this + 140), P1);
+		CopyFloatCurve((FloatCurveNative*)((nint)_this + 140), P1);
 	}
 
 	internal unsafe static GenerateShapeTypeConst GetGenerateShapeType(IdeNode* _this)
@@ -799,7 +799,7 @@ internal partial class Module1
 	internal unsafe static void SetTranslateValueCurve(IdeNode* _this, CurveMap* P1)
 	{
 		// Copies into the embedded record, so later changes to P1 do not reach the node.
-		CopyStateRecord((CurveMap*)((nint)_this + 276), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 276), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorC(IdeNode* _this)
@@ -819,7 +819,7 @@ internal partial class Module1
 
 	internal unsafe static void SetTranslateSpeedCurve(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 348), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 348), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorE(IdeNode* _this)
@@ -859,7 +859,7 @@ internal partial class Module1
 
 	internal unsafe static void SetRotateValueCurve(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 456), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 456), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorI(IdeNode* _this)
@@ -880,7 +880,7 @@ internal partial class Module1
 
 	internal unsafe static void SetRotateSpeedCurve(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 528), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 528), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorK(IdeNode* _this)
@@ -931,7 +931,7 @@ internal partial class Module1
 
 	internal unsafe static void SetScaleValueCurve(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 640), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 640), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorO(IdeNode* _this)
@@ -951,7 +951,7 @@ internal partial class Module1
 
 	internal unsafe static void SetScaleSpeedCurve(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 712), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 712), P1);
 	}
 
 	internal unsafe static vector3d* GetNodeVectorQ(IdeNode* _this)
@@ -1019,14 +1019,14 @@ internal partial class Module1
 		return (vector3d*)((nint)_this + 804);
 	}
 
-	internal unsafe static CurveMap* GetFieldSizeCurve(IdeNode* _this)
+	internal unsafe static CurveMap* GetCollisionSizeCurve(IdeNode* _this)
 	{
 		return (CurveMap*)((nint)_this + 820);
 	}
 
-	internal unsafe static void SetFieldSizeCurve(IdeNode* _this, CurveMap* P1)
+	internal unsafe static void SetCollisionSizeCurve(IdeNode* _this, CurveMap* P1)
 	{
-		CopyStateRecord((CurveMap*)((nint)_this + 820), P1);
+		CopyCurveMap((CurveMap*)((nint)_this + 820), P1);
 	}
 
 	internal unsafe static FieldCollisionPositionTypeConst GetFieldCollisionPositionType(IdeNode* _this)

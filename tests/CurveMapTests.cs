@@ -22,9 +22,9 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		{
 			switch (kind)
 			{
-				case 0: return Module1.CreateParamBlock();
-				case 1: return Module1.CreateStateRecord();
-				default: return Module1.CreateLinkList();
+				case 0: return Module1.CreateFloatCurve();
+				case 1: return Module1.CreateCurveMap();
+				default: return Module1.CreateChannelMap();
 			}
 		}
 
@@ -32,9 +32,9 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		{
 			switch (kind)
 			{
-				case 0: Module1.DestroyParamBlock((Engine.Editor.FloatCurveNative*)curve, 1u); break;
-				case 1: Module1.DestroyStateRecord((Engine.Editor.CurveMap*)curve, 1u); break;
-				default: Module1.DestroyLinkList((Engine.Editor.ChannelMap*)curve, 1u); break;
+				case 0: Module1.DestroyFloatCurve((Engine.Editor.FloatCurveNative*)curve, 1u); break;
+				case 1: Module1.DestroyCurveMap((Engine.Editor.CurveMap*)curve, 1u); break;
+				default: Module1.DestroyChannelMap((Engine.Editor.ChannelMap*)curve, 1u); break;
 			}
 		}
 
@@ -172,7 +172,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		/// </summary>
 		private static Engine.Editor.FloatCurveNative* SegmentCurve()
 		{
-			Engine.Editor.FloatCurveNative* curve = Module1.CreateParamBlock();
+			Engine.Editor.FloatCurveNative* curve = Module1.CreateFloatCurve();
 			InsertFloat(curve, 30f, 5f, BreakSpline, 100f, 0.5f);
 			InsertFloat(curve, 10f, 1f, Constant, 0f, 0f);
 			InsertFloat(curve, 50f, 2f, BreakSpline, -0.25f, 100f);
@@ -266,7 +266,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		[Fact]
 		public void Insert_KeepsFrameOrder_AndReplacesTheKeyAtAnExistingFrame()
 		{
-			var curve = Module1.CreateParamBlock();
+			var curve = Module1.CreateFloatCurve();
 			try
 			{
 				Assert.True(Module1.IsTrackMapEmpty(curve));
@@ -282,14 +282,14 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 
 		[Fact]
 		public void Iterators_StopAtBothEnds_AndNeedAMap()
 		{
-			var curve = Module1.CreateParamBlock();
+			var curve = Module1.CreateFloatCurve();
 			try
 			{
 				global::std.TrackMapTree.const_iterator storage;
@@ -316,7 +316,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 
@@ -390,7 +390,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		[Fact]
 		public void Remove_ErasesTheIndexthKey_AndAnIndexPastTheEndIsInvalid()
 		{
-			var curve = Module1.CreateParamBlock();
+			var curve = Module1.CreateFloatCurve();
 			try
 			{
 				Insert(0, curve, 0f, 1f);
@@ -404,7 +404,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 
@@ -434,19 +434,19 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 				{
 					Module1.SetGenerateTiming(node, (Engine.Editor.FloatCurveNative*)source);
 					inNode = Module1.GetGenerateTiming(node);
-					Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)back, (Engine.Editor.FloatCurveNative*)inNode);
+					Module1.CopyFloatCurve((Engine.Editor.FloatCurveNative*)back, (Engine.Editor.FloatCurveNative*)inNode);
 				}
 				else if (kind == 1)
 				{
 					Module1.SetTranslateValueCurve(node, (Engine.Editor.CurveMap*)source);
 					inNode = Module1.GetTranslateValueCurve(node);
-					Module1.CopyStateRecord((Engine.Editor.CurveMap*)back, (Engine.Editor.CurveMap*)inNode);
+					Module1.CopyCurveMap((Engine.Editor.CurveMap*)back, (Engine.Editor.CurveMap*)inNode);
 				}
 				else
 				{
 					Module1.SetCenterColorCurve(node, (Engine.Editor.ChannelMap*)source);
 					inNode = Module1.GetCenterColorCurve(node);
-					Module1.CopyLinkList((Engine.Editor.ChannelMap*)back, (Engine.Editor.ChannelMap*)inNode);
+					Module1.CopyChannelMap((Engine.Editor.ChannelMap*)back, (Engine.Editor.ChannelMap*)inNode);
 				}
 
 				List<byte[]> expected = Entries(kind, source);
@@ -475,7 +475,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 		public void Value_OutsideTheKeys_HoldsTheEndKeys_AndAnEmptyCurveIsZero()
 		{
 			var curve = SegmentCurve();
-			var empty = Module1.CreateParamBlock();
+			var empty = Module1.CreateFloatCurve();
 			try
 			{
 				Assert.Equal(0f, Module1.GetFloatCurveValue(empty, 10f));
@@ -486,8 +486,8 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(empty, 1u);
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(empty, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 
@@ -503,7 +503,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 
@@ -518,7 +518,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 
@@ -538,7 +538,7 @@ namespace Fenvarex.Bm3.SdkAdapter.Tests
 			}
 			finally
 			{
-				Module1.DestroyParamBlock(curve, 1u);
+				Module1.DestroyFloatCurve(curve, 1u);
 			}
 		}
 	}

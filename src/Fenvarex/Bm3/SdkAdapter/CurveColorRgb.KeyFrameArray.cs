@@ -7,7 +7,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         public unsafe CurveColorRgb()
         {
-            temp_impl_ = Module1.CreateLinkList();
+            temp_impl_ = Module1.CreateChannelMap();
         }
 
         /// <summary>

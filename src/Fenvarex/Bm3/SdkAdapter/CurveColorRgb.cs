@@ -60,7 +60,7 @@ namespace Fenvarex.Bm3.SdkAdapter {
         /// </summary>
         protected unsafe void ReleaseTempImpl () {
             if (temp_impl_ != null) {
-                Module1.DestroyLinkList (temp_impl_, 1u);
+                Module1.DestroyChannelMap (temp_impl_, 1u);
                 temp_impl_ = null;
             }
         }

@@ -111,7 +111,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             if ((this.temp_impl_ != null)) {
                 Engine.Editor.ChannelMap* temp = this.temp_impl_;
                 if ((temp != null)) {
-                    Module1.DestroyLinkList(temp, 1u);
+                    Module1.DestroyChannelMap(temp, 1u);
                 }
                 this.temp_impl_ = null;
             }

@@ -7,7 +7,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         public unsafe CurveFloat()
         {
-            temp_impl_ = Module1.CreateParamBlock();
+            temp_impl_ = Module1.CreateFloatCurve();
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         public unsafe CurveVector2d()
         {
-            temp_impl_ = Module1.CreateStateRecord();
+            temp_impl_ = Module1.CreateCurveMap();
         }
 
         /// <summary>

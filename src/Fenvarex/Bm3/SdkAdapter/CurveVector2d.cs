@@ -110,7 +110,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             if ((this.temp_impl_ != null)) {
                 Engine.Editor.CurveMap* temp = this.temp_impl_;
                 if ((temp != null)) {
-                    Module1.DestroyStateRecord(temp, 1u);
+                    Module1.DestroyCurveMap(temp, 1u);
                 }
                 this.temp_impl_ = null;
             }

@@ -56,7 +56,7 @@ namespace Fenvarex.Bm3.SdkAdapter
                 Engine.Editor.CurveMap* p = temp_impl_;
                 // Destroyed with a count of 1, and the field is then cleared so a repeat release
                 // does nothing.
-                if (p != null) Module1.DestroyStateRecord(p, 1u);
+                if (p != null) Module1.DestroyCurveMap(p, 1u);
             }
             temp_impl_ = null;
         }

@@ -453,7 +453,7 @@ namespace Fenvarex.Bm3.SdkAdapter
                 Engine.Editor.FloatCurveNative* p = temp_impl_;
                 // The native block is destroyed with a count of 1, and the field is then cleared
                 // so a second release does nothing.
-                if (p != null) Module1.DestroyParamBlock(p, 1u);
+                if (p != null) Module1.DestroyFloatCurve(p, 1u);
             }
             temp_impl_ = null;
         }

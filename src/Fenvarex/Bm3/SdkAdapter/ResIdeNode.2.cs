@@ -36,10 +36,10 @@ namespace Fenvarex.Bm3.SdkAdapter
 				else{
 					temp = new CurveFloat();
 					// temp.Impl() gives a pointer to the curve's native storage, and
-					// CopyParamBlock fills it from the node's data. The pointer is only used
+					// CopyFloatCurve fills it from the node's data. The pointer is only used
 					// within this call.
 					Engine.Editor.FloatCurveNative* tmp = (Engine.Editor.FloatCurveNative*)temp.Impl();
-					Module1.CopyParamBlock(tmp, Module1.GetGenerateTiming(impl_));
+					Module1.CopyFloatCurve(tmp, Module1.GetGenerateTiming(impl_));
 					curve_holder_["Generate_Timing_Timing"] = temp;
 					return temp;
 				}
@@ -49,7 +49,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The setter passes the native curve straight to the node, then copies the node's
 				// curve into the instance cached in curve_holder_, so a later read shows it.
 				Module1.SetGenerateTiming(impl_, (Engine.Editor.FloatCurveNative*)value.Impl());
-				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Generate_Timing_Timing.Impl(), Module1.GetGenerateTiming(impl_));
+				Module1.CopyFloatCurve((Engine.Editor.FloatCurveNative*)Generate_Timing_Timing.Impl(), Module1.GetGenerateTiming(impl_));
 			}
 		}
 
@@ -303,9 +303,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 				else{
 					temp = new CurveVector3d();
 					Engine.Editor.CurveMap* tmp = (Engine.Editor.CurveMap*)temp.Impl();
-					// CopyStateRecord writes into the native CurveMap owned by temp, so temp must
+					// CopyCurveMap writes into the native CurveMap owned by temp, so temp must
 					// be created before this call and not replaced afterwards.
-					Module1.CopyStateRecord(tmp, Module1.GetTranslateValueCurve(impl_));
+					Module1.CopyCurveMap(tmp, Module1.GetTranslateValueCurve(impl_));
 					curve_holder_["Translate_Value_Curve"] = temp;
 					return temp;
 				}
@@ -315,7 +315,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The setter writes to the native node and refreshes the instance in curve_holder_
 				// from it.
 				Module1.SetTranslateValueCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Value_Curve.Impl(), Module1.GetTranslateValueCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Translate_Value_Curve.Impl(), Module1.GetTranslateValueCurve(impl_));
 			}
 		}
 
@@ -375,7 +375,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				else{
 					temp = new CurveVector3d();
 					Engine.Editor.CurveMap* tmp = (Engine.Editor.CurveMap*)temp.Impl();
-					Module1.CopyStateRecord(tmp, Module1.GetTranslateSpeedCurve(impl_));
+					Module1.CopyCurveMap(tmp, Module1.GetTranslateSpeedCurve(impl_));
 					curve_holder_["Translate_Speed_Curve"] = temp;
 					return temp;
 				}
@@ -383,7 +383,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			set
 			{
 				Module1.SetTranslateSpeedCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Translate_Speed_Curve.Impl(), Module1.GetTranslateSpeedCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Translate_Speed_Curve.Impl(), Module1.GetTranslateSpeedCurve(impl_));
 			}
 		}
 
@@ -501,7 +501,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				else{
 					temp = new CurveVector3d();
 					Engine.Editor.CurveMap* tmp = (Engine.Editor.CurveMap*)temp.Impl();
-					Module1.CopyStateRecord(tmp, Module1.GetRotateValueCurve(impl_));
+					Module1.CopyCurveMap(tmp, Module1.GetRotateValueCurve(impl_));
 					curve_holder_["Rotate_Value_Curve"] = temp;
 					return temp;
 				}
@@ -509,7 +509,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			set
 			{
 				Module1.SetRotateValueCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Value_Curve.Impl(), Module1.GetRotateValueCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Rotate_Value_Curve.Impl(), Module1.GetRotateValueCurve(impl_));
 			}
 		}
 

@@ -70,7 +70,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// setter.
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				Module1.CopyStateRecord( x, Module1.GetRotateSpeedCurve(impl_));
+				Module1.CopyCurveMap( x, Module1.GetRotateSpeedCurve(impl_));
 				// The copy is stored so that repeated reads, such as those from the property grid,
 				// return the same instance.
 				this.curve_holder_["Rotate_Speed_Curve"] = result;
@@ -82,7 +82,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// getter's cache key and this setter must address the same native curve
 				// as the getter reads.
 				Module1.SetRotateSpeedCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Rotate_Speed_Curve.Impl(), Module1.GetRotateSpeedCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Rotate_Speed_Curve.Impl(), Module1.GetRotateSpeedCurve(impl_));
 			}
 		}
 		
@@ -221,14 +221,14 @@ namespace Fenvarex.Bm3.SdkAdapter
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
 				// Same caching scheme as Rotate_Speed_Curve, using GetScaleValueCurve. The getter and
 				// the setter must both use it.
-				Module1.CopyStateRecord( x, Module1.GetScaleValueCurve(impl_));
+				Module1.CopyCurveMap( x, Module1.GetScaleValueCurve(impl_));
 				this.curve_holder_["Scale_Value_Curve"] = result;
 				return result;
 			}
 			unsafe set
 			{
 				Module1.SetScaleValueCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Value_Curve.Impl(), Module1.GetScaleValueCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Scale_Value_Curve.Impl(), Module1.GetScaleValueCurve(impl_));
 			}
 		}
 		
@@ -286,14 +286,14 @@ namespace Fenvarex.Bm3.SdkAdapter
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
 				// Uses GetScaleSpeedCurve. The getter and the setter must both use it.
-				Module1.CopyStateRecord( x, Module1.GetScaleSpeedCurve(impl_));
+				Module1.CopyCurveMap( x, Module1.GetScaleSpeedCurve(impl_));
 				this.curve_holder_["Scale_Speed_Curve"] = result;
 				return result;
 			}
 			unsafe set
 			{
 				Module1.SetScaleSpeedCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Scale_Speed_Curve.Impl(), Module1.GetScaleSpeedCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Scale_Speed_Curve.Impl(), Module1.GetScaleSpeedCurve(impl_));
 			}
 		}
 		
@@ -455,15 +455,15 @@ namespace Fenvarex.Bm3.SdkAdapter
 				
 				CurveVector3d result = new CurveVector3d();
 				Engine.Editor.CurveMap* x =(Engine.Editor.CurveMap*)result.Impl();
-				// Uses GetFieldSizeCurve. The getter and the setter must both use it.
-				Module1.CopyStateRecord( x, Module1.GetFieldSizeCurve(impl_));
+				// Uses GetCollisionSizeCurve. The getter and the setter must both use it.
+				Module1.CopyCurveMap( x, Module1.GetCollisionSizeCurve(impl_));
 				this.curve_holder_["Field_Size_Curve"] = result;
 				return result;
 			}
 			unsafe set
 			{
-				Module1.SetFieldSizeCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Size_Curve.Impl(), Module1.GetFieldSizeCurve(impl_));
+				Module1.SetCollisionSizeCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Field_Size_Curve.Impl(), Module1.GetCollisionSizeCurve(impl_));
 			}
 		}
 		
@@ -521,7 +521,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// This curve is stored in the node's collision position curve, the CurveMap at offset 880.
 				// The getter and the setter must both use that curve, or a round trip will
 				// lose edits.
-				Module1.CopyStateRecord( x, Module1.GetCollisionPositionCurve(impl_));
+				Module1.CopyCurveMap( x, Module1.GetCollisionPositionCurve(impl_));
 				this.curve_holder_["Field_Position_Curve"] = result;
 				// After the first read the cached object is returned. A value assigned through the
 				// setter is written to the native state and copied into that object.
@@ -530,7 +530,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			unsafe set
 			{
 				Module1.SetCollisionPositionCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Field_Position_Curve.Impl(), Module1.GetCollisionPositionCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Field_Position_Curve.Impl(), Module1.GetCollisionPositionCurve(impl_));
 			}
 		}
 		

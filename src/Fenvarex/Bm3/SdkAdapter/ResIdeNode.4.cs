@@ -57,14 +57,14 @@ namespace Fenvarex.Bm3.SdkAdapter
 						// object even if the native state changes afterwards through another path.
 						retval = new CurveVector3d();
 						Engine.Editor.CurveMap* vec = (Engine.Editor.CurveMap*)retval.Impl();
-						Module1.CopyStateRecord( vec, Module1.GetCollisionSlopeCurve( impl_ ) );
+						Module1.CopyCurveMap( vec, Module1.GetCollisionSlopeCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Slope_Curve"] = retval;
 					}
 					return retval;
 				}
 				// The setter writes the curve's native data into the node, then copies the node's
 				// data into the cached entry in curve_holder_, so a later read shows it.
-				set { Module1.SetCollisionSlopeCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Slope_Curve.Impl(), Module1.GetCollisionSlopeCurve( impl_ ) ); }
+				set { Module1.SetCollisionSlopeCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyCurveMap( (Engine.Editor.CurveMap*)Field_Slope_Curve.Impl(), Module1.GetCollisionSlopeCurve( impl_ ) ); }
 			}
 
 
@@ -136,12 +136,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveFloat();
 						Engine.Editor.FloatCurveNative* vec = (Engine.Editor.FloatCurveNative*)retval.Impl();
-						Module1.CopyParamBlock( vec, Module1.GetMagnitudeCurve( impl_ ) );
+						Module1.CopyFloatCurve( vec, Module1.GetMagnitudeCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Magnitude_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetMagnitudeCurve( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Magnitude_Curve.Impl(), Module1.GetMagnitudeCurve( impl_ ) ); }
+				set { Module1.SetMagnitudeCurve( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyFloatCurve( (Engine.Editor.FloatCurveNative*)Field_Magnitude_Curve.Impl(), Module1.GetMagnitudeCurve( impl_ ) ); }
 			}
 
 
@@ -206,12 +206,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveFloat();
 						Engine.Editor.FloatCurveNative* vec = (Engine.Editor.FloatCurveNative*)retval.Impl();
-						Module1.CopyParamBlock( vec, Module1.GetAreaCurve( impl_ ) );
+						Module1.CopyFloatCurve( vec, Module1.GetAreaCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Area_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetAreaCurve( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyParamBlock( (Engine.Editor.FloatCurveNative*)Field_Area_Curve.Impl(), Module1.GetAreaCurve( impl_ ) ); }
+				set { Module1.SetAreaCurve( impl_, (Engine.Editor.FloatCurveNative*)value.Impl() ); Module1.CopyFloatCurve( (Engine.Editor.FloatCurveNative*)Field_Area_Curve.Impl(), Module1.GetAreaCurve( impl_ ) ); }
 			}
 
 
@@ -263,12 +263,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveVector3d();
 						Engine.Editor.CurveMap* vec = (Engine.Editor.CurveMap*)retval.Impl();
-						Module1.CopyStateRecord( vec, Module1.GetDirectionCurve( impl_ ) );
+						Module1.CopyCurveMap( vec, Module1.GetDirectionCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_Direction_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetDirectionCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_Direction_Curve.Impl(), Module1.GetDirectionCurve( impl_ ) ); }
+				set { Module1.SetDirectionCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyCurveMap( (Engine.Editor.CurveMap*)Field_Direction_Curve.Impl(), Module1.GetDirectionCurve( impl_ ) ); }
 			}
 
 
@@ -319,12 +319,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveVector3d();
 						Engine.Editor.CurveMap* vec = (Engine.Editor.CurveMap*)retval.Impl();
-						Module1.CopyStateRecord( vec, Module1.GetCenterPositionCurve( impl_ ) );
+						Module1.CopyCurveMap( vec, Module1.GetCenterPositionCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Field_CenterPosition_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetCenterPositionCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyStateRecord( (Engine.Editor.CurveMap*)Field_CenterPosition_Curve.Impl(), Module1.GetCenterPositionCurve( impl_ ) ); }
+				set { Module1.SetCenterPositionCurve( impl_, (Engine.Editor.CurveMap*)value.Impl() ); Module1.CopyCurveMap( (Engine.Editor.CurveMap*)Field_CenterPosition_Curve.Impl(), Module1.GetCenterPositionCurve( impl_ ) ); }
 			}
 
 
@@ -439,12 +439,12 @@ namespace Fenvarex.Bm3.SdkAdapter
 					{
 						retval = new CurveColorRgb();
 						Engine.Editor.ChannelMap* vec = (Engine.Editor.ChannelMap*)retval.Impl();
-						Module1.CopyLinkList( vec, Module1.GetCenterColorCurve( impl_ ) );
+						Module1.CopyChannelMap( vec, Module1.GetCenterColorCurve( impl_ ) );
 						((cliext.impl.CurveMapWriter)curve_holder_)["Color_Center_Curve"] = retval;
 					}
 					return retval;
 				}
-				set { Module1.SetCenterColorCurve( impl_, (Engine.Editor.ChannelMap*)value.Impl() ); Module1.CopyLinkList( (Engine.Editor.ChannelMap*)Color_Center_Curve.Impl(), Module1.GetCenterColorCurve( impl_ ) ); }
+				set { Module1.SetCenterColorCurve( impl_, (Engine.Editor.ChannelMap*)value.Impl() ); Module1.CopyChannelMap( (Engine.Editor.ChannelMap*)Color_Center_Curve.Impl(), Module1.GetCenterColorCurve( impl_ ) ); }
 			}
 
 

@@ -39,7 +39,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					// This is a copy into the new curve's own ChannelMap, not a shared reference.
 					// Edits to the returned curve reach the native node only when the setter is
 					// called.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetLeftTopColorCurve(impl_));
+					Module1.CopyChannelMap(floatgroup_curve, Module1.GetLeftTopColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexLeftTop_Curve"] = value;
 				}
 				return value;
@@ -49,7 +49,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// This hands the curve's native ChannelMap to the node's left-top colour curve, then copies that into
 				// the cached entry in curve_holder_.
 				Module1.SetLeftTopColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftTop_Curve.Impl(), Module1.GetLeftTopColorCurve(impl_));
+				Module1.CopyChannelMap((Engine.Editor.ChannelMap*)Color_VertexLeftTop_Curve.Impl(), Module1.GetLeftTopColorCurve(impl_));
 			}
 		}
 
@@ -127,7 +127,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					floatgroup_curve = (Engine.Editor.ChannelMap*) value.Impl();
 					// This copies rather than aliases, so the returned curve is independent until
 					// it is assigned back.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetRightTopColorCurve(impl_));
+					Module1.CopyChannelMap(floatgroup_curve, Module1.GetRightTopColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexRightTop_Curve"] = value;
 				}
 				return value;
@@ -136,7 +136,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// This writes the node's right-top colour curve, then copies it into the cached curve in curve_holder_.
 				Module1.SetRightTopColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightTop_Curve.Impl(), Module1.GetRightTopColorCurve(impl_));
+				Module1.CopyChannelMap((Engine.Editor.ChannelMap*)Color_VertexRightTop_Curve.Impl(), Module1.GetRightTopColorCurve(impl_));
 			}
 		}
 
@@ -212,7 +212,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					floatgroup_curve = (Engine.Editor.ChannelMap*) value.Impl();
 					// This is seeded from the node's left-bottom colour curve. The attributes tie this curve to Quad nodes
 					// only, unlike the top corners, which also apply to Stripe.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetLeftBottomColorCurve(impl_));
+					Module1.CopyChannelMap(floatgroup_curve, Module1.GetLeftBottomColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexLeftBottom_Curve"] = value;
 				}
 				return value;
@@ -221,7 +221,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// This writes the node's left-bottom colour curve and copies it into the cached entry.
 				Module1.SetLeftBottomColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexLeftBottom_Curve.Impl(), Module1.GetLeftBottomColorCurve(impl_));
+				Module1.CopyChannelMap((Engine.Editor.ChannelMap*)Color_VertexLeftBottom_Curve.Impl(), Module1.GetLeftBottomColorCurve(impl_));
 			}
 		}
 
@@ -294,7 +294,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					Engine.Editor.ChannelMap* floatgroup_curve;
 					floatgroup_curve = (Engine.Editor.ChannelMap*) value.Impl();
 					// This is seeded from the node's right-bottom colour curve on first read and cached after that.
-					Module1.CopyLinkList(floatgroup_curve, Module1.GetRightBottomColorCurve(impl_));
+					Module1.CopyChannelMap(floatgroup_curve, Module1.GetRightBottomColorCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Color_VertexRightBottom_Curve"] = value;
 				}
 				return value;
@@ -303,7 +303,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// This writes the node's right-bottom colour curve and copies it into the cached entry.
 				Module1.SetRightBottomColorCurve(impl_, (Engine.Editor.ChannelMap*) value.Impl());
-				Module1.CopyLinkList((Engine.Editor.ChannelMap*)Color_VertexRightBottom_Curve.Impl(), Module1.GetRightBottomColorCurve(impl_));
+				Module1.CopyChannelMap((Engine.Editor.ChannelMap*)Color_VertexRightBottom_Curve.Impl(), Module1.GetRightBottomColorCurve(impl_));
 			}
 		}
 
@@ -403,7 +403,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 					floatgroup_curve = (Engine.Editor.FloatCurveNative*) value.Impl();
 					// The copy gives this curve its own native block. Only the setter pushes
 					// changes back to the node's blend curve.
-					Module1.CopyParamBlock(floatgroup_curve, Module1.GetBlendCurve(impl_));
+					Module1.CopyFloatCurve(floatgroup_curve, Module1.GetBlendCurve(impl_));
 					((cliext.impl.CurveMapWriter) curve_holder_)["Blend_Basic_Curve"] = value;
 				}
 				return value;
@@ -412,7 +412,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 			{
 				// This writes the node's blend curve and refreshes the cached curve from it.
 				Module1.SetBlendCurve(impl_, (Engine.Editor.FloatCurveNative*) value.Impl());
-				Module1.CopyParamBlock((Engine.Editor.FloatCurveNative*)Blend_Basic_Curve.Impl(), Module1.GetBlendCurve(impl_));
+				Module1.CopyFloatCurve((Engine.Editor.FloatCurveNative*)Blend_Basic_Curve.Impl(), Module1.GetBlendCurve(impl_));
 			}
 		}
 

@@ -293,9 +293,9 @@ namespace Fenvarex.Bm3.SdkAdapter
 					Fenvarex.Bm3.SdkAdapter.CurveVector2d retval;
 					retval = new Fenvarex.Bm3.SdkAdapter.CurveVector2d();
 					Engine.Editor.CurveMap* target = (Engine.Editor.CurveMap*)retval.Impl();
-					// The state record is copied into the wrapper's own CurveMap storage, so the
+					// The node's curve is copied into the wrapper's own CurveMap storage, so the
 					// cached curve is detached from the node.
-					Module1.CopyStateRecord(target, Module1.GetDeformationSizeCurve(impl_));
+					Module1.CopyCurveMap(target, Module1.GetDeformationSizeCurve(impl_));
 					((cliext.impl.CurveMapWriter)curve_holder_)["Deformation_Size_Curve"] = retval;
 					return retval;
 				}
@@ -306,7 +306,7 @@ namespace Fenvarex.Bm3.SdkAdapter
 				// The setter writes straight to the node, then copies the node's curve into the
 				// wrapper cached in curve_holder_, so it agrees with the node after a set.
 				Module1.SetDeformationSizeCurve(impl_, (Engine.Editor.CurveMap*)value.Impl());
-				Module1.CopyStateRecord((Engine.Editor.CurveMap*)Deformation_Size_Curve.Impl(), Module1.GetDeformationSizeCurve(impl_));
+				Module1.CopyCurveMap((Engine.Editor.CurveMap*)Deformation_Size_Curve.Impl(), Module1.GetDeformationSizeCurve(impl_));
 			}
 		}
 		[Fenvarex.Bm3.General.TypeFilterAttribute("Deformation_Basic_TransformType", new int[] { 2 })]

@@ -48,7 +48,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         public unsafe float Value
         {
             // Value is read only; ValueImpl below, which the XML serializer uses, also writes it.
-            // It reads the first float of the native keyframe buffer.
+            // It reads the value at +12 of the native keyframe buffer, after the type and the two slopes.
             get { return *Module1.GetKeyframeValuePointer((Engine.KeyframeBuffer*)impl_); }
         }
         // for xml element access

@@ -58,12 +58,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         public unsafe void* Impl()
         {
-            Engine.Editor.ChannelMap* placeholder = this.impl_;
-            if ((placeholder == null)) {
-                placeholder = this.temp_impl_;
+            Engine.Editor.ChannelMap* current = this.impl_;
+            if ((current == null)) {
+                current = this.temp_impl_;
             }
-            void* returnValue_ = placeholder;
-            return returnValue_;
+            return current;
         }
 
         /// <summary>
@@ -97,8 +96,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = Module1.GetChannelMapCount(this.CurrentImpl());
-                return returnValue_;
+                return Module1.GetChannelMapCount(this.CurrentImpl());
             }
         }
 
@@ -153,8 +151,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool returnValue_ = Module1.IsChannelTimelineExpanded(this.CurrentImpl());
-                return returnValue_;
+                return Module1.IsChannelTimelineExpanded(this.CurrentImpl());
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -170,8 +167,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = Module1.GetChannelTimelinePanelHeight(this.CurrentImpl());
-                return returnValue_;
+                return Module1.GetChannelTimelinePanelHeight(this.CurrentImpl());
             }
             set {
                 Module1.SetChannelTimelinePanelHeight(this.CurrentImpl(), value);
@@ -188,8 +184,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.Color4* Max(MathLib.Color4* a, MathLib.Color4* v0, MathLib.Color4* v1)
         {
             Module1.SetColor4Rgba(a, Module1.MaxFloat(*((float*)(v0)), *((float*)(v1))), Module1.MaxFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MaxFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), Module1.MaxFloat(*((float*)(((byte*)v0 + 12))), *((float*)(((byte*)v1 + 12)))));
-            MathLib.Color4* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         /// <summary>
@@ -198,14 +193,12 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.vector3d* Max(MathLib.vector3d* a, MathLib.vector3d* v0, MathLib.vector3d* v1)
         {
             Module1.InitVector3d(a, Module1.MaxFloat(*((float*)(v0)), *((float*)(v1))), Module1.MaxFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MaxFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), 1);
-            MathLib.vector3d* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         private static float Max(float v0, float v1)
         {
-            float returnValue_ = Module1.MaxFloat(v0, v1);
-            return returnValue_;
+            return Module1.MaxFloat(v0, v1);
         }
         
         /// <summary>
@@ -214,8 +207,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.Color4* Min(MathLib.Color4* a, MathLib.Color4* v0, MathLib.Color4* v1)
         {
             Module1.SetColor4Rgba(a, Module1.MinFloat(*((float*)(v0)), *((float*)(v1))), Module1.MinFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MinFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), Module1.MinFloat(*((float*)(((byte*)v0 + 12))), *((float*)(((byte*)v1 + 12)))));
-            MathLib.Color4* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         /// <summary>
@@ -224,14 +216,12 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.vector3d* Min(MathLib.vector3d* a, MathLib.vector3d* v0, MathLib.vector3d* v1)
         {
             Module1.InitVector3d(a, Module1.MinFloat(*((float*)(v0)), *((float*)(v1))), Module1.MinFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MinFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), 1);
-            MathLib.vector3d* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         private static float Min(float v0, float v1)
         {
-            float returnValue_ = Module1.MinFloat(v0, v1);
-            return returnValue_;
+            return Module1.MinFloat(v0, v1);
         }
                 
         #endregion

@@ -57,12 +57,11 @@ namespace Fenvarex.Bm3.SdkAdapter
         /// </summary>
         public unsafe void* Impl()
         {
-            Engine.Editor.CurveMap* placeholder = this.impl_;
-            if ((placeholder == null)) {
-                placeholder = this.temp_impl_;
+            Engine.Editor.CurveMap* current = this.impl_;
+            if ((current == null)) {
+                current = this.temp_impl_;
             }
-            void* returnValue_ = placeholder;
-            return returnValue_;
+            return current;
         }
 
         /// <summary>
@@ -96,8 +95,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = Module1.GetCurveMapCount(this.CurrentImpl());
-                return returnValue_;
+                return Module1.GetCurveMapCount(this.CurrentImpl());
             }
         }
 
@@ -153,8 +151,7 @@ namespace Fenvarex.Bm3.SdkAdapter
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool returnValue_ = Module1.IsCurveTimelineExpanded(this.CurrentImpl());
-                return returnValue_;
+                return Module1.IsCurveTimelineExpanded(this.CurrentImpl());
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -171,8 +168,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         {
             get
             {
-                int returnValue_ = Module1.GetCurveTimelinePanelHeight(this.CurrentImpl());
-                return returnValue_;
+                return Module1.GetCurveTimelinePanelHeight(this.CurrentImpl());
             }
             set {
                 Module1.SetCurveTimelinePanelHeight(this.CurrentImpl(), value);
@@ -190,8 +186,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.Color4* Max(MathLib.Color4* a, MathLib.Color4* v0, MathLib.Color4* v1)
         {
             Module1.SetColor4Rgba(a, Module1.MaxFloat(*((float*)(v0)), *((float*)(v1))), Module1.MaxFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MaxFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), Module1.MaxFloat(*((float*)(((byte*)v0 + 12))), *((float*)(((byte*)v1 + 12)))));
-            MathLib.Color4* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         /// <summary>
@@ -200,14 +195,12 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.vector3d* Max(MathLib.vector3d* a, MathLib.vector3d* v0, MathLib.vector3d* v1)
         {
             Module1.InitVector3d(a, Module1.MaxFloat(*((float*)(v0)), *((float*)(v1))), Module1.MaxFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MaxFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), 1);
-            MathLib.vector3d* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         private static float Max(float v0, float v1)
         {
-            float returnValue_ = Module1.MaxFloat(v0, v1);
-            return returnValue_;
+            return Module1.MaxFloat(v0, v1);
         }
         
         /// <summary>
@@ -216,8 +209,7 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.Color4* Min(MathLib.Color4* a, MathLib.Color4* v0, MathLib.Color4* v1)
         {
             Module1.SetColor4Rgba(a, Module1.MinFloat(*((float*)(v0)), *((float*)(v1))), Module1.MinFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MinFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), Module1.MinFloat(*((float*)(((byte*)v0 + 12))), *((float*)(((byte*)v1 + 12)))));
-            MathLib.Color4* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         /// <summary>
@@ -226,14 +218,12 @@ namespace Fenvarex.Bm3.SdkAdapter
         private static unsafe MathLib.vector3d* Min(MathLib.vector3d* a, MathLib.vector3d* v0, MathLib.vector3d* v1)
         {
             Module1.InitVector3d(a, Module1.MinFloat(*((float*)(v0)), *((float*)(v1))), Module1.MinFloat(*((float*)(((byte*)v0 + 4))), *((float*)(((byte*)v1 + 4)))), Module1.MinFloat(*((float*)(((byte*)v0 + 8))), *((float*)(((byte*)v1 + 8)))), 1);
-            MathLib.vector3d* returnValue_ = a;
-            return returnValue_;
+            return a;
         }
         
         private static float Min(float v0, float v1)
         {
-            float returnValue_ = Module1.MinFloat(v0, v1);
-            return returnValue_;
+            return Module1.MinFloat(v0, v1);
         }
                 
         #endregion
